@@ -1,0 +1,479 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+using OWLManager.UT;
+using OWLManager.Acquisition;
+using NetTopologySuite.Geometries;
+using GeoAPI.Geometries;
+
+namespace OWLManager.OWLControl
+{
+    public partial class OWLRyubokuPlot : Control   
+    {
+        /// <summary>流木を描画する</summary>
+        private void drawRyuboku(Graphics g, Ryuboku r, bool ghost = false)
+        {
+            // Ignored items are skipped unless evr is set. When evr is set they are still drawn,
+            // but with no number dot and no label.
+            if (r.IsIgnored && !evr) { return; }
+
+            RoleManager role = RoleManager.Default;
+
+            PointF p;
+
+            // A ghost is drawn at the Shiten coordinates rather than the current ones, so one item
+            // can be painted twice at two positions.
+            if (ghost)
+                p = toDrawPoint(r.ShitenLatitude, r.ShitenLongitude);
+            else
+                p = toDrawPoint(r.Latitude, r.Longitude); 
+            float radius = etk.RyubokuSize;
+            
+            if (IsRyubokuSizeByMenseki)
+            {
+                // The marker size scales with Menseki relative to RYUBOKU_SIZE_MAX. For example,
+                // Menseki 30 with a maximum of 60 and euj 20 gives a radius of 10, or 20 when
+                // doubled.
+                radius = r.Menseki / Const.RYUBOKU_SIZE_MAX * euj;
+
+                if (IsRyubokuSizeDouble)
+                {
+                    radius *= 2;
+                }
+            }
+            
+            // shape_radius is used later only to place the label below the marker.
+            float shape_radius = radius / 2;
+
+            bool lost = r.IsLost;
+            bool juyo = r.IsJuyo;
+            bool simple = r.IsSimple;
+            int shape = 0;
+            Color c = etk.RyubokuColor;
+
+            // Outside Kind mode, simple is checked after juyo, so an item that is both ends up
+            // with the simple colour.
+            if (ColorMode != RyubokuColorMode.Kind)
+            {
+                if (juyo)
+                {
+                    c = etk.RyubokuJuyoColor;
+                }
+                if (simple)
+                {
+                    c = etk.RyubokuSimpleColor;
+                }
+            }
+
+            // These assignments are ordered so that later ones win. A status colour replaces the
+            // kinubari or unknown-species colour, and the juyo/simple block below can replace
+            // both.
+            if (r.IsKinubari)
+            {
+                c = etk.KinubariColor;
+            }
+            else if (r.JyushuCode == Const.RYUBOKU_JYUSHU_FUMEI)
+            {
+                c = etk.FumeiColor;
+                shape = 1;
+                // Unknown species are drawn smaller. shape_radius is recomputed so the label stays
+                // just under the shrunken marker.
+                radius /= Const.RYUBOKU_FUMEI_RATE;
+                shape_radius = radius / 2;
+            }
+
+            // Koson and byochugai items always use the triangle shape, whatever their species.
+            if (r.Status == Const.RYUBOKU_STATUS_KOSON)
+            {
+                c = etk.KosonColor;
+                shape = 1;
+            } else if (r.Status == Const.RYUBOKU_STATUS_BYOCHUGAI)
+            {
+                c = etk.ByochuColor;
+                shape = 1;
+            }
+
+            if (ColorMode == RyubokuColorMode.Kind || ColorMode != RyubokuColorMode.Status)
+            {
+                if (juyo)
+                {
+                    c = etk.RyubokuJuyoColor;
+                }
+                if (simple)
+                {
+                    c = etk.RyubokuSimpleColor;
+                }
+            }
+
+            if (evm)
+            {
+                if (!isHiddenScale(Const.RYUBOKU_TEXT_SCALE)) {
+                    drawImageInsertIcon(g, r);
+                }
+            }
+
+            bool correction = r.IsCorrection;
+            bool ignored = r.IsIgnored;
+            int alpha = ghost ? Const.RYUBOKU_GHOST_ALPHA : Const.RYUBOKU_ALPHA;
+
+            // Suidou and dam items are always drawn as squares in their own colour, ignoring the
+            // colour and shape chosen above.
+            if (r.IsSuidou)
+            {
+                drawShape(g, p, radius, 2, Color.FromArgb(alpha, etk.SuidouColor), correction, lost, ignored, true);
+            } else if (r.IsDam)
+            {
+                drawShape(g, p, radius, 2, Color.FromArgb(alpha, etk.DamColor), correction, lost, ignored, true);
+            } else
+            {
+                drawShape(g, p, radius, shape, Color.FromArgb(alpha, c), correction, lost, ignored, true);
+            }
+            
+            // The kinubari cross is drawn after the fill so that it sits on top of the marker.
+            if (r.IsKinubari)
+            {
+                drawShape(g, p, radius, 3, Color.FromArgb(alpha, etk.KinubariMarkColor), correction, lost, ignored, true);
+            }
+
+            // A numbered item gets a small inner dot of radius / RYUBOKU_SIZE_ROD. It is never
+            // drawn with the ignored style.
+            if (r.Number > 0 && !ignored)
+            {
+                drawShape(g, p, radius / Const.RYUBOKU_SIZE_ROD, 0, Color.FromArgb(alpha, etf), correction, lost, false, true);
+            }
+
+            // At hidden scales only the shapes are drawn. The label and its font are never
+            // created.
+            if (isHiddenScale(Const.RYUBOKU_TEXT_SCALE))
+            {
+                return;
+            }
+
+            if (etj == RyubokuView.None || ignored)
+            {
+                return;
+            }
+
+            // In verify mode an item with a negative Verified value gets no number prefix.
+            String tex = "";
+            if (IsVerifyMode)
+            {
+                if (r.Verified >= 0)
+                {
+                    tex = r.Verified + "-";
+                }
+                else
+                {
+                    tex = "";
+                }
+            }
+            else
+            {
+                int f = r.DisplayNumber;
+                tex = f + "-";
+            }
+
+            String type = "";
+            String tex2 = "";
+
+            if (etj == RyubokuView.Number)
+            {
+                type = tex;
+            }
+            else if (etj == RyubokuView.Diameter)
+            {
+                type = tex + String.Format("{0:#}cm", r.Menseki);
+            }
+            else if (etj == RyubokuView.Volume)
+            {
+                if (IsShowVolume || role.Mode == RoleManager.MODE_DEVELOP)
+                {
+                    type = tex + String.Format("{0:0.00}m3", r.getVolume(VolumeFormula));
+                }
+                else
+                {
+                    type = tex + String.Format("{0:#}cm", r.Menseki);
+                }
+            }
+            else if (etj == RyubokuView.Length)
+            {
+                type = tex + String.Format("", getLength(r));
+            }
+            else if (etj == RyubokuView.Measured)
+            {
+                type = tex + String.Format("", r.LastMenseki);
+            }
+            else if (etj == RyubokuView.Difference)
+            {
+                // A difference is shown only when a previous measurement exists. Menseki 30
+                // against LastMenseki 26 gives 4, which turns the label orange. A difference above
+                // RYUBOKU_DIFF_LIMIT turns it red.
+                if (r.LastMenseki > 0)
+                {
+                    float diff = r.Menseki - r.LastMenseki;
+                    float diff_abs = Math.Abs(diff);
+                    if (diff_abs > 2)
+                    {
+                        c = Color.Orange;
+                        if (diff_abs > Const.RYUBOKU_DIFF_LIMIT)
+                        {
+                            c = Color.Red;
+                        }
+                    }
+                    type = tex + "" + diff.ToString("");
+                }
+            }
+            else if (etj == RyubokuView.Verify)
+            {
+                String size = String.Empty;
+                if (IsShowVolume)
+                {
+                    size = String.Format("", r.getVolume(VolumeFormula));
+                }
+                else
+                {
+                    size = String.Format("", r.Menseki);
+                }
+                type = tex;
+                // Users without the verify role always see size and length. Verify-role users see
+                // the previous measurement, count and date only in verify mode and only when
+                // LastMenseki is above zero.
+                if (!role.checkRoleFunction(RoleManager.ROLE_ENABLE_VERIFY))
+                {
+                    tex2 = size;
+                    tex2 = tex2 + String.Format("", getLength(r));
+                }
+                else if (IsVerifyMode)
+                {
+                    float last = r.LastMenseki;
+                    if (last > 0)
+                    {
+                        type = type + "" + size;
+                        tex2 = String.Format("", r.LastMenseki);
+                        tex2 = tex2 + String.Format("", r.VerifyCount);
+                        tex2 = tex2 + String.Format("", r.VerifyDate);
+                    }
+                }
+                else
+                {
+                    tex2 = size;
+                    tex2 = tex2 + String.Format("", getLength(r));
+                }
+            }
+
+            // The label starts 2 px below the bottom edge of the marker.
+            p.Y = p.Y + (shape_radius + 2);
+            Font f2 = new Font(evc, etk.FontSize, FontStyle.Bold);
+            // Lost items are labelled in the edge colour, because the marker itself is only an
+            // outline.
+            Color cu = lost ? etk.RyubokuEdgeColor : c;
+
+            Size tSize = TextRenderer.MeasureText(type, f2);
+            Size t2Size = TextRenderer.MeasureText(tex2, f2);
+
+            // Correction items draw their label with the evf alpha instead of the normal one.
+            Brush b2 = new SolidBrush(Color.FromArgb(r.IsCorrection ? evf : Const.RYUBOKU_ALPHA, cu));
+            g.DrawString(type, f2, b2, new System.Drawing.Point((int)p.X - tSize.Width / 2 + 2, (int)p.Y));
+            if (!string.IsNullOrEmpty(tex2))
+            {
+                // The second line goes one text height lower, overlapping the first by 1 px.
+                g.DrawString(tex2, f2, b2, new System.Drawing.Point((int)p.X - t2Size.Width / 2, (int)p.Y + t2Size.Height - 1));
+            }
+            // The brush and font are created on every call, so they are disposed here.
+            b2.Dispose();
+            f2.Dispose();
+        }
+
+        /// <summary>
+        /// Block mode uses the draw size; otherwise getRd supplies the radius.
+        /// </summary>
+        private float getRradius(Ryuboku e)
+        {
+            if (evt.isBlockMode())
+            {
+                return Ryuboku.getDrawSize(e);
+            } else
+            {
+                return Ryuboku.getRd(e);
+            }
+        }
+
+        private void drawShape(Graphics g, float x, float y, float size, int shape, Color c, bool correction, bool lost, bool opaque = true)
+        {
+            // Markers are never drawn smaller than etg, so tiny items stay visible.
+            if (size < etg)
+            {
+                size = etg;
+            }
+            float radius = size / 2;
+            // The correction halo is scaled from the clamped size, not the requested one.
+            float outer_size = size * Const.RYUBOKU_CORRECTION_RATE;
+            float outer_radius = outer_size / 2;
+            float tm = 2;
+            Pen border = new Pen(etk.CorrectionLineColor);
+            border.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+            border.Width = 2;
+            Color m = Color.FromArgb(opaque ? Const.RYUBOKU_ALPHA : evf, etk.RyubokuEdgeColor);
+            SolidBrush b = new SolidBrush(c);
+            SolidBrush b2 = new SolidBrush(MapConfigUtil.RyubokuBgColor());
+            // The halo outline width grows with the marker radius.
+            Pen aa = new Pen(m, radius / Const.RYUBOKU_LOST_WIDTH_RATE);
+            Pen a = new Pen(Color.White, Const.RYUBOKU_LOST_EDGE_WIDTH);
+            float left, top;
+
+            if (shape == 0)
+            {
+                left = x - radius;
+                top = y - radius;
+
+                if (!lost)
+                {
+                    if (correction)
+                    {
+                        Brush c2 = new SolidBrush(m);
+                        g.FillEllipse(c2, x - outer_radius, y - outer_radius, outer_size, outer_size);
+                        // Correction crosshairs span the whole control through the item's centre.
+                        g.DrawLine(border, 0, y, Width, y);
+                        g.DrawLine(border, x, 0, x, Height);
+                        c2.Dispose();
+                    }
+                    else if (etk.IsShadow && opaque)
+                    {
+                        // The shadow is the same shape offset by tm (2 px) down-right, filled
+                        // before the marker so that it lies underneath.
+                        g.FillEllipse(b2, left + tm, top + tm, size, size);
+                    }
+                    g.FillEllipse(b, left, top, size, size);
+                    if (opaque)
+                    {
+                        // The black outline is drawn only for opaque shapes, which keeps
+                        // translucent ones borderless.
+                        g.DrawEllipse(Pens.Black, left, top, size, size);
+                    }
+                }
+                else
+                {
+                    // A lost item is drawn as a white outline only, with no fill, halo or shadow.
+                    g.DrawEllipse(a, left, top, size, size);
+                }
+            }
+            else if (shape == 1)
+            {
+                PointF[] pp = new PointF[4];
+                pp[0] = new PointF(x, y - radius);
+                pp[1] = new PointF(x + radius, y + radius);
+                pp[2] = new PointF(x - radius, y + radius);
+                // The last point repeats the first to close the triangle.
+                pp[3] = new PointF(pp[0].X, pp[0].Y);
+
+                if (!lost)
+                {
+                    if (correction)
+                    {
+                        PointF[] pp3 = new PointF[4];
+                        pp3[0] = new PointF(x, y - outer_radius);
+                        // The halo's lower corners are raised by the lost-edge width.
+                        pp3[1] = new PointF(x + outer_radius, y + outer_radius - Const.RYUBOKU_LOST_EDGE_WIDTH);
+                        pp3[2] = new PointF(x - outer_radius, y + outer_radius - Const.RYUBOKU_LOST_EDGE_WIDTH);
+                        pp3[3] = new PointF(pp3[0].X, pp3[0].Y);
+                        g.DrawPolygon(aa, pp3);
+                        g.DrawLine(border, 0, y, Width, y);
+                        g.DrawLine(border, x, 0, x, Height);
+                    }
+                    else if (etk.IsShadow && opaque)
+                    {
+                        // x and y are moved only for the shadow. The marker points in pp were
+                        // built before this shift.
+                        x += tm;
+                        y += tm;
+                        PointF[] pa = new PointF[4];
+                        pa[0] = new PointF(x, y - radius);
+                        pa[1] = new PointF(x + radius, y + radius);
+                        pa[2] = new PointF(x - radius, y + radius);
+                        pa[3] = new PointF(pa[0].X, pa[0].Y);
+                        g.FillPolygon(b2, pa);
+                    }
+                    g.FillPolygon(b, pp);
+                    if (opaque)
+                    {
+                        g.DrawPolygon(Pens.Black, pp);
+                    }
+                }
+                else
+                {
+                    g.DrawPolygon(a, pp);
+                }
+            }
+            else if (shape == 2)
+            {
+                left = x - radius;
+                top = y - radius;
+                if (!lost)
+                {
+                    if (correction)
+                    {
+                        g.DrawRectangle(aa, x - outer_radius, y - outer_radius, outer_size, outer_size);
+                        g.DrawLine(border, 0, y, Width, y);
+                        g.DrawLine(border, x, 0, x, Height);
+                    }
+                    else if (etk.IsShadow && opaque)
+                    {
+                        g.FillRectangle(b2, left + tm, top + tm, size, size);
+                    }
+                    g.FillRectangle(b, left, top, size, size);
+                    if (opaque)
+                    {
+                        g.DrawRectangle(Pens.Black, left, top, size, size);
+                    }
+                }
+                else
+                {
+                    g.DrawRectangle(a, left, top, size, size);
+                }
+            }
+            else if (shape == 3 && !lost)
+            {
+                Pen pp2 = new Pen(c);
+                pp2.Width = 2;
+                g.DrawLine(pp2, x - radius, y - radius, x + radius, y + radius);
+                g.DrawLine(pp2, x - radius, y + radius, x + radius, y - radius);
+                pp2.Dispose();
+            }
+            aa.Dispose();
+            a.Dispose();
+            border.Dispose();
+            b.Dispose();
+            b2.Dispose();
+        }
+
+        /// <summary>
+        /// Every item in euu has flag x rewritten: true when it is within RYUBOKU_LAT_SPLIT of the
+        /// polygon, false otherwise. The return value is the number set true, and is 0 for an empty
+        /// list.
+        /// </summary>
+        private int toShape(Polygon e, Ryuboku.Flag x)
+        {
+            int count = 0;
+            GeometryFactory f = MapUtil.getFactory();
+
+            for (int i = 0; i < euu.Count; i++)
+            {
+                // The point uses Latitude as X and Longitude as Y, so the polygon must be built in
+                // the same axis order.
+                NetTopologySuite.Geometries.Point p = (NetTopologySuite.Geometries.Point)f.CreatePoint(new Coordinate(euu[i].Latitude, euu[i].Longitude));
+                if (e.IsWithinDistance(p, Const.RYUBOKU_LAT_SPLIT))
+                {
+                    euu[i].setFlag(x, true);
+                    count++;
+                }
+                else
+                {
+                    euu[i].setFlag(x, false);
+                }
+            }
+
+            return count;
+        }
+    }
+}

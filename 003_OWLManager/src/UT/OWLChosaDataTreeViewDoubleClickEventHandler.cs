@@ -1,0 +1,9 @@
+using System.Runtime.CompilerServices;
+
+namespace OWLManager.UT
+{
+	/// <summary>
+	/// Raised on double-click in the survey data tree view control.
+	/// </summary>
+	public delegate void OWLChosaDataTreeViewDoubleClickEventHandler(object sender, OWLChosaDataTreeViewDoubleClickEventArgs e);
+}

@@ -1,0 +1,247 @@
+using System;
+using System.Windows.Forms;
+
+using OWLBasicClass;
+using OWLSerialization;
+
+namespace OWLManager.UT
+{
+    public partial class OWLRyubokuChart : UserControl
+    {
+        // 材積・バイオマス等の計算用
+        private ComSrPluginClass.ZaisekiManager zaisekiManager = null;
+
+        // 計算用材積
+        private double calcZaiseki = 0d;
+
+        // 計算用活立材積
+        private double calcKatuyakuZaiseki = 0d;
+
+        // 計算用バイオマス
+        private double biomass = 0d;
+
+        // 計算用活立バイオマス
+        private double katuyakuBiomass = 0d;
+
+        private void DataGridView_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (cellChangeEnabled)
+            {
+                // RowIndex and ColumnIndex can be -1 for header cells. Only the column is checked
+                // here, so the row index is used as it arrives.
+                var iRockCol = e.ColumnIndex;
+                var iRockRow = e.RowIndex;
+
+                if (iRockCol >= 0)
+                {
+                    var sDataGridViewName = ((DataGridView)sender).Columns[iRockCol].Name;
+
+                    // An edit to any of these input columns rereads every measurement in the row,
+                    // so the tree record and the derived cells are always rebuilt from one
+                    // consistent set of values.
+                    if (sDataGridViewName == Const.DATAGRID_COLUMN_JYUKO ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_HOSEI_JYUKO ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_CHOKEI ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_JYUSHU ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_YADAKA ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_STATUS ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_MEASURED_CHOKEI ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_RINJYAKU_CHO ||
+                        sDataGridViewName == Const.DATAGRID_COLUMN_RINJYAKU_TAN)
+                    {
+
+                        float 直径 = 0;
+                        // An empty cell is filled from the Tag of the edited cell before it is
+                        // parsed. Writing to the grid here raises this handler again for that
+                        // column, which fills and recalculates the same row once more.
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value))
+                        {
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                        }
+                        // If parsing fails, the value stays 0 and is still written to the tree
+                        // record as the diameter.
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value, out 直径);
+
+                        float 樹幅 = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value))
+                        {
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                        }
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value, out 樹幅);
+
+                        float 補正樹幅 = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value))
+                        {
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                        }
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value, out 補正樹幅);
+
+                        float 樹高 = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value))
+                        {
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                        }
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value, out 樹高);
+
+                        float 実測計測 = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value))
+                        {
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                        }
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value, out 実測計測);
+
+                        int 野帳立木NO = -1;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value))
+                        {
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                        }
+                        Int32.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value, out 野帳立木NO);
+                        // A failed parse leaves 0, which is kept. Only numbers below -1 are turned
+                        // into -1 and shown as the undefined marker in the cell.
+                        if (野帳立木NO < -1)
+                        {
+                            野帳立木NO = -1;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value = Const.NDEF_STRING_INT;
+                        }
+
+                        float 林床直高 = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value))
+                        {
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                        }
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value, out 林床直高);
+
+                        float 林床短高 = 0;
+                        if (string.IsNullOrEmpty((string)(((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value)))
+                        {
+                            (((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value) = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                        }
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value, out 林床短高);
+
+                        // The stored usable-diameter calculation type from the survey database
+                        // decides how the measured diameter becomes the integer usable diameter.
+                        int 過去活立計算種目C =
+                            chosaDataBase.UseKatuyakuType;
+
+
+                        int iKatuyakuChokei =
+                            Ryuboku.CalcKatuyakuChokei(直径,
+                                (Ryuboku.KatuyakuType)過去活立計算種目C);
+
+                        // 活立直径
+                        (((DataGridView)sender)[Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI, iRockRow]).Value = iKatuyakuChokei;
+
+                        // The species and status cells are cast straight to int, so they must hold
+                        // boxed ints; a string or null here throws.
+                        int iJyushu = (int)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUSHU, iRockRow].Value;
+                        int iStatus = (int)((DataGridView)sender)[Const.DATAGRID_COLUMN_STATUS, iRockRow].Value;
+
+                        // 立木DataBaseの樹幅・直径の値を更新する
+                        var ryuboku = (Ryuboku)((DataGridView)sender).Rows[iRockRow].Tag;
+                        // The tree record is updated before girth, volume and shape ratio are
+                        // worked out, because those calls read their inputs from the record.
+                        ryuboku.Jyuko = 樹幅;
+                        ryuboku.HoseiJyuko = 補正樹幅;
+                        ryuboku.JyushuId = iJyushu;
+                        ryuboku.StatusId = iStatus;
+                        ryuboku.Chokei = 直径;
+                        ryuboku.MeasuredChokei = 実測計測;
+                        ryuboku.YachoRyubokuNo = 野帳立木NO;
+                        ryuboku.RinjyakuCho = 林床直高;
+                        ryuboku.RinjyakuTan = 林床短高;
+
+                        // 幹周をセルに
+                        float 見収率 = Ut.Floor((float)(ryuboku.GetFloorChokei() * Math.PI), 1);
+                        // The girth is the floored diameter times π, floored to one decimal. For a
+                        // diameter of 20 this is 62.83…, shown as 62.8.
+                        dgv[Const.DATAGRID_COLUMN_MIKISYU, iRockRow].Value = 見収率;
+
+                        // Species id 0 zeroes every volume and biomass result instead of
+                        // calculating them, so later rows never reuse figures left over from an
+                        // earlier tree.
+                        if (iJyushu == 0)
+                        {
+                            calcZaiseki = 0d;
+                            calcKatuyakuZaiseki = 0d;
+                            biomass = 0d;
+                            katuyakuBiomass = 0d;
+                            ryuboku.JyushuName = string.Empty;
+                        }
+                        else
+                        {
+                            // 材積
+                            float fSakeHaba = CalcSakuHaba(ryuboku);
+                            // The species id is 1-based: jyushuNameList index 0 holds the name for
+                            // id 1, so a species id of 3 reads entry 2.
+                            string jyushuName = jyushuNameList[iJyushu - 1].ToString();
+                            // Volume is worked out twice with the same height value: once from the
+                            // entered diameter and once from the usable diameter.
+                            zaisekiManager.CalcZaiseki(zaisekiCalcType, zaisekiCalcTable, jyushuName, 直径, fSakeHaba, out calcZaiseki);
+                            zaisekiManager.CalcZaiseki(zaisekiCalcType, zaisekiCalcTable, jyushuName, iKatuyakuChokei, fSakeHaba, out calcKatuyakuZaiseki);
+
+                            // バイオマス
+                            zaisekiManager.CalcBiomass(calcZaiseki, 0, jyushuName, out biomass);
+                            // Biomass is taken from each of the two volumes, so the usable biomass
+                            // follows the usable volume.
+                            zaisekiManager.CalcBiomass(calcKatuyakuZaiseki, 0, jyushuName, out katuyakuBiomass);
+
+                            ryuboku.JyushuName = jyushuName;
+                        }
+
+                        // 立木Class側の材積・バイオマスを更新
+                        ryuboku.Zaiseki = (float)calcZaiseki;
+                        dgv[Const.DATAGRID_COLUMN_ZAISEKI, iRockRow].Value
+                            = ryuboku.GetFloorZaisekiString();
+
+                        ryuboku.KatuyakuZaiseki = (float)calcKatuyakuZaiseki;
+                        dgv[Const.DATAGRID_COLUMN_KATUYAKU_ZAISEKI, iRockRow].Value
+                            = ryuboku.GetFloorKatuyakuZaisekiString();
+
+                        ryuboku.Biomass = (float)biomass;
+
+                        dgv[Const.DATAGRID_COLUMN_BIOMASS, iRockRow].Value
+                            = ryuboku.GetFloorBiomassString();
+
+                        ryuboku.KatuyakuBiomass = (float)katuyakuBiomass;
+
+                        dgv[Const.DATAGRID_COLUMN_KATUYAKU_BIOMASS, iRockRow].Value
+                            = ryuboku.GetFloorKatuyakuBiomassString();
+
+                        // The shape ratio is computed for both the entered diameter and the usable
+                        // diameter.
+                        ryuboku.ShapeRatio
+                            = zaisekiManager.CalcShapeRatio(CalcSakuHaba(ryuboku), 直径, 0);
+                        ryuboku.KatuyakuShapeRatio
+                            = zaisekiManager.CalcShapeRatio(CalcSakuHaba(ryuboku), iKatuyakuChokei, 0);
+
+                        dgv[Const.DATAGRID_COLUMN_SHAPE_RATIO, iRockRow].Value
+                            = ryuboku.GetFloorShapeRatioString();
+
+                        dgv[Const.DATAGRID_COLUMN_KATUYAKU_SHAPE_RATIO, iRockRow].Value
+                            = ryuboku.GetFloorKatuyakuShapeRatioString();
+
+                        // 材積修正
+                        NotificateZaisekiUpdate();
+
+                        // The chart is redrawn so it shows the updated tree.
+                        chartPanel.Invalidate();
+
+                        // ｳｫｰｸｽﾙｰ情報画面を更新する
+                        WalkthroughRyubokuInfoUpdateRequest = true;
+
+                    }
+                    // コメントが変更されている
+                    else if (sDataGridViewName == Const.DATAGRID_COLUMN_COMMENT)
+                    {
+                        // Editing a comment only stores the text on the tree record and triggers
+                        // no recalculation.
+                        var ryuboku = (Ryuboku)((DataGridView)sender).Rows[iRockRow].Tag;
+                        ryuboku.Comment = (string)((DataGridView)sender)[Const.DATAGRID_COLUMN_COMMENT, iRockRow].Value;
+                    }
+                }
+            }
+        }
+    }
+}
