@@ -141,7 +141,7 @@ namespace OWLManager.Acquisition
             this.checkBox_showRyubokuLabel.Checked = true;
             this.checkBox_showRyubokuLabel.Enabled = this.checkBox_showRyuboku.Checked;
 
-            OWLSetting setting = SystemConfig.getOWLSetting();
+            OWLSetting setting = OWLSetting.Load();
             this.checkBox_continuousSelect.Checked = setting.IsContinuousSelect;
 
             this.ryubokuPlot.RyubokuFeatureSelecting += new EventHandler(this.ryubokuPlot_RyubokuFeatureSelecting);
@@ -443,8 +443,8 @@ namespace OWLManager.Acquisition
             }
 
             // ユーザ設定の保存
-            OWLSetting setting = SystemConfig.getOWLSetting();
-            setting.getSerializer().save(typeof(OWLSetting), setting, "OWLSetting.xml");
+            OWLSetting setting = OWLSetting.Load();
+            setting.Save();
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace OWLManager.Acquisition
             // Stored in the shared setting object, which is written to OWLSetting.xml when the
             // dialog closes.
             this.ryubokuPlot.IsContinuousSelect = ((CheckBox)sender).Checked;
-            OWLSetting setting = SystemConfig.getOWLSetting();
+            OWLSetting setting = OWLSetting.Load();
             setting.IsContinuousSelect = this.ryubokuPlot.IsContinuousSelect;
         }
 

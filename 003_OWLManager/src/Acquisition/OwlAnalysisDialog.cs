@@ -17,7 +17,7 @@ using OWLManager.OWLControl;
 using OWLManager.TreeNodeItem;
 using OWLManager.UT.Enumeration;
 using OWLManager.UT.Serialize;
-using OWLManager.UT.Ut;
+using static OWLManager.UT.Ut;
 using OWLManager.UT.Util;
 
 namespace OWLManager.Acquisition
@@ -867,7 +867,7 @@ namespace OWLManager.Acquisition
                             // height. For example, 130 and 120 give 10, which is added to every
                             // raw height.
                             float heightOffset = (float)(this._baseDbh - this._analyzeDbh);
-                            OWLSetting setting = OWLSettingsWrapper.getOWLSetting();
+                            OWLSetting setting = OWLSetting.Load();
 
                             this.copyResultFile(mergeFolder + PathSeparator + Const.PCD_FILENAME
                                 , this._callerNode.getPlotFolderPath(plotName) + PathSeparator + Const.PCD_FILENAME, plotName);
@@ -1130,7 +1130,7 @@ namespace OWLManager.Acquisition
                     state.Stop();
                 }
 
-                OWLSetting setting = OWLSettingsWrapper.getOWLSetting();
+                OWLSetting setting = OWLSetting.Load();
                 OWLManager.UT.RoleManager roleManager = OWLManager.UT.RoleManager.getInstance();
                 // Only the verify role, outside park mode, uses the four-argument overload with
                 // VerifyHeightOption. Every other case uses the three-argument overload. Both pass
@@ -1251,7 +1251,7 @@ namespace OWLManager.Acquisition
         /// <returns>作成できたかどうか</returns>
         private bool createChosaData(string mergeFolder, string plotFullPath, string plotName)
         {
-            OWLSetting owlSetting = OWLSettingsWrapper.getOWLSetting();
+            OWLSetting owlSetting = OWLSetting.Load();
 
             // The lists are cleared before reading, so rebuilding a second plot from the same
             // survey data starts empty.
@@ -1312,7 +1312,7 @@ namespace OWLManager.Acquisition
                 columnLists[2].Add(lineLists[2][i].ToString().Split(SpaceSeparatorChar).Where(s => s != "").ToArray());
             }
 
-            OWLSetting setting = OWLSettingsWrapper.getOWLSetting();
+            OWLSetting setting = OWLSetting.Load();
             // A disabled minimum counts as 0, which lets every non-negative value through.
             float minDbh = setting.IsMinDbh ? setting.MinDbh : 0f;
             float minHeight = setting.IsMinHeight ? setting.MinHeight : 0f;

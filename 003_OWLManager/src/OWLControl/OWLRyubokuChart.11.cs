@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using OWLManager.Acquisition;
-using OWLManager.UT.Ut;
+using static OWLManager.UT.Ut;
 using System.Timers;
 using OWLMessaging;
 namespace OWLManager.OWLControl

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using OWLManager.Acquisition;
-using OWLManager.UT.Ut;
+using static OWLManager.UT.Ut;
 
 
 namespace OWLManager.OWLControl

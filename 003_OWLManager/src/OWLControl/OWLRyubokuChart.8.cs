@@ -11,7 +11,7 @@ using GeoAPI.Geometries;
 using System.Windows.Forms.DataVisualization.Charting;
 using OWLManager.TreeNodeItem;
 using OWLManager.UI;
-using OWLManager.UT.Ut;
+using static OWLManager.UT.Ut;
 
 namespace OWLManager.OWLControl
 {

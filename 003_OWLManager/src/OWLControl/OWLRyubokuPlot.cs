@@ -53,7 +53,7 @@ namespace OWLManager.OWLControl {
         private bool isEnableKatuyaku;
         private bool isEnableJyukoHosei;
 
-        private OWLSetting owlSetting = Factory.OwlPresetFactory.GetOWLSetting();
+        private OWLSetting owlSetting = OWLSetting.Load();
 
         private RyubokuView _RyubokuViewState = RyubokuView.ALL;
 
