@@ -1352,19 +1352,19 @@ namespace OWLManager.Acquisition
                 }
 
                 // Ids are 1-based, so the raw id 0 becomes 1.
-                ryuboku.Id = int.Parse(columns[0]) + 1;
+                ryuboku.RyubokuId = int.Parse(columns[0]) + 1;
                 // The Y axis is negated, as it is for stems and stakes, so all plotted objects
                 // share one orientation.
-                ryuboku.Y = -float.Parse(columns[2]) / LengthScale;
-                ryuboku.X = float.Parse(columns[1]) / LengthScale;
-                ryuboku.Dbh = dbh;
-                ryuboku.Height = (float.Parse(columns[4]) + heightOffset) / LengthScale;
+                ryuboku.PosY = -float.Parse(columns[2]) / LengthScale;
+                ryuboku.PosX = float.Parse(columns[1]) / LengthScale;
+                ryuboku.Chokei = dbh;
+                ryuboku.Jyuko = (float.Parse(columns[4]) + heightOffset) / LengthScale;
                 ryuboku.CrownDiameter = float.Parse(columns[5]) / DbhScale;
-                ryuboku.Z = float.Parse(columns[7]) / LengthScale;
+                ryuboku.GroundZ = float.Parse(columns[7]) / LengthScale;
                 // Every tree takes its ground height from the second column of the first ground
                 // info line.
                 ryuboku.GroundHeight = (float.Parse(columnLists[2][0][1]) + heightOffset) / LengthScale;
-                ryuboku.ReflecterNum = int.Parse(columns[10]);
+                ryuboku.MarkCount = int.Parse(columns[10]);
 
                 int jyushuIndex = -1;
                 int treeKind = int.Parse(columns[6]);
@@ -1377,7 +1377,7 @@ namespace OWLManager.Acquisition
                     // marks the tree as unknown.
                     if (jyushuList.Count == 0)
                     {
-                        ryuboku.Jyushu = Const.RYUBOKU_JYUSHU_FUMEI;
+                        ryuboku.JyushuId = Const.RYUBOKU_JYUSHU_FUMEI;
                     }
                     else
                     {
@@ -1393,9 +1393,9 @@ namespace OWLManager.Acquisition
 
                     // Volume is computed only for a matched species on a tree whose status is
                     // still normal.
-                    if (jyushuIndex == -1 || ryuboku.Status != Const.RYUBOKU_STATUS_NORMAL)
+                    if (jyushuIndex == -1 || ryuboku.StatusId != Const.RYUBOKU_STATUS_NORMAL)
                     {
-                        ryuboku.Jyushu = Const.RYUBOKU_JYUSHU_FUMEI;
+                        ryuboku.JyushuId = Const.RYUBOKU_JYUSHU_FUMEI;
                         ryuboku.JyushuName = string.Empty;
                         ryuboku.Zaiseki = 0f;
                     }
@@ -1403,7 +1403,7 @@ namespace OWLManager.Acquisition
                     {
                         #region 材積の計算
                         // Jyushu is 1-based, so list index 0 is stored as 1.
-                        ryuboku.Jyushu = jyushuIndex + 1;
+                        ryuboku.JyushuId = jyushuIndex + 1;
                         string jyushu = jyushuList[jyushuIndex].ToString();
                         double zaiseki = 0;
                         double katuyakuZaiseki = 0;
@@ -1411,9 +1411,9 @@ namespace OWLManager.Acquisition
                         // KatuyakuType and one from the raw DBH. Each is then converted to
                         // biomass.
                         zaisekiCalcManager.calcZaiseki(this._prefecture, this._city, jyushu
-                            , ryuboku.getDbh((KatuyakuType)this._chosaData.KatuyakuType), ryuboku.Height, ref katuyakuZaiseki);
+                            , ryuboku.GetKatuyakuChokei((KatuyakuType)this._chosaData.KatuyakuType), ryuboku.Jyuko, ref katuyakuZaiseki);
                         zaisekiCalcManager.calcZaiseki(this._prefecture, this._city, jyushu
-                            , ryuboku.Dbh, ryuboku.Height, ref zaiseki);
+                            , ryuboku.Chokei, ryuboku.Jyuko, ref zaiseki);
                         ryuboku.Zaiseki = (float)zaiseki;
                         ryuboku.KatuyakuZaiseki = (float)katuyakuZaiseki;
                         ryuboku.JyushuName = jyushu;
@@ -1429,7 +1429,7 @@ namespace OWLManager.Acquisition
                 }
                 else
                 {
-                    ryuboku.Jyushu = Const.RYUBOKU_JYUSHU_FUMEI;
+                    ryuboku.JyushuId = Const.RYUBOKU_JYUSHU_FUMEI;
                     ryuboku.JyushuName = string.Empty;
                     ryuboku.Zaiseki = 0f;
                 }
@@ -1437,38 +1437,38 @@ namespace OWLManager.Acquisition
                 #region 反射材の動作
                 // Reflector numbers 1 to 3 select entries 0 to 2 of the behaviour list. Entry [0]
                 // is the behaviour code, and [1] is the comment text.
-                if (ryuboku.ReflecterNum > 0 && ryuboku.ReflecterNum <= MaxReflecterNum)
+                if (ryuboku.MarkCount > 0 && ryuboku.MarkCount <= MaxReflecterNum)
                 {
-                    object[] behavior = (object[])this._reflecterBehavior[ryuboku.ReflecterNum - 1];
+                    object[] behavior = (object[])this._reflecterBehavior[ryuboku.MarkCount - 1];
                     if ((int)behavior[0] != Const.REFLECTER_BEHAVIOR_NONE)
                     {
                         if ((int)behavior[0] == Const.REFLECTER_BEHAVIOR_PENDING)
                         {
-                            ryuboku.setFlag(Ryuboku.Flag.Pending, true);
+                            ryuboku.SetStatusFlag(Ryuboku.Flag.PENDING, true);
                         }
                         else if ((int)behavior[0] == Const.REFLECTER_BEHAVIOR_AREA)
                         {
-                            ryuboku.setFlag(Ryuboku.Flag.Area, true);
+                            ryuboku.SetStatusFlag(Ryuboku.Flag.KYOKAI, true);
                         }
                         else if ((int)behavior[0] == Const.REFLECTER_BEHAVIOR_KANBATSU)
                         {
-                            ryuboku.setFlag(Ryuboku.Flag.Kanbatsu, true);
+                            ryuboku.SetStatusFlag(Ryuboku.Flag.KANBATU, true);
                         }
                         else if ((int)behavior[0] == Const.REFLECTER_BEHAVIOR_KOSON)
                         {
-                            ryuboku.Status = Const.RYUBOKU_STATUS_KOSON;
+                            ryuboku.StatusId = Const.RYUBOKU_STATUS_KOSON;
                         }
                         else if ((int)behavior[0] == Const.REFLECTER_BEHAVIOR_BYOGAICHU)
                         {
-                            ryuboku.Status = Const.RYUBOKU_STATUS_BYOCHUGAI;
+                            ryuboku.StatusId = Const.RYUBOKU_STATUS_BYOCHUGAI;
                         }
                         else if ((int)behavior[0] == Const.REFLECTER_BEHAVIOR_COMMENT)
                         {
-                            ryuboku.Biko = (string)behavior[1];
+                            ryuboku.Comment = (string)behavior[1];
                         }
                         else if ((int)behavior[0] == Const.REFLECTER_BEHAVIOR_DELETE)
                         {
-                            ryuboku.setFlag(Ryuboku.Flag.Delete, true);
+                            ryuboku.SetStatusFlag(Ryuboku.Flag.DELETE, true);
                         }
                     }
                 }
@@ -1617,25 +1617,25 @@ namespace OWLManager.Acquisition
                         {
                             // Each converted stake takes the current largest id plus one, so ids
                             // stay unique as trees are added.
-                            id = this._chosaData.RyubokuList.Max(r => r.Id) + 1;
+                            id = this._chosaData.RyubokuList.Max(r => r.RyubokuId) + 1;
                         }
-                        ryuboku.Id = id;
-                        ryuboku.Y = y;
-                        ryuboku.X = x;
-                        ryuboku.Z = z;
-                        ryuboku.Dbh = this._kuiDbh;
-                        ryuboku.Height = this._kuiHeight;
-                        ryuboku.setFlag(Ryuboku.Flag.Kui, true);
+                        ryuboku.RyubokuId = id;
+                        ryuboku.PosY = y;
+                        ryuboku.PosX = x;
+                        ryuboku.GroundZ = z;
+                        ryuboku.Chokei = this._kuiDbh;
+                        ryuboku.Jyuko = this._kuiHeight;
+                        ryuboku.SetStatusFlag(Ryuboku.Flag.KUI, true);
                         this._chosaData.RyubokuList.Add(ryuboku);
                         #endregion
                         continue;
                     }
 
                     Kui kui = new Kui();
-                    kui.No = kuiNo;
-                    kui.Y = y;
-                    kui.X = x;
-                    kui.Z = z;
+                    kui.KuiId = kuiNo;
+                    kui.PosY = y;
+                    kui.PosX = x;
+                    kui.GroundZ = z;
                     kui.Height = height;
                     this._chosaData.KuiList.Add(kui);
                 }

@@ -2,6 +2,12 @@ namespace OWLManager.Acquisition
 {
     public partial class Ryuboku
     {
+        /// <summary>樹冠直径</summary>
+        public float CrownDiameter { get; set; }
+
+        /// <summary>解析で求めた地盤の高さ</summary>
+        public float GroundHeight { get; set; }
+
         /// <summary>
         /// Ryubokuクラスの新しいインスタンスを初期化する
         /// </summary>

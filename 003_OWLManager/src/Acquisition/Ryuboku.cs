@@ -403,6 +403,8 @@ namespace OWLManager.Acquisition
             REFLECTOR = 0x1000,
             /// <summary>追加した物</summary>
             ADDED = 0x2000,
+            /// <summary>杭から作った木</summary>
+            KUI = 0x4000,
             /// <summary>
             /// These bits are combined with the others in the same way; IsJoso, IsKaso and IsHiatu
             /// test them.
