@@ -1131,12 +1131,12 @@ namespace OWLManager.Acquisition
                 }
 
                 OWLSetting setting = OWLSetting.Load();
-                OWLManager.UT.RoleManager roleManager = OWLManager.UT.RoleManager.getInstance();
+                Owl.Walker.Role.RoleManager roleManager = Owl.Walker.Role.RoleManager.GetInstance();
                 // Only the verify role, outside park mode, uses the four-argument overload with
                 // VerifyHeightOption. Every other case uses the three-argument overload. Both pass
                 // the minimum height and the span, not the maximum. For example, a minimum of 50
                 // and a maximum of 250 are passed as 50 and 200.
-                if (roleManager.isRoleInc(OWLManager.UT.RoleManager.ROLE_ENABLE_VERIFY) && !this._isReflectMergeMode)
+                if (roleManager.RoleCheck(Owl.Walker.Role.RoleManager.ROLE_ENABLE_VERIFY) && !this._isReflectMergeMode)
                 {
                     MethodInfo heightMethod = positionType.GetMethod(MethodSetHeightRange
                         , new Type[] { typeof(string), typeof(double), typeof(double), typeof(uint) });

@@ -300,7 +300,7 @@ namespace OWLManager.OWLControl
                 topItem = this.ListViewEquipment.TopItem;
                 this.ListViewEquipment.Items.Clear();
             }
-            RoleManager roleManager = RoleManager.GetInstance();
+            Owl.Walker.Role.RoleManager roleManager = Owl.Walker.Role.RoleManager.GetInstance();
             ListView.ListViewItemCollection items = this.ListViewEquipment.Items;
             // Visibility rule: users with the verify role see every item. Items with no group are
             // always shown. Otherwise only one grouped set is shown: the diameter group when
@@ -309,7 +309,7 @@ namespace OWLManager.OWLControl
             {
                 string TargetItem = Items[num].Key;
                 bool CanDisp = false;
-                if (roleManager.HasRole(RoleManager.ROLE_ENABLE_VERIFY))
+                if (roleManager.RoleCheck(Owl.Walker.Role.RoleManager.ROLE_ENABLE_VERIFY))
                 {
                     CanDisp = true;
                 }

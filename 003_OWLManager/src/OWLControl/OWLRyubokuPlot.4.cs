@@ -18,7 +18,7 @@ namespace OWLManager.OWLControl
             // but with no number dot and no label.
             if (r.IsIgnored && !evr) { return; }
 
-            RoleManager role = RoleManager.Default;
+            Owl.Walker.Role.RoleManager role = Owl.Walker.Role.RoleManager.GetInstance();
 
             PointF p;
 
@@ -187,7 +187,7 @@ namespace OWLManager.OWLControl
             }
             else if (etj == RyubokuView.Volume)
             {
-                if (IsShowVolume || role.Mode == RoleManager.MODE_DEVELOP)
+                if (IsShowVolume || role.CurrentMode == Owl.Walker.Role.RoleManager.MODE_DEVELOP)
                 {
                     type = tex + String.Format("{0:0.00}m3", r.getVolume(VolumeFormula));
                 }
@@ -239,7 +239,7 @@ namespace OWLManager.OWLControl
                 // Users without the verify role always see size and length. Verify-role users see
                 // the previous measurement, count and date only in verify mode and only when
                 // LastMenseki is above zero.
-                if (!role.checkRoleFunction(RoleManager.ROLE_ENABLE_VERIFY))
+                if (!role.RoleCheck(Owl.Walker.Role.RoleManager.ROLE_ENABLE_VERIFY))
                 {
                     tex2 = size;
                     tex2 = tex2 + String.Format("", getLength(r));

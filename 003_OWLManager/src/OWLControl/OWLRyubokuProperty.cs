@@ -58,11 +58,11 @@ namespace OWLManager.OWLControl
         public void Initialize(Ryuboku ryuboku, ArrayList jyushuArayList, bool useHoseiJyuko, ChosaData masterMeasureData, string chosaDataFilePath)
         {
             this.Ryuboku = ryuboku;
-            RoleManager roleManager = RoleManager.GetInstance();
+            Owl.Walker.Role.RoleManager roleManager = Owl.Walker.Role.RoleManager.GetInstance();
             this.UseHoseiJyuko = useHoseiJyuko;
             // Without the verify role the update button is hidden, and the panel is made 50 pixels
             // narrower to leave no empty space where the button would be.
-            if (!roleManager.IsEnabled(RoleManager.ROLE_ENABLE_VERIFY))
+            if (!roleManager.RoleCheck(Owl.Walker.Role.RoleManager.ROLE_ENABLE_VERIFY))
             {
                 this.Width = this.Width - 50;
             }
@@ -70,7 +70,7 @@ namespace OWLManager.OWLControl
             // The update button is enabled only when master measurement data was passed in; with
             // null it stays visible to permitted users but cannot be pressed.
             this.UpdateButton.Enabled = this._MasterMeasureData != null;
-            this.UpdateButton.Visible = roleManager.IsEnabled(RoleManager.ROLE_ENABLE_VERIFY);
+            this.UpdateButton.Visible = roleManager.RoleCheck(Owl.Walker.Role.RoleManager.ROLE_ENABLE_VERIFY);
             this.NoTextBox.Text = ryuboku.No.ToString();
             this.MainLineHTextBox.Text = ryuboku.MainLineH;
             InputHelper.SetNumeric(this.MainLineHTextBox, 20, false, true, false);
