@@ -35,8 +35,9 @@ namespace OWLManager
         public const string CALC_SCANMATCHTREES_CFG_P_FILENAME = "ScanMatchTrees_P.cfg";
         public const string CALC_REGIONINFO_FILENAME = "RegionInfo.txt";
         public const string CALC_NUMBERING_FILENAME = "Numbering.txt";
-        public const string OWL_ANALYSIS_DLL = "TanbokuDllProcessor.dll";
-        public const string OWL_ANALYSIS_DLL_PARK = "TanbokuDllProcessorPark.dll";
+        // the analysis engine beside the program (stand-in: stubs/TanbokuDllProcessor, for both modes)
+        public static readonly string OWL_ANALYSIS_DLL = System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "TanbokuDllProcessor.dll");
+        public static readonly string OWL_ANALYSIS_DLL_PARK = OWL_ANALYSIS_DLL;
         public const string OWL_ANALYSIS_DLL_MODULE_NAME = "TanbokuDllProcessor.dll";
 
         // option items

@@ -20,12 +20,12 @@ namespace OWLManager.Acquisition
     /// Dialog that lists the survey data folders to import, or shows the already imported names for
     /// an existing survey node. It also edits the common option items.
     /// </summary>
-    public class DataImportDialog : Form
+    public partial class DataImportDialog : Form
     {
         #region private field
         private static int RowHeight = 24;
         private static readonly string MessageTitle = "";
-        private static readonly string DataInfoFileName = "";
+        private static readonly string DataInfoFileName = OwlAnalysisDialog.ProcessEndFileName;
         private static readonly string ColumnNo = "ColumnNo";
         private static readonly string ColumnDataName = "ColumnDataName";
         private static readonly string ColumnComment = "ColumnComment";
@@ -344,12 +344,12 @@ namespace OWLManager.Acquisition
                 // Any other node opens import mode. Rows come from the work folder, and
                 // drag-and-drop reordering is wired up only here.
                 this.grpDistance.Visible = false;
-                this.callerNode = this.callerNode as OWLChildNode;
+                this.callerNode = this.callerNode as OWLChildNode ?? this.callerNode;
                 this.isImportMode = true;
                 this.chosaData = ChosaData.GetInstance();
-                // This call only counts folders; the toggle button shows only when at least one
-                // exists.
-                this.chkToggleView.Visible = this.LoadDataList(true) > 0;
+                // The data folders of earlier analyses are listed; the toggle button shows only
+                // when at least one exists.
+                this.chkToggleView.Visible = this.LoadDataList() > 0;
 
                 OWLSetting importSetting = OWLSetting.Load();
                 Utility.SetNumericTextBox(this.txtDistance, 3, false, false, false);
@@ -425,9 +425,8 @@ namespace OWLManager.Acquisition
                 listItems.Add(item);
                 if (this.isImportMode)
                 {
-                    // In import mode each listed key starts empty in the model. Add throws if the
-                    // key is already present, so the model must not yet hold these keys.
-                    this.chosaData.commonOptionModel.Add(optionItemModellist[i].itemkey, string.Empty);
+                    // In import mode each listed key starts empty in the model.
+                    this.chosaData.commonOptionModel[optionItemModellist[i].itemkey] = string.Empty;
                     // A species value inherited from the block info fills the species item ahead
                     // of any edit.
                     if (optionItemModellist[i].itemkey == Const.OPTION_DATA_KEY_JYUSHU && !string.IsNullOrEmpty(this.mCurrentJyushu))
@@ -775,12 +774,37 @@ namespace OWLManager.Acquisition
         #endregion
 
         #region Event Method
+        /// <summary>
+        /// Picks a folder of scan (.low) files for a new analysis; without one, Execute takes the
+        /// checked data folders of the list.
+        /// </summary>
         private void BtnBrowse_Click(object sender, EventArgs e)
         {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                dialog.SelectedPath = this.mPreviousFolder;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.txtFolderPath.Text = dialog.SelectedPath;
+                    this.mPreviousFolder = dialog.SelectedPath;
+                }
+            }
         }
 
+        /// <summary>
+        /// Runs the analysis of the chosen scan data (OwlAnalysisDialog) into a survey named as
+        /// entered, below the caller node. View mode only closes.
+        /// </summary>
         private void BtnExecute_Click(object sender, EventArgs e)
         {
+            if (this.isImportMode)
+            {
+                if (!this.RunAnalysis())
+                {
+                    return;
+                }
+            }
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 

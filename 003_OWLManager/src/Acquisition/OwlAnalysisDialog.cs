@@ -15,7 +15,6 @@ using Microsoft.VisualBasic.FileIO;
 using OWLManager.Acquisition;
 using OWLManager.OWLControl;
 using OWLManager.TreeNodeItem;
-using OWLManager.UT.Enumeration;
 using OWLManager.UT.Serialize;
 using static OWLManager.UT.Ut;
 using OWLManager.UT.Util;
@@ -64,13 +63,13 @@ namespace OWLManager.Acquisition
         /// <summary>細り結果ファイルの検索パターン</summary>
         private const string HosoriFilePattern = "[HosoriFilePattern]";
         /// <summary>位置解析の終了ファイル名</summary>
-        private const string ProcessEndFileName = "[ProcessEndFileName]";
+        internal const string ProcessEndFileName = "[ProcessEndFileName]";
         /// <summary>細りファイル名</summary>
         private const string HosoriFileName = "[HosoriFileName]";
         /// <summary>細りファイルのシリアライズ名</summary>
         private const string HosoriSerializeName = "[HosoriSerializeName]";
         /// <summary>調査データファイルの拡張子</summary>
-        private const string ChosaDataFileExtension = "[ChosaDataFileExtension]";
+        internal const string ChosaDataFileExtension = "[ChosaDataFileExtension]";
 
         /// <summary>樹木種別 ( ノイズ )</summary>
         private const string TreeKindNoise = "-1";
@@ -340,6 +339,16 @@ namespace OWLManager.Acquisition
         }
 
         /// <summary>
+        /// ダイアログを作成する
+        /// </summary>
+        public OwlAnalysisDialog()
+        {
+            this.InitializeComponent();
+            this.backgroundWorker = new BackgroundWorker();
+            this._directoryInfoList = new List<DirectoryInfo>();
+        }
+
+        /// <summary>
         /// メッセージを表示する
         /// </summary>
         /// <param name="message">メッセージ</param>
@@ -425,6 +434,7 @@ namespace OWLManager.Acquisition
 
             long totalFileSize = 0;
             this._tanbokuDataDirList = tanbokuDataDirList;
+            this._fileCount = dataFileNameList.Count;
             // A null directory list means a fresh analysis of the .low files. Otherwise existing
             // position folders are reused, and _dataFilePaths stays null.
             if (this._tanbokuDataDirList == null)
@@ -893,7 +903,7 @@ namespace OWLManager.Acquisition
                                     }
                                 }
 
-                                while (!treeReader.EndOfStream)
+                                while (line != null)
                                 {
                                     string[] columns = line.Split(SpaceSeparatorChar).Where(s => s != "").ToArray();
                                     // Noise rows are dropped only when the setting excludes noise.
@@ -1088,12 +1098,9 @@ namespace OWLManager.Acquisition
             ParallelOptions options = new ParallelOptions();
             options.MaxDegreeOfParallelism = parallelNum;
 
-            // Integer division spreads the first half of the bar over the positions. For example,
-            // 4 positions give a step of 12, so the reported values are 0, 12, 24 and 36, and the
-            // bar never reaches 50 in this phase. With more than 50 positions the step is 0 and
-            // the bar stays at 0 until the merge starts.
-            int progressStep = ProgressTanbokuEnd / positionNum;
-            int progress = 0;
+            // The first half of the bar is spread over the positions by the count of finished
+            // positions. For example, 4 positions report 12, 25, 37 and 50.
+            int finishedNum = 0;
 
             Parallel.For(0, positionNum, options, (index, state) =>
             {
@@ -1153,11 +1160,10 @@ namespace OWLManager.Acquisition
 
                 MethodInfo endMethod = positionType.GetMethod(MethodEndPositionProcess);
                 endMethod.Invoke(positionObj, new object[0]);
-                // The value reported is the one before this position's step is added, so the first
-                // finished position reports 0. Positions finish in any order, so the value counts
-                // finished positions, not their index.
-                this.backgroundWorker.ReportProgress(progress, MessageTanbokuProgress);
-                progress += progressStep;
+                // Positions finish in any order, so the value counts finished positions, not their
+                // index.
+                int finished = Interlocked.Increment(ref finishedNum);
+                this.backgroundWorker.ReportProgress(ProgressTanbokuEnd * finished / positionNum, MessageTanbokuProgress);
 
                 // The error code is overwritten only while it is not negative, so a negative code
                 // set earlier is kept.
@@ -1172,7 +1178,7 @@ namespace OWLManager.Acquisition
                 }
 
                 // 処理済みのファイルを記録する
-                StreamWriter writer = new StreamWriter(outputFolder + ProcessEndFileName);
+                StreamWriter writer = new StreamWriter(outputFolder + PathSeparator + ProcessEndFileName);
                 writer.WriteLine(fileName);
                 writer.WriteLine(File.GetLastWriteTime(item.FilePath));
                 writer.Close();
@@ -1411,7 +1417,7 @@ namespace OWLManager.Acquisition
                         // KatuyakuType and one from the raw DBH. Each is then converted to
                         // biomass.
                         zaisekiCalcManager.calcZaiseki(this._prefecture, this._city, jyushu
-                            , ryuboku.GetKatuyakuChokei((KatuyakuType)this._chosaData.KatuyakuType), ryuboku.Jyuko, ref katuyakuZaiseki);
+                            , ryuboku.GetKatuyakuChokei((Ryuboku.KatuyakuType)this._chosaData.KatuyakuType), ryuboku.Jyuko, ref katuyakuZaiseki);
                         zaisekiCalcManager.calcZaiseki(this._prefecture, this._city, jyushu
                             , ryuboku.Chokei, ryuboku.Jyuko, ref zaiseki);
                         ryuboku.Zaiseki = (float)zaiseki;
@@ -1496,7 +1502,7 @@ namespace OWLManager.Acquisition
                     this._chosaData.ContourRadiusList.Add(radius);
                     // One empty coordinate is added per stem so that the position log can
                     // overwrite it by index.
-                    this._chosaData.PositionList.Add(new DotSpatial.Topology.Coordinate());
+                    this._chosaData.PositionList.Add(new NetTopologySuite.Geometries.CoordinateZM());
                 }
                 stemReader.Close();
             }
@@ -1520,7 +1526,7 @@ namespace OWLManager.Acquisition
                     }
                     // The log columns are index, two coordinates and a value. They become X, Y, a
                     // Z of 0 and M.
-                    this._chosaData.PositionList[positionIndex] = new DotSpatial.Topology.Coordinate(
+                    this._chosaData.PositionList[positionIndex] = new NetTopologySuite.Geometries.CoordinateZM(
                         double.Parse(positionColumns[1]), double.Parse(positionColumns[2]), 0.0, double.Parse(positionColumns[3]));
                 }
                 positionReader.Close();
@@ -1607,6 +1613,8 @@ namespace OWLManager.Acquisition
                     // 100.
                     float heightOffset = (float)(this._baseDbh - this._analyzeDbh);
                     float height = (float.Parse(columns[3]) + heightOffset) / LengthScale;
+                    this._kuiDbh = float.Parse(columns[2]) / DbhScale;
+                    this._kuiHeight = height;
 
                     if (kuiToRyuboku)
                     {
@@ -1682,12 +1690,12 @@ namespace OWLManager.Acquisition
                         try
                         {
                             string[] columns = line.Split(SpaceSeparatorChar).Where(s => s != "").ToArray();
-                            float centerX = float.Parse(columns[0]);
-                            float centerY = float.Parse(columns[1]);
-                            float tiltY = -float.Parse(columns[3]);
-                            float tiltX = float.Parse(columns[2]);
-                            float diameter = float.Parse(columns[4]);
-                            hosoriItem.TakasaChokeis.Add(new TakasaChokei(centerX, centerY, 0f, tiltY, tiltX, diameter));
+                            float takasa = float.Parse(columns[0]);
+                            float chokei = float.Parse(columns[1]);
+                            float y = -float.Parse(columns[3]);
+                            float x = float.Parse(columns[2]);
+                            float z = float.Parse(columns[4]);
+                            hosoriItem.TakasaChokeis.Add(new TakasaChokei(takasa, chokei, 0f, x, y, z));
                         }
                         catch (Exception)
                         {
@@ -1698,8 +1706,7 @@ namespace OWLManager.Acquisition
                 hosori.HosoriItems.Add(hosoriItem);
             }
 
-            // The name is appended to the plot folder directly, with no separator added.
-            SerializeUtil.serialize(plotFolder + HosoriFileName, typeof(Hosori), hosori, HosoriSerializeName);
+            SerializeUtil.serialize(plotFolder + PathSeparator + HosoriFileName, typeof(Hosori), hosori, HosoriSerializeName);
         }
 
         /// <summary>

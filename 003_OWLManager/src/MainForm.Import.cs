@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using OWLManager.Acquisition;
+using OWLManager.Properties;
+using OWLManager.TreeNodeItem;
+
+namespace OWLManager
+{
+    /// <summary>
+    /// The survey tree's import and survey view: DataImportDialog on the chosen node.
+    /// </summary>
+    public partial class MainForm
+    {
+        ToolStripMenuItem menuEditSurveyData;
+
+        /// <summary>Adds the survey view item to the node menu, after the import item.</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            this.menuEditSurveyData = new ToolStripMenuItem(ResourceOWLNode.Menu_EditSurveyData, null, (s, ev) => this.EditChosaData(this.SelectedNode as OWLChosaNode));
+            this.nodeMenu.Items.Insert(this.nodeMenu.Items.IndexOf(this.menuImportChosaData) + 1, this.menuEditSurveyData);
+            this.nodeMenu.Opening += (s, ev) => this.menuEditSurveyData.Visible = this.SelectedNode is OWLChosaNode;
+            base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Imports scan data below a node; the surveys made show in the tree and open in their tabs.
+        /// </summary>
+        partial void ImportChosaData(OWLNode node)
+        {
+            List<DirectoryInfo> created;
+            using (DataImportDialog dialog = new DataImportDialog())
+            {
+                dialog.Initialize(node);
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                created = dialog.ChosaDataDirectoryInfoList;
+            }
+
+            // The analysis saves a survey under its own file name; the tree knows a survey by
+            // Const.CHOSA_DATA_FILENAME in its folder.
+            foreach (DirectoryInfo folder in created)
+            {
+                string saved = Path.Combine(folder.FullName, folder.Name + OwlAnalysisDialog.ChosaDataFileExtension);
+                if (File.Exists(saved))
+                {
+                    File.Copy(saved, Path.Combine(folder.FullName, Const.CHOSA_DATA_FILENAME), true);
+                }
+            }
+
+            this.ShowWorkFolder(OWLSetting.Load().WorkFolder);
+            foreach (DirectoryInfo folder in created)
+            {
+                OWLChosaNode chosaNode = FindChosaNode(this.treeView.Nodes, folder.FullName);
+                if (chosaNode != null)
+                {
+                    this.treeView.SelectedNode = chosaNode;
+                    this.OpenChosa(chosaNode);
+                }
+            }
+        }
+
+        /// <summary>Shows what a survey holds (DataImportDialog in view mode); Execute keeps its option values.</summary>
+        void EditChosaData(OWLChosaNode chosaNode)
+        {
+            if (chosaNode == null)
+            {
+                return;
+            }
+            using (DataImportDialog dialog = new DataImportDialog())
+            {
+                dialog.Initialize(chosaNode);
+                if (dialog.ShowDialog(this) == DialogResult.OK && dialog.ChosaData != null)
+                {
+                    dialog.ChosaData.Save(chosaNode.ChosaDataFilePath);
+                    chosaNode.ChosaData = dialog.ChosaData;
+                }
+            }
+        }
+
+        static OWLChosaNode FindChosaNode(TreeNodeCollection nodes, string folderPath)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                OWLChosaNode found = node is OWLChosaNode chosaNode && string.Equals(Path.GetFullPath(chosaNode.FolderPath), folderPath)
+                    ? chosaNode : FindChosaNode(node.Nodes, folderPath);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+    }
+}

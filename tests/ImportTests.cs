@@ -1,0 +1,254 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using OWLManager;
+using OWLManager.Acquisition;
+using OWLManager.OWLControl;
+using OWLManager.TreeNodeItem;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Import list, analysis through the engine stand-in, survey view (issue 9). One class: the
+    /// analysis works in the program folder, so these run one after another.
+    /// </summary>
+    public class ImportTests : IDisposable
+    {
+        const string ScanA = "R 0\nP \"0\",\"a\",1.5,2.5,0\nS 0,150,250,10,\"a\"\n"
+            + "T 0 100 -200 254 1830 30 0 10 0 0 0\nT 1 300 -400 180 1500 25 0 12 0 0 1\nT 2 500 -100 90 800 10 -1 11 0 0 0\n"
+            + "K 50 -60 120 140 9\nG 0 10\n";
+        const string ScanB = "R {0}\nP \"1\",\"b\",4,5,0\nS 1,400,500,10,\"b\"\nT 5 800 -900 320 2100 40 0 15 0 0 0\nK 70 -80 100 120 8\nG 1 12\n";
+
+        readonly string work = Path.Combine(Path.GetTempPath(), "owl-import-" + Guid.NewGuid().ToString("N"));
+        readonly List<string> dialogsSeen = new List<string>();
+
+        public ImportTests()
+        {
+            Directory.CreateDirectory(this.work);
+            OWLSetting setting = OWLSetting.Load();
+            setting.IsExcludeNoise = true;
+            setting.IsCandidateAsTree = false;
+            setting.IsMinDbh = false;
+            setting.IsMinHeight = false;
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(this.work, true);
+        }
+
+        /// <summary>Two made-up scans in a scan folder; region of the second one given.</summary>
+        string MakeScans(string regionOfB)
+        {
+            string scans = Directory.CreateDirectory(Path.Combine(this.work, "scans")).FullName;
+            File.WriteAllText(Path.Combine(scans, "a.low"), ScanA);
+            File.WriteAllText(Path.Combine(scans, "b.low"), string.Format(ScanB, regionOfB));
+            return scans;
+        }
+
+        static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        static void OnSta(Action action)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                throw new Exception(error.Message, error);
+            }
+        }
+
+        /// <summary>Answers the dialogs that come up on this thread: region choice OK, message boxes closed.</summary>
+        System.Windows.Forms.Timer AnswerDialogs()
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form is SelectCreateChosaData select)
+                    {
+                        this.dialogsSeen.Add(nameof(SelectCreateChosaData));
+                        select.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                    }
+                    else if (form.GetType().Name.Contains("MessageBox"))
+                    {
+                        this.dialogsSeen.Add("MessageBox");
+                        form.Close();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
+        }
+
+        /// <summary>Runs the analysis as the import dialog's Execute does; returns the surveys' folders.</summary>
+        List<DirectoryInfo> Analyse(OWLNode node, string scans, bool kuiToRyuboku, ChosaData chosaData)
+        {
+            List<DirectoryInfo> made = null;
+            OnSta(() =>
+            {
+                ArrayList behavior = new ArrayList { new object[] { Const.REFLECTER_BEHAVIOR_PENDING, "" }, new object[] { 0, "" }, new object[] { 0, "" } };
+                using (System.Windows.Forms.Timer timer = this.AnswerDialogs())
+                using (OwlAnalysisDialog dialog = new OwlAnalysisDialog())
+                {
+                    dialog.Initialize(chosaData, node, "", "", scans, "plot", new List<string> { "a.low", "b.low" }, null,
+                        130, 130, false, behavior, new OwlAnalysisTimeCount(), kuiToRyuboku, false);
+                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                    made = dialog.DirectoryInfoList;
+                }
+            });
+            return made;
+        }
+
+        static ChosaData Survey(DirectoryInfo folder)
+        {
+            return ChosaData.LoadFile(Path.Combine(folder.FullName, folder.Name + "[ChosaDataFileExtension]"));
+        }
+
+        [Fact]
+        public void ImportList_ListsTheHandMadeDataFolders()
+        {
+            string calc = Utility.GetCalcWorkFolderPath();
+            string[] folders = { Path.Combine(calc, "SinglePos_t1"), Path.Combine(calc, "SinglePos_t2"), Path.Combine(calc, "SinglePos_t3") };
+            try
+            {
+                Directory.CreateDirectory(folders[0]);
+                File.WriteAllText(Path.Combine(folders[0], "[ProcessEndFileName]"), "7\nfirst\n");
+                Directory.CreateDirectory(folders[1]);
+                File.WriteAllText(Path.Combine(folders[1], "[ProcessEndFileName]"), "scan-x\nsecond\n");
+                Directory.CreateDirectory(folders[2]); // no info file: not a data folder
+                OnSta(() =>
+                {
+                    using (DataImportDialog dialog = new DataImportDialog())
+                    {
+                        dialog.Initialize(new OWLChildNode(this.work));
+                        DataGridView grid = Field<DataGridView>(dialog, "dgvDataList");
+                        var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => ((string)r.Cells[5].Value).Contains("SinglePos_t")).ToList();
+                        Assert.Equal(new[] { "7", "scan-x" }, rows.Select(r => (string)r.Cells[2].Value).OrderBy(n => n));
+                        Assert.Equal(7, rows.Single(r => (string)r.Cells[2].Value == "7").Cells[4].Value);
+                        Assert.Equal("second", rows.Single(r => (string)r.Cells[2].Value == "scan-x").Cells[3].Value);
+                        Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.False(string.IsNullOrEmpty((string)r.Cells[1].Value)));
+                    }
+                });
+            }
+            finally
+            {
+                Array.ForEach(folders, f => Directory.Delete(f, true));
+            }
+        }
+
+        [Fact]
+        public void Analysis_OfTwoScans_BuildsTheSurveyTheFilesHold()
+        {
+            ChosaData chosaData = new ChosaData();
+            chosaData.OptionData[Const.OPTION_DATA_KEY_JYUSHU] = "スギ";
+            List<DirectoryInfo> made = this.Analyse(new OWLChildNode(this.work), this.MakeScans("0"), false, chosaData);
+
+            DirectoryInfo plot = Assert.Single(made);
+            Assert.Equal(Path.Combine(this.work, "plot"), plot.FullName);
+            ChosaData survey = Survey(plot);
+            Assert.Equal(new[] { "a.low", "b.low" }, survey.DataFileNameList);
+            // the noise row is left out; ids are 1-based; x/100, -y/100, dbh/10, height/100
+            Assert.Equal(new[] { 1, 2, 6 }, survey.RyubokuList.Select(r => r.RyubokuId));
+            Ryuboku first = survey.RyubokuList[0];
+            Assert.Equal(new[] { 1f, 2f, 25.4f, 18.3f }, new[] { first.PosX, first.PosY, first.Chokei, first.Jyuko });
+            Assert.Equal(1, first.JyushuId);
+            Assert.True(first.Zaiseki > 0);
+            Assert.True(survey.RyubokuList[1].IsPending());
+            // stakes: x/100, -y/100, height/100, z/100
+            Assert.Equal(new[] { 1, 2 }, survey.KuiList.Select(k => k.KuiId));
+            Assert.Equal(new[] { 0.5f, 0.6f, 1.4f, 0.09f }, new[] { survey.KuiList[0].PosX, survey.KuiList[0].PosY, survey.KuiList[0].Height, survey.KuiList[0].GroundZ });
+            // stems (one per scan position)
+            Assert.Equal(2, survey.ContourPointList.Count);
+            Assert.Equal(2, survey.PositionList.Count);
+            // the tree output keeps every row but the noise, the last one included
+            string[] output = File.ReadAllLines(Path.Combine(plot.FullName, "[TreeOutputFileName]"));
+            Assert.Equal(new[] { "0", "1", "5" }, output.Select(l => l.Split(',')[0]));
+            Assert.True(File.Exists(Path.Combine(plot.FullName, Const.PCD_FILENAME)));
+            // the position folders are listed for a later import
+            Assert.True(File.Exists(Path.Combine(Utility.GetCalcWorkFolderPath(), "SinglePos_1", "[ProcessEndFileName]")));
+        }
+
+        [Fact]
+        public void Analysis_TurnsStakesIntoTreesWithTheirSize()
+        {
+            List<DirectoryInfo> made = this.Analyse(new OWLChildNode(this.work), this.MakeScans("0"), true, new ChosaData());
+            ChosaData survey = Survey(Assert.Single(made));
+            Assert.Empty(survey.KuiList);
+            Ryuboku[] stakes = survey.RyubokuList.Where(r => r.RyubokuId > 6).ToArray();
+            Assert.Equal(new[] { 7, 8 }, stakes.Select(r => r.RyubokuId));
+            Assert.Equal(new[] { 12f, 1.4f }, new[] { stakes[0].Chokei, stakes[0].Jyuko });
+        }
+
+        [Fact]
+        public void Analysis_OfSeveralRegions_MakesASurveyPerRegion_BesideExistingOnes()
+        {
+            Directory.CreateDirectory(Path.Combine(this.work, "[PlotNamePrefix]1(a.low)"));
+            List<DirectoryInfo> made = this.Analyse(new OWLChildNode(this.work), this.MakeScans("1"), false, new ChosaData());
+
+            Assert.Contains(nameof(SelectCreateChosaData), this.dialogsSeen);
+            Assert.Equal(new[] { "[PlotNamePrefix]1(a.low)_1", "[PlotNamePrefix]2(b.low)" }, made.Select(d => d.Name));
+            Assert.Equal(new[] { 1, 2 }, Survey(made[0]).RyubokuList.Select(r => r.RyubokuId));
+            Assert.Equal(new[] { 6 }, Survey(made[1]).RyubokuList.Select(r => r.RyubokuId));
+            Assert.Equal(new[] { "b.low" }, Survey(made[1]).DataFileNameList);
+        }
+
+        [Fact]
+        public void Import_WithoutScanFiles_RunsNoAnalysis()
+        {
+            string empty = Directory.CreateDirectory(Path.Combine(this.work, "empty")).FullName;
+            OnSta(() =>
+            {
+                using (System.Windows.Forms.Timer timer = this.AnswerDialogs())
+                using (DataImportDialog dialog = new DataImportDialog())
+                {
+                    dialog.Initialize(new OWLChildNode(this.work));
+                    Field<TextBox>(dialog, "txtChosaName").Text = "plot";
+                    Field<TextBox>(dialog, "txtFolderPath").Text = empty;
+                    dialog.Show();
+                    Field<Button>(dialog, "btnExecute").PerformClick();
+                    Application.DoEvents();
+                    Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                    Assert.Empty(dialog.ChosaDataDirectoryInfoList);
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            });
+            Assert.False(Directory.Exists(Path.Combine(this.work, "plot")));
+        }
+
+        [Fact]
+        public void SurveyView_ShowsWhatTheSurveyHolds()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(this.work, "survey1")).FullName;
+            ChosaData data = new ChosaData { ChosaName = "survey1", ImportedDataNames = new List<string> { "a.low", "b.low" } };
+            data.OptionData[Const.OPTION_DATA_KEY_JYUSHU] = "ヒノキ";
+            data.Save(Path.Combine(folder, Const.CHOSA_DATA_FILENAME));
+            OnSta(() =>
+            {
+                using (DataImportDialog dialog = new DataImportDialog())
+                {
+                    dialog.Initialize(new OWLChosaNode(folder));
+                    Assert.Equal("survey1", Field<TextBox>(dialog, "txtChosaName").Text);
+                    DataGridView grid = Field<DataGridView>(dialog, "dgvDataList");
+                    Assert.Equal(new[] { "a.low", "b.low" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
+                    ListView options = Field<ListView>(dialog, "lvOptionItems");
+                    Assert.Contains(options.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "ヒノキ");
+                    Assert.False(grid.Columns[0].Visible);
+                }
+            });
+        }
+    }
+}
