@@ -84,7 +84,7 @@ namespace BririNia
                 int groundNumber = BitConverter.ToInt32(by, 0);
                 // Black background decodes to 0, which becomes -1 here and means no triangle.
                 int triangleIndex = groundNumber - 1;
-                if (triangleIndex < 0 && triangleIndex > triangleCount - 1)
+                if (triangleIndex < 0 || triangleIndex > triangleCount - 1)
                 {
                     triangleIndex = -1;
                 }
@@ -106,10 +106,10 @@ namespace BririNia
             Vector3[] nowTriangleArray;
             float minx, minz, maxx, maxz;
 
-            minx = groundVtk.GetMinPosition().X;
-            minz = groundVtk.GetMinPosition().Z;
-            maxx = groundVtk.GetMaxPosition().X;
-            maxz = groundVtk.GetMaxPosition().Z;
+            minx = groundVtk.PosMin.X;
+            minz = groundVtk.PosMin.Z;
+            maxx = groundVtk.PosMax.X;
+            maxz = groundVtk.PosMax.Z;
             groundMinX = minx;
             groundMinZ = minz;
             groundMaxX = maxx;

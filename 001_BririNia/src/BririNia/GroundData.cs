@@ -47,7 +47,7 @@ namespace BririNia
             GroundVtk newGroundVtk = new GroundVtk(vtkFilePath);
             // An invalid file leaves both the mesh and the bitmap null. Height queries on this
             // object then return false rather than failing.
-            if (!newGroundVtk.IsValid())
+            if (!newGroundVtk.CheckReadGroundVtkData())
             {
                 newGroundVtk = null;
                 return;

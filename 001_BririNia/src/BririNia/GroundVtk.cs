@@ -43,7 +43,7 @@ namespace BririNia
             stringDataType[3] = "POLYGONS";
         }
 
-        internal GroundVtk(string path)
+        public GroundVtk(string path)
         {
             this.ParseVTK(path);
         }
@@ -198,6 +198,8 @@ namespace BririNia
                                     }
 
                                     this.Indices = ind.ToArray();
+                                    // Dropped open polygons are not counted, so the count matches the stored indices.
+                                    this.NumElement = numVertex > 0 ? ind.Count / (2 * numVertex) : 0;
 
                                     // Any other vertex count leaves MeshShape at its earlier
                                     // value, which is Triangle by default.
@@ -256,7 +258,7 @@ namespace BririNia
         /// True only when both points and indices are set. It does not check that the indices are
         /// in range.
         /// </summary>
-        internal bool HasGeometry()
+        public bool CheckReadGroundVtkData()
         {
             var isValid = true;
             int ct = 0;
@@ -412,7 +414,7 @@ namespace BririNia
             return indices;
         }
 
-        internal Vector3[] GetElementPoints(int polyId)
+        internal Vector3[] GetTriangle(int polyId)
         {
             // This always uses GetCellIndices, so on a quad mesh polyId counts triangles, not
             // quads.
@@ -441,7 +443,7 @@ namespace BririNia
             return positions;
         }
 
-        internal int GetIndexCount()
+        internal int GetTriangleCount()
         {
             int numVisElements = 0;
             if (this.MeshShape == eShape.Triangle)
@@ -624,7 +626,7 @@ namespace BririNia
             return maxLength;
         }
 
-        private string FormatIndex(float value, int width)
+        private string FormatIndex(int value, int width)
         {
             string format = "{0," + width + "}";
             string text = value.ToString();

@@ -1,86 +1,90 @@
+using System;
 using OpenTK;
 
 namespace BririNia
 {
     public class MathFunction
     {
+        // Below this a cross product or an edge's X extent counts as zero.
+        private const float Tolerance = 1e-6f;
+
         /// <summary>
         /// The first edge that contains the point wins, so a point on a shared vertex is measured
         /// along the earlier edge. If no edge contains it, the height comes from the whole face.
         /// </summary>
         internal static float ClipPolygonDistance(Vector3[] x, Vector3 y)
         {
-            Vector3[] points = new Vector3[ResourceData.IntAt(3)];
+            Vector3[] points = new Vector3[3];
             // x must have at least as many elements as points, or the copy throws
             // IndexOutOfRangeException.
-            for (int i = ResourceData.IntAt(0); i < points.Length; i += ResourceData.IntAt(1))
+            for (int i = 0; i < points.Length; i += 1)
             {
                 points[i] = x[i];
             }
 
-            Vector3[] firstEdge = new Vector3[ResourceData.IntAt(5)];
-            firstEdge[ResourceData.IntAt(0)] = points[ResourceData.IntAt(0)];
-            firstEdge[ResourceData.IntAt(1)] = points[ResourceData.IntAt(1)];
+            Vector3[] firstEdge = new Vector3[2];
+            firstEdge[0] = points[0];
+            firstEdge[1] = points[1];
 
-            Vector3[] secondEdge = new Vector3[ResourceData.IntAt(5)];
-            secondEdge[ResourceData.IntAt(0)] = points[ResourceData.IntAt(1)];
-            secondEdge[ResourceData.IntAt(1)] = points[ResourceData.IntAt(5)];
+            Vector3[] secondEdge = new Vector3[2];
+            secondEdge[0] = points[1];
+            secondEdge[1] = points[2];
 
-            Vector3[] thirdEdge = new Vector3[ResourceData.IntAt(5)];
-            thirdEdge[ResourceData.IntAt(0)] = points[ResourceData.IntAt(5)];
-            thirdEdge[ResourceData.IntAt(1)] = points[ResourceData.IntAt(0)];
+            Vector3[] thirdEdge = new Vector3[2];
+            thirdEdge[0] = points[2];
+            thirdEdge[1] = points[0];
 
-            bool onFirst = PlaneTests.Contains(firstEdge, y);
-            bool onSecond = PlaneTests.Contains(secondEdge, y);
-            bool onThird = PlaneTests.Contains(thirdEdge, y);
+            bool onFirst = Intersects(firstEdge, y);
+            bool onSecond = Intersects(secondEdge, y);
+            bool onThird = Intersects(thirdEdge, y);
 
             if (onFirst)
             {
-                return TriangleMath.Distance(firstEdge, y);
+                return PlaneDistance(firstEdge, y);
             }
             if (onSecond)
             {
-                return TriangleMath.Distance(secondEdge, y);
+                return PlaneDistance(secondEdge, y);
             }
             if (onThird)
             {
-                return TriangleMath.Distance(thirdEdge, y);
+                return PlaneDistance(thirdEdge, y);
             }
-            return PolygonMath.Distance(points, y);
+            return PolygonDepth(points, y);
         }
 
         internal static bool TryRayHit(Vector3[] x, Vector3 y, out float distance)
         {
-            Vector3 edge = VectorMath.Subtract(x[ResourceData.IntAt(1)], x[ResourceData.IntAt(0)]);
-            Vector3 offset = VectorMath.Subtract(y, x[ResourceData.IntAt(0)]);
+            Vector3 edge = Vector3.Subtract(x[1], x[0]);
+            Vector3 offset = Vector3.Subtract(y, x[0]);
             // This is the cross product of the edge and the offset projected onto the XZ plane. It
             // is near zero when y lies on the line through the edge, seen from above.
             distance = edge.X * offset.Z - edge.Z * offset.X;
-            return ExponentCalculator.Abs(distance) < ResourceData.DoubleAt(0);
+            return Math.Abs(distance) < Tolerance;
         }
 
         internal static bool Intersects(Vector3[] x, Vector3 y)
         {
             float distance = 0f;
             // Only the hit result is returned. The distance that Intersect writes is discarded.
-            return IntersectionTests.Intersect(x, y, ref distance);
+            return TryRayHit(x, y, out distance);
         }
 
         internal static float PlaneDistance(Vector3[] x, Vector3 y)
         {
             Vector3[] points = x;
             Vector3 point = y;
-            Vector3 edge = VectorMath.Subtract(points[ResourceData.IntAt(1)], points[ResourceData.IntAt(0)]);
+            Vector3 edge = Vector3.Subtract(points[1], points[0]);
             // A near-vertical edge in X would make the X slope blow up, so the Z axis is used
             // instead. If the edge is also flat in Z, the float division gives Infinity or NaN
             // rather than throwing.
-            if (ExponentCalculator.Abs(edge.X) < ResourceData.DoubleAt(0))
+            if (Math.Abs(edge.X) < Tolerance)
             {
                 float slopeZ = edge.Y / edge.Z;
-                return points[ResourceData.IntAt(0)].Y + slopeZ * (point.Z - points[ResourceData.IntAt(0)].Z);
+                return points[0].Y + slopeZ * (point.Z - points[0].Z);
             }
             float slopeX = edge.Y / edge.X;
-            return points[ResourceData.IntAt(0)].Y + slopeX * (point.X - points[ResourceData.IntAt(0)].X);
+            return points[0].Y + slopeX * (point.X - points[0].X);
         }
 
         internal static float PolygonDepth(Vector3[] x, Vector3 y)
@@ -90,29 +94,29 @@ namespace BririNia
 
             // Each Y component here is a 2D cross product in XZ, a.Z*b.X - a.X*b.Z, so the weights
             // below are area ratios of the triangle's footprint.
-            Vector3 crossSecond = VectorOps.Cross(
-                VectorMath.Subtract(points[ResourceData.IntAt(5)], points[ResourceData.IntAt(0)]),
-                VectorMath.Subtract(point, points[ResourceData.IntAt(0)]));
-            Vector3 crossFirst = VectorOps.Cross(
-                VectorMath.Subtract(points[ResourceData.IntAt(1)], points[ResourceData.IntAt(0)]),
-                VectorMath.Subtract(point, points[ResourceData.IntAt(0)]));
-            Vector3 denominatorFirst = VectorOps.Cross(
-                VectorMath.Subtract(points[ResourceData.IntAt(5)], points[ResourceData.IntAt(0)]),
-                VectorMath.Subtract(points[ResourceData.IntAt(1)], points[ResourceData.IntAt(0)]));
-            Vector3 denominatorSecond = VectorOps.Cross(
-                VectorMath.Subtract(points[ResourceData.IntAt(1)], points[ResourceData.IntAt(0)]),
-                VectorMath.Subtract(points[ResourceData.IntAt(5)], points[ResourceData.IntAt(0)]));
+            Vector3 crossSecond = CrossProduct(
+                Vector3.Subtract(points[2], points[0]),
+                Vector3.Subtract(point, points[0]));
+            Vector3 crossFirst = CrossProduct(
+                Vector3.Subtract(points[1], points[0]),
+                Vector3.Subtract(point, points[0]));
+            Vector3 denominatorFirst = CrossProduct(
+                Vector3.Subtract(points[2], points[0]),
+                Vector3.Subtract(points[1], points[0]));
+            Vector3 denominatorSecond = CrossProduct(
+                Vector3.Subtract(points[1], points[0]),
+                Vector3.Subtract(points[2], points[0]));
 
             // A footprint with zero area makes these denominators zero and the result Infinity or
             // NaN.
             float weightFirst = crossSecond.Y / denominatorFirst.Y;
             float weightSecond = crossFirst.Y / denominatorSecond.Y;
 
-            Vector3 firstEdge = VectorMath.Subtract(points[ResourceData.IntAt(1)], points[ResourceData.IntAt(0)]);
-            Vector3 secondEdge = VectorMath.Subtract(points[ResourceData.IntAt(5)], points[ResourceData.IntAt(0)]);
+            Vector3 firstEdge = Vector3.Subtract(points[1], points[0]);
+            Vector3 secondEdge = Vector3.Subtract(points[2], points[0]);
 
             float offset = weightFirst * firstEdge.Y + weightSecond * secondEdge.Y;
-            return points[ResourceData.IntAt(0)].Y + offset;
+            return points[0].Y + offset;
         }
 
         internal static Vector3 CrossProduct(Vector3 x, Vector3 y)

@@ -61,8 +61,8 @@ namespace OWLHeight
         /// <returns></returns>
         public static bool IsDeleted(UInt32 statusFlag)
         {            
-            // Tests bit 4 alone, so a marker can report both selected and deleted; a flag value of
-            // 6 returns true here and in IsSelected.
+            // Tests bit 16 alone, so a marker can report both selected and deleted; a flag value of
+            // 18 returns true here and in IsSelected.
             return (((StatusFlag.Deleted) & (StatusFlag)statusFlag) == StatusFlag.Deleted); // 対象が含まれているかチェック
         }
         #endregion
@@ -75,9 +75,9 @@ namespace OWLHeight
             None = 0,
             Flag1 = 1,
             Selected = 2,
-            Deleted = 4,
+            Flag4 = 4,
             Flag8 = 8,
-            Flag16 = 16,
+            Deleted = 16, // the manager's Ryuboku.Flag.DELETE (0x10); 4 is KANBATU there
             Flag32 = 32,
             Flag64 = 64,
             Flag128 = 128,

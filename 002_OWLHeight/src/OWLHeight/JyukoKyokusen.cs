@@ -209,8 +209,9 @@ namespace OWLHeight
                 // 胸高位置の高さ
                 float k = k_Dbh;
 
-                // Trees with no diameter or no height are skipped and do not count towards cnt.
-                if (x <= 0.0f || y <= 0.0f) { continue; }
+                // Trees with no diameter, or no height above breast height, are skipped and do not
+                // count towards cnt.
+                if (x <= 0.0f || y <= k) { continue; }
 
                 // 式演算項目を作成
                 float ky = y - k;
@@ -233,7 +234,7 @@ namespace OWLHeight
 
             // The regression's success flag becomes the fit's result. With cnt of 0, all sums are
             // 0.
-            bool retValue = MatrixTransform.GetNonLinearRegression(
+            bool retValue = MathFunction.SaisyouNijyouHou1D(
                 sumKyouko,
                 sumKyouko2,
                 sumKyoukoKuritsu,
