@@ -100,8 +100,8 @@ namespace OWLManager.Acquisition
             this._chosaAreaData = chosaData;
 
             // The plot starts in Normal view. The stored view state is applied later, in Load.
-            this.ryubokuPlot.ViewState = OWLRyubokuPlot.RyubokuView.Normal;
-            this.ryubokuPlot.initialize(this._chosaAreaData, OWLRyubokuPlot.ControlMode.Chosa, null, hasVertex);
+            this.ryubokuPlot.RyubokuViewState = OWLRyubokuPlot.RyubokuView.Normal;
+            this.ryubokuPlot.Initialize(this._chosaAreaData, OWLRyubokuPlot.ControlMode.Chosa, null, hasVertex);
             this.WindowState = FormWindowState.Maximized;
 
             // 計測結果の項目
@@ -132,7 +132,7 @@ namespace OWLManager.Acquisition
 
             this.updateStatusLabel();
             this.updateArea();
-            this.button_areaAction.Enabled = this.ryubokuPlot.SelectedPolygon != null;
+            this.button_areaAction.Enabled = this.ryubokuPlot.RyubokuSelectPolygon != null;
             // OK stays disabled until the user edits a size or changes a selection.
             this.button_ok.Enabled = false;
 
@@ -144,9 +144,9 @@ namespace OWLManager.Acquisition
             OWLSetting setting = OWLSetting.Load();
             this.checkBox_continuousSelect.Checked = setting.IsContinuousSelect;
 
-            this.ryubokuPlot.RyubokuFeatureSelecting += new EventHandler(this.ryubokuPlot_RyubokuFeatureSelecting);
-            this.ryubokuPlot.RyubokuFeatureSelectEnd += new EventHandler(this.ryubokuPlot_RyubokuFeatureSelectEnd);
-            this.ryubokuPlot.RyubokuMoveEnd += new EventHandler(this.ryubokuPlot_RyubokuMoveEnd);
+            this.ryubokuPlot.RyubokuFeatureSelectingHandler += new EventHandler(this.ryubokuPlot_RyubokuFeatureSelecting);
+            this.ryubokuPlot.RyubokuFeatureSelectEndHandler += new EventHandler(this.ryubokuPlot_RyubokuFeatureSelectEnd);
+            this.ryubokuPlot.RyubokuMoveEndHandler += new RyubokuMoveEventHandler(this.ryubokuPlot_RyubokuMoveEnd);
         }
 
         /// <summary>
@@ -167,14 +167,14 @@ namespace OWLManager.Acquisition
         private void ChosaAreaDialog_Load(object sender, EventArgs e)
         {
             // Applies the stored view settings that Initialize replaced with Normal.
-            this.ryubokuPlot.ViewState = this.initViewState;
-            this.ryubokuPlot.OWLNoShowType = this._initOWLNoShowType;
+            this.ryubokuPlot.RyubokuViewState = this.initViewState;
+            this.ryubokuPlot.OwlNoShowType = this._initOWLNoShowType;
             this.ryubokuPlot.IsShowYachoRyubokuNo = this.initIsShowYachoRyubokuNo;
-            Polygon chosaAreaPolygon = this.ryubokuPlot.createChosaAreaPolygon();
+            Polygon chosaAreaPolygon = this.ryubokuPlot.CreateRyubokuSelectingPolygonAndCalc();
             // Disabled again here, because setting the survey-area polygon should not count as a
             // user change.
             this.button_ok.Enabled = false;
-            this.ryubokuPlot.setChosaAreaPolygon(chosaAreaPolygon);
+            this.ryubokuPlot.SetExtent(chosaAreaPolygon);
         }
 
         private void button_ok_Click(object sender, EventArgs e)
@@ -227,8 +227,8 @@ namespace OWLManager.Acquisition
         {
             // Clears the plot selection first, so updateArea and updateStatusLabel see no selected
             // polygon.
-            this.ryubokuPlot.clearSelection();
-            this.button_areaAction.Enabled = this.ryubokuPlot.SelectedPolygon != null;
+            this.ryubokuPlot.ResetRyubokuSelect();
+            this.button_areaAction.Enabled = this.ryubokuPlot.RyubokuSelectPolygon != null;
             this.updateArea();
             this.updateStatusLabel();
 
@@ -250,7 +250,7 @@ namespace OWLManager.Acquisition
             string text;
             // A selected polygon overrides the mode hints. The colour shows which selection method
             // is active.
-            if (this.ryubokuPlot.SelectedPolygon == null)
+            if (this.ryubokuPlot.RyubokuSelectPolygon == null)
             {
                 if (this.radio_move.Checked)
                 {
@@ -387,17 +387,17 @@ namespace OWLManager.Acquisition
             double area;
             // Priority order: the polygon being drawn, then the selected polygon, then the
             // temporary polygon.
-            if (this.ryubokuPlot.DrawingPolygon != null)
+            if (this.ryubokuPlot.RyubokuSelectingPolygon != null)
             {
-                area = this.ryubokuPlot.DrawingPolygon.Area;
+                area = this.ryubokuPlot.RyubokuSelectingPolygon.Area;
             }
-            else if (this.ryubokuPlot.SelectedPolygon != null)
+            else if (this.ryubokuPlot.RyubokuSelectPolygon != null)
             {
-                area = this.ryubokuPlot.SelectedPolygon.Area;
+                area = this.ryubokuPlot.RyubokuSelectPolygon.Area;
             }
-            else if (this.ryubokuPlot.TemporaryPolygon != null)
+            else if (this.ryubokuPlot.RyubokuSelectedPolygon != null)
             {
-                area = this.ryubokuPlot.TemporaryPolygon.Area;
+                area = this.ryubokuPlot.RyubokuSelectedPolygon.Area;
             }
             else
             {
@@ -432,7 +432,7 @@ namespace OWLManager.Acquisition
                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     // Clears the selection so a cancelled dialog leaves no selection on the plot.
-                    this.ryubokuPlot.clearSelection();
+                    this.ryubokuPlot.ResetRyubokuSelect();
                     this.DialogResult = DialogResult.Cancel;
                 }
                 else
@@ -479,23 +479,23 @@ namespace OWLManager.Acquisition
 
             if (tag == TAG_MOVE)
             {
-                this.ryubokuPlot.setMouseMode(OWLRyubokuPlot.MouseMode.MOVE, true);
+                this.ryubokuPlot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.MOVE, true);
             }
             else if (tag == TAG_POINT)
             {
-                this.ryubokuPlot.setMouseMode(OWLRyubokuPlot.MouseMode.POINT, true);
+                this.ryubokuPlot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.POINT, true);
             }
             else if (tag == TAG_RECTANGLE)
             {
-                this.ryubokuPlot.setMouseMode(OWLRyubokuPlot.MouseMode.RECTANGLE, true);
+                this.ryubokuPlot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.RECTANGLE, true);
             }
             else if (tag == TAG_POLYGON)
             {
-                this.ryubokuPlot.setMouseMode(OWLRyubokuPlot.MouseMode.POLYGON, true);
+                this.ryubokuPlot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.POLYGON, true);
             }
             else if (tag == TAG_CIRCLE)
             {
-                this.ryubokuPlot.setMouseMode(OWLRyubokuPlot.MouseMode.CIRCLE, true);
+                this.ryubokuPlot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.CIRCLE, true);
             }
 
             // Any change of method discards the current selection and its results.
@@ -1008,13 +1008,13 @@ namespace OWLManager.Acquisition
             this.ryubokuPlot.KatuyakuType = OWLManager.UT.Ut.KatuyakuType.None;
             this.ryubokuPlot.Location = new System.Drawing.Point(0, 0);
             this.ryubokuPlot.Name = "ryubokuPlot";
-            this.ryubokuPlot.CurrentMouseMode = OWLManager.OWLControl.OWLRyubokuPlot.MouseMode.NORMAL;
-            this.ryubokuPlot.OWLNoShowType = OWLManager.OWLControl.OWLRyubokuPlot.OWLNO_SHOW_TYPE.NONE;
-            this.ryubokuPlot.PrevMouseMode = OWLManager.OWLControl.OWLRyubokuPlot.MouseMode.NONE;
-            this.ryubokuPlot.DrawingPolygon = null;
-            this.ryubokuPlot.SelectedPolygon = null;
-            this.ryubokuPlot.TemporaryPolygon = null;
-            this.ryubokuPlot.ViewState = OWLManager.OWLControl.OWLRyubokuPlot.RyubokuView.Surface;
+            this.ryubokuPlot.OperationMode = OWLManager.OWLControl.OWLRyubokuPlot.MouseMode.NORMAL;
+            this.ryubokuPlot.OwlNoShowType = OWLManager.OWLControl.OWLRyubokuPlot.OWLNO_SHOW_TYPE.NONE;
+            this.ryubokuPlot.PreviousOperationMode = OWLManager.OWLControl.OWLRyubokuPlot.MouseMode.NONE;
+            this.ryubokuPlot.RyubokuSelectingPolygon = null;
+            this.ryubokuPlot.RyubokuSelectPolygon = null;
+            this.ryubokuPlot.RyubokuSelectedPolygon = null;
+            this.ryubokuPlot.RyubokuViewState = OWLManager.OWLControl.OWLRyubokuPlot.RyubokuView.Surface;
             this.ryubokuPlot.IsShowRyubokuLabel = false;
             this.ryubokuPlot.IsShowRyuboku = false;
             this.ryubokuPlot.IsShowScale = false;
@@ -1100,18 +1100,18 @@ namespace OWLManager.Acquisition
             ListView.ListViewItemCollection items = this.listView_result.Items;
             items[Index_Length].SubItems[1].Text = args.Length.ToString("0.00");
             items[Index_Area].SubItems[1].Text = area.ToString("0.00");
-            items[Index_Count].SubItems[1].Text = args.Count.ToString();
+            items[Index_Count].SubItems[1].Text = args.RyubokuNum.ToString();
 
             // With a zero area or no trees, the per-hectare cells show zeros rather than dividing.
-            if (area > 0.0 && args.Count > 0)
+            if (area > 0.0 && args.RyubokuNum > 0)
             {
                 int hectareUnit = 10000;
                 double hectare = area / hectareUnit;
-                items[Index_CountPerHa].SubItems[1].Text = (args.Count / hectare).ToString("0.0");
+                items[Index_CountPerHa].SubItems[1].Text = (args.RyubokuNum / hectare).ToString("0.0");
                 // Rounds volume half up to four decimals before use. For example, 1.23456 →
                 // 12346.1 → 12346 → 1.2346.
-                args.Volume = (double)(int)((args.Volume + 0.00005) * hectareUnit) / (double)hectareUnit;
-                items[Index_VolumePerHa].SubItems[1].Text = ((float)args.Volume / hectare).ToString("0.000");
+                args.ZaisekiSum = (double)(int)((args.ZaisekiSum + 0.00005) * hectareUnit) / (double)hectareUnit;
+                items[Index_VolumePerHa].SubItems[1].Text = ((float)args.ZaisekiSum / hectare).ToString("0.000");
             }
             else
             {
@@ -1121,7 +1121,7 @@ namespace OWLManager.Acquisition
 
             // Written after the branch so that, when rounding happened, the shown volume matches
             // the volume used per hectare.
-            items[Index_Volume].SubItems[1].Text = args.Volume.ToString("0.000");
+            items[Index_Volume].SubItems[1].Text = args.ZaisekiSum.ToString("0.000");
             this.listView_result.Refresh();
             this.button_ok.Enabled = true;
         }
@@ -1135,12 +1135,12 @@ namespace OWLManager.Acquisition
         {
             RyubokuFeatureSelectEndEventArgs args = e as RyubokuFeatureSelectEndEventArgs;
             // The view is centred on the selection only when the selection was completed.
-            if (!args.IsCanceled)
+            if (args.RyubokuSelectPolygon != null)
             {
                 // Centroid is cast directly to Point; the geometry is expected to be non-empty
                 // when the selection is not cancelled.
-                NetTopologySuite.Geometries.Point center = (NetTopologySuite.Geometries.Point)args.SelectGeometry.Centroid;
-                this.ryubokuPlot.moveCenter((float)center.X, (float)center.Y, true);
+                NetTopologySuite.Geometries.Point center = (NetTopologySuite.Geometries.Point)args.RyubokuSelectPolygon.Centroid;
+                this.ryubokuPlot.SetCenterM((float)center.X, (float)center.Y, true);
             }
 
             this.updateArea();
@@ -1150,7 +1150,7 @@ namespace OWLManager.Acquisition
             // Size boxes follow the checkbox, and are editable only while typed-in area is on.
             this.textBox_width.Enabled = this.checkBox_inputArea.Checked;
             this.textBox_depth.Enabled = this.checkBox_inputArea.Checked;
-            this.button_areaAction.Enabled = this.ryubokuPlot.SelectedPolygon != null;
+            this.button_areaAction.Enabled = this.ryubokuPlot.RyubokuSelectPolygon != null;
             this.button_ok.Enabled = true;
             this.updateStatusLabel();
         }
@@ -1165,7 +1165,7 @@ namespace OWLManager.Acquisition
             // Moving the view can change which polygon is active, so the area and status are
             // recomputed.
             this.updateArea();
-            this.button_areaAction.Enabled = this.ryubokuPlot.SelectedPolygon != null;
+            this.button_areaAction.Enabled = this.ryubokuPlot.RyubokuSelectPolygon != null;
             this.button_ok.Enabled = true;
             this.updateStatusLabel();
         }

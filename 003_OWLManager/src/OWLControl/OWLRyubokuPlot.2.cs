@@ -14,14 +14,14 @@ namespace OWLManager.OWLControl
 		{
 			if (isRyubokuSelectClear)
 			{
-				this.ClearRyubokuSelectStatus();
+				this.ResetRyubokuSelect();
 			}
-			// The outgoing mode is saved in euc before eub is overwritten; swapping these two
+			// The outgoing mode is saved in previousOperationMode before operationMode is overwritten; swapping these two
 			// lines would lose the previous mode.
-			this.euc = this.eub;
-			this.eub = newOperationMode;
+			this.previousOperationMode = this.operationMode;
+			this.operationMode = newOperationMode;
 			// Series visibility is refreshed last so it reflects the new mode.
-			this.RefreshRyubokuSeriesVisibled();
+			this.Invalidate();
 		}
 
 	}

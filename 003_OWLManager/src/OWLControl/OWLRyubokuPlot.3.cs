@@ -29,14 +29,14 @@ namespace OWLManager.OWLControl
             }
 
             // Pen for drawing the marks
-            PenAxis = new Pen(ete);
+            PenAxis = new Pen(EDIT_COLOR_MEN_MAIN);
 
             // Pen width specification
             PenAxis.Width = 3f;
 
-            // PlotData.Points is assumed non-null once PlotData is set; a null array would throw
+            // PlotData.Coordinates is assumed non-null once PlotData is set; a null array would throw
             // here.
-            PointCount = PlotData.Points.Length;
+            PointCount = PlotData.Coordinates.Length;
 
             // Draw a mark for each point
             for (PointIndex = 0; PointIndex < PointCount; PointIndex++)
@@ -63,11 +63,11 @@ namespace OWLManager.OWLControl
             }
 
             // Marker size
-            float MarkerSize = etk.GraphLineWidth;
+            float MarkerSize = owlSetting.GraphLineWidth;
 
             // Coordinate conversion
-            PointF pointScreen = new PointF(ConvertAxisXToScreenX((float)PlotData.Points[nIndexNo].X),
-                                            ConvertAxisYToScreenY((float)PlotData.Points[nIndexNo].Y) + AdjustY);
+            PointF pointScreen = new PointF(ConvWorldToDisplayX((float)PlotData.Coordinates[nIndexNo].X),
+                                            ConvWorldToDisplayY((float)PlotData.Coordinates[nIndexNo].Y) + Height);
 
             // Draw a cross
             g.DrawLine(MyPen, pointScreen.X - MarkerSize, pointScreen.Y - MarkerSize, pointScreen.X + MarkerSize, pointScreen.Y + MarkerSize);
@@ -91,7 +91,7 @@ namespace OWLManager.OWLControl
             }
 
             // Marker size
-            float MakerSize = etk.GraphLineWidth;
+            float MakerSize = owlSetting.GraphLineWidth;
 
             // Draw a cross
             g.DrawLine(MyPen, pointScreen.X - MakerSize, pointScreen.Y - MakerSize, pointScreen.X + MakerSize, pointScreen.Y + MakerSize);
@@ -106,16 +106,16 @@ namespace OWLManager.OWLControl
         void DrawPlotData(Graphics g, PointF pFPosition)
         {
             // Origin
-            PointF pointScreen = this.ConvertAxisPointToScreenPoint(pFPosition.X, pFPosition.Y);
+            PointF pointScreen = this.ConvWorldToDisplay(pFPosition.X, pFPosition.Y);
 
             float MarkerBase = 1f;
-            // Width and height scale with euj, but PaintFillElipse ignores them and sizes the
+            // Width and height scale with mapScale, but PaintFillElipse ignores them and sizes the
             // circle by MarkerSize only.
-            float MarkerWidth = MarkerBase * euj;
-            float MarkerHeight = MarkerBase * euj;
+            float MarkerWidth = MarkerBase * mapScale;
+            float MarkerHeight = MarkerBase * mapScale;
 
             // Marker size
-            float MarkerSize = etk.GraphLineWidth;
+            float MarkerSize = owlSetting.GraphLineWidth;
 
             // The centre point is passed, and PaintFillElipse subtracts half the diameter to get
             // the top-left corner.
@@ -130,12 +130,12 @@ namespace OWLManager.OWLControl
         void DrawPlottedTreeData(Graphics g, Ryuboku RyubokuBar)
         {
             // Trees of unknown species are not drawn
-            if (RyubokuBar.Jyushu == Const.RYUBOKU_JYUSHU_FUMEI)
+            if (RyubokuBar.JyushuId == Const.RYUBOKU_JYUSHU_FUMEI)
             {
                 return;
             }
 
-            if (eve == null)
+            if (jyushuList == null)
             {
                 return;
             }
@@ -143,8 +143,8 @@ namespace OWLManager.OWLControl
             // Species group of the tree
             int SpeciesGroup = -1;
             // Jyushu is treated as 1-based, so the species at index Jyushu - 1 is used; a value of
-            // 0 or past the end of eve would throw here.
-            string SpeciesName = eve[RyubokuBar.Jyushu - 1].ToString();
+            // 0 or past the end of jyushuList would throw here.
+            string SpeciesName = jyushuList[RyubokuBar.JyushuId - 1].ToString();
             if (SpeciesName == "SpeciesGroup1")
             {
                 SpeciesGroup = 0;
@@ -161,7 +161,7 @@ namespace OWLManager.OWLControl
             }
 
             // Stroke size
-            float DiameterBreastHeightSize = RyubokuBar.Diameter;
+            float DiameterBreastHeightSize = RyubokuBar.Chokei;
 
             // Coefficients of the crown size formula
             double Exponent = 0.0;
@@ -178,31 +178,31 @@ namespace OWLManager.OWLControl
             }
             // Crown size is Coefficient * Diameter ^ Exponent, e.g. group 0 with diameter 16 gives
             // 1.0 * 16^0.5 = 4, and group 1 with diameter 32 gives 0.8 * 32^0.6 = 6.4; it is later
-            // scaled by euj to screen units.
+            // scaled by mapScale to screen units.
             float CrownSize = (float)(Coefficient * Math.Pow(DiameterBreastHeightSize, Exponent));
 
             // Drawing color determination
-            Color LineColor = etk.ColorRyubokuJissoku;
+            Color LineColor = owlSetting.ColorRyubokuJissoku;
             // Estimated takes precedence over status, so an estimated dead tree gets the estimated
             // colour but still the hatched fill below.
-            if (RyubokuBar.IsEstimated())
+            if (RyubokuBar.EnableJisokuValue == false)
             {
-                LineColor = etk.ColorRyubokuEstimated;
+                LineColor = owlSetting.ColorRyubokuEstimated;
             }
-            else if (RyubokuBar.Status == Const.RYUBOKU_STATUS_KOSON)
+            else if (RyubokuBar.StatusId == Const.RYUBOKU_STATUS_KOSON)
             {
-                LineColor = etk.ColorRyubokuKoson;
+                LineColor = owlSetting.ColorRyubokuKoson;
             }
-            else if (RyubokuBar.Status == Const.RYUBOKU_STATUS_BYOCHUGAI)
+            else if (RyubokuBar.StatusId == Const.RYUBOKU_STATUS_BYOCHUGAI)
             {
-                LineColor = etk.ColorRyubokuVermin;
+                LineColor = owlSetting.ColorRyubokuVermin;
             }
 
             // Alpha 150 keeps overlapping crown outlines visible through each other.
             Pen PenL = new Pen(Color.FromArgb(150, LineColor));
             Brush Brush;
             float[] arrPenPattern;
-            if (RyubokuBar.Status == Const.RYUBOKU_STATUS_KOSON)
+            if (RyubokuBar.StatusId == Const.RYUBOKU_STATUS_KOSON)
             {
                 // Dashed outline and hatched area for dead trees
                 arrPenPattern = new float[2];
@@ -218,7 +218,7 @@ namespace OWLManager.OWLControl
             {
                 // Estimated living trees get the same dashed outline as dead trees but keep a
                 // solid fill, which tells the two apart.
-                if (RyubokuBar.IsEstimated())
+                if (RyubokuBar.EnableJisokuValue == false)
                 {
                     arrPenPattern = new float[2];
                     arrPenPattern[1] = 3;
@@ -229,10 +229,10 @@ namespace OWLManager.OWLControl
             }
 
             // Convert tree information coordinates to screen coordinates
-            PointF position = ConvertAxisPointToScreenPoint(RyubokuBar.PosX, RyubokuBar.PosY);
+            PointF position = ConvWorldToDisplay(RyubokuBar.PosX, RyubokuBar.PosY);
 
-            float MarkSizeX = CrownSize * euj;
-            float MarkSizeY = CrownSize * euj;
+            float MarkSizeX = CrownSize * mapScale;
+            float MarkSizeY = CrownSize * mapScale;
 
             // The rectangle is offset by half the size on each axis so the ellipse is centred on
             // the tree position.
@@ -258,13 +258,13 @@ namespace OWLManager.OWLControl
         /// <param name="height"></param>
         void PaintFillElipse(Graphics graphics, float x, float y, float diameter, float width, float height)
         {
-            if (!etk.IsDispPlotMark)
+            if (!owlSetting.IsDispPlotMark)
             {
                 return;
             }
 
             // Determination of mark color
-            SolidBrush MyBrush = new SolidBrush(Color.FromArgb(38, etk.ColorPlotMark));
+            SolidBrush MyBrush = new SolidBrush(Color.FromArgb(38, owlSetting.ColorPlotMark));
 
             // Alpha 38 keeps the marker faint so points beneath it stay readable.
             graphics.FillEllipse(MyBrush, x - diameter / 2, y - diameter / 2, diameter, diameter);
@@ -291,17 +291,17 @@ namespace OWLManager.OWLControl
         /// <param name="Text"></param>
         void PaintTextString(Graphics graphics, PointF XY, string Text)
         {
-            if (!etk.IsDispPlotMark)
+            if (!owlSetting.IsDispPlotMark)
             {
                 return;
             }
 
-            PointF PointStar = ConvertAxisPointToScreenPoint(XY.X, XY.Y);
+            PointF PointStar = ConvWorldToDisplay(XY.X, XY.Y);
             // The label is pushed down past the marker's half-size plus a 2-pixel gap, so text
             // does not overlap the cross.
-            PointStar.Y = PointStar.Y + (etk.GraphLineWidth + 2);
+            PointStar.Y = PointStar.Y + (owlSetting.GraphLineWidth + 2);
 
-            PaintTextString(graphics, PointStar.X, PointStar.Y, Text, etk.TextSizeMarkerDataNumber);
+            PaintTextString(graphics, PointStar.X, PointStar.Y, Text, owlSetting.TextSizeMarkerDataNumber);
         }
 
         /// <summary>
@@ -315,12 +315,12 @@ namespace OWLManager.OWLControl
         void PaintTextString(Graphics graphics, float x, float y, string Text, float FontSize)
         {
             // Character style definition
-            Font TreeBarFont = new Font(evc, FontSize, FontStyle.Bold);
+            Font TreeBarFont = new Font(fontName, FontSize, FontStyle.Bold);
 
             // The text is measured with the same font so it can be centred horizontally on x.
             Size TextSize = TextRenderer.MeasureText(Text, TreeBarFont);
 
-            Brush TextBrush = new SolidBrush(Color.FromArgb(140, etk.ColorPlotMark));
+            Brush TextBrush = new SolidBrush(Color.FromArgb(140, owlSetting.ColorPlotMark));
 
             // Character plotting
             graphics.DrawString(Text, TreeBarFont, TextBrush,
@@ -340,8 +340,8 @@ namespace OWLManager.OWLControl
         /// <param name="FontSize"></param>
         void PaintAxisTextString(Graphics graphics, float x, float y, string Text, float FontSize)
         {
-            PointF PointStar = ConvertAxisPointToScreenPoint(x, y);
-            Font TreeBarFont = new Font(evc, FontSize, FontStyle.Bold);
+            PointF PointStar = ConvWorldToDisplay(x, y);
+            Font TreeBarFont = new Font(fontName, FontSize, FontStyle.Bold);
             var TreeID = Text;
 
             Size PosSizeAsc = TextRenderer.MeasureText(TreeID, TreeBarFont);
@@ -367,8 +367,8 @@ namespace OWLManager.OWLControl
         /// <param name="LineColor"></param>
         void PaintTextString(Graphics graphics, float x, float y, string Text, float FontSize, Color LineColor)
         {
-            PointF PointStar = ConvertAxisPointToScreenPoint(x, y);
-            Font TreeBarFont = new Font(evc, FontSize, FontStyle.Bold);
+            PointF PointStar = ConvWorldToDisplay(x, y);
+            Font TreeBarFont = new Font(fontName, FontSize, FontStyle.Bold);
             var TreeID = Text;
 
             Size PosSizeAsc = TextRenderer.MeasureText(TreeID, TreeBarFont);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using OWLManager.UT;
 using OWLManager.Acquisition;
 using NetTopologySuite.Geometries;
-using GeoAPI.Geometries;
 
 namespace OWLManager.OWLControl
 {
@@ -14,9 +13,9 @@ namespace OWLManager.OWLControl
         /// <summary>流木を描画する</summary>
         private void drawRyuboku(Graphics g, Ryuboku r, bool ghost = false)
         {
-            // Ignored items are skipped unless evr is set. When evr is set they are still drawn,
+            // Ignored items are skipped unless showDeleteRyuboku is set. When showDeleteRyuboku is set they are still drawn,
             // but with no number dot and no label.
-            if (r.IsIgnored && !evr) { return; }
+            if (r.IsDeleted() && !showDeleteRyuboku) { return; }
 
             Owl.Walker.Role.RoleManager role = Owl.Walker.Role.RoleManager.GetInstance();
 
@@ -25,17 +24,17 @@ namespace OWLManager.OWLControl
             // A ghost is drawn at the Shiten coordinates rather than the current ones, so one item
             // can be painted twice at two positions.
             if (ghost)
-                p = toDrawPoint(r.ShitenLatitude, r.ShitenLongitude);
+                p = ConvWorldToDisplay(r.MovingPosX, r.MovingPosY);
             else
-                p = toDrawPoint(r.Latitude, r.Longitude); 
-            float radius = etk.RyubokuSize;
+                p = ConvWorldToDisplay(r.PosX, r.PosY);
+            float radius = owlSetting.RyubokuSize;
             
             if (IsRyubokuSizeByMenseki)
             {
                 // The marker size scales with Menseki relative to RYUBOKU_SIZE_MAX. For example,
-                // Menseki 30 with a maximum of 60 and euj 20 gives a radius of 10, or 20 when
+                // Menseki 30 with a maximum of 60 and mapScale 20 gives a radius of 10, or 20 when
                 // doubled.
-                radius = r.Menseki / Const.RYUBOKU_SIZE_MAX * euj;
+                radius = r.Chokei / Const.RYUBOKU_SIZE_MAX * mapScale;
 
                 if (IsRyubokuSizeDouble)
                 {
@@ -46,11 +45,11 @@ namespace OWLManager.OWLControl
             // shape_radius is used later only to place the label below the marker.
             float shape_radius = radius / 2;
 
-            bool lost = r.IsLost;
-            bool juyo = r.IsJuyo;
-            bool simple = r.IsSimple;
+            bool lost = r.IsPending();
+            bool juyo = r.IsSelected();
+            bool simple = r.IsHIlight();
             int shape = 0;
-            Color c = etk.RyubokuColor;
+            Color c = owlSetting.RyubokuColor;
 
             // Outside Kind mode, simple is checked after juyo, so an item that is both ends up
             // with the simple colour.
@@ -58,24 +57,24 @@ namespace OWLManager.OWLControl
             {
                 if (juyo)
                 {
-                    c = etk.RyubokuJuyoColor;
+                    c = owlSetting.RyubokuJuyoColor;
                 }
                 if (simple)
                 {
-                    c = etk.RyubokuSimpleColor;
+                    c = owlSetting.RyubokuSimpleColor;
                 }
             }
 
             // These assignments are ordered so that later ones win. A status colour replaces the
             // kinubari or unknown-species colour, and the juyo/simple block below can replace
             // both.
-            if (r.IsKinubari)
+            if (r.IsKanbatu())
             {
-                c = etk.KinubariColor;
+                c = owlSetting.KinubariColor;
             }
-            else if (r.JyushuCode == Const.RYUBOKU_JYUSHU_FUMEI)
+            else if (r.JyushuId == Const.RYUBOKU_JYUSHU_FUMEI)
             {
-                c = etk.FumeiColor;
+                c = owlSetting.FumeiColor;
                 shape = 1;
                 // Unknown species are drawn smaller. shape_radius is recomputed so the label stays
                 // just under the shrunken marker.
@@ -84,13 +83,13 @@ namespace OWLManager.OWLControl
             }
 
             // Koson and byochugai items always use the triangle shape, whatever their species.
-            if (r.Status == Const.RYUBOKU_STATUS_KOSON)
+            if (r.StatusId == Const.RYUBOKU_STATUS_KOSON)
             {
-                c = etk.KosonColor;
+                c = owlSetting.KosonColor;
                 shape = 1;
-            } else if (r.Status == Const.RYUBOKU_STATUS_BYOCHUGAI)
+            } else if (r.StatusId == Const.RYUBOKU_STATUS_BYOCHUGAI)
             {
-                c = etk.ByochuColor;
+                c = owlSetting.ByochuColor;
                 shape = 1;
             }
 
@@ -98,49 +97,49 @@ namespace OWLManager.OWLControl
             {
                 if (juyo)
                 {
-                    c = etk.RyubokuJuyoColor;
+                    c = owlSetting.RyubokuJuyoColor;
                 }
                 if (simple)
                 {
-                    c = etk.RyubokuSimpleColor;
+                    c = owlSetting.RyubokuSimpleColor;
                 }
             }
 
-            if (evm)
+            if (isShowInsertIcon)
             {
                 if (!isHiddenScale(Const.RYUBOKU_TEXT_SCALE)) {
                     drawImageInsertIcon(g, r);
                 }
             }
 
-            bool correction = r.IsCorrection;
-            bool ignored = r.IsIgnored;
+            bool correction = r.IsMoving();
+            bool ignored = r.IsDeleted();
             int alpha = ghost ? Const.RYUBOKU_GHOST_ALPHA : Const.RYUBOKU_ALPHA;
 
             // Suidou and dam items are always drawn as squares in their own colour, ignoring the
             // colour and shape chosen above.
-            if (r.IsSuidou)
+            if (r.IsKyokai())
             {
-                drawShape(g, p, radius, 2, Color.FromArgb(alpha, etk.SuidouColor), correction, lost, ignored, true);
-            } else if (r.IsDam)
+                drawShape(g, p, radius, 2, Color.FromArgb(alpha, owlSetting.SuidouColor), correction, lost, ignored, true);
+            } else if (r.IsReflector())
             {
-                drawShape(g, p, radius, 2, Color.FromArgb(alpha, etk.DamColor), correction, lost, ignored, true);
+                drawShape(g, p, radius, 2, Color.FromArgb(alpha, owlSetting.DamColor), correction, lost, ignored, true);
             } else
             {
                 drawShape(g, p, radius, shape, Color.FromArgb(alpha, c), correction, lost, ignored, true);
             }
             
             // The kinubari cross is drawn after the fill so that it sits on top of the marker.
-            if (r.IsKinubari)
+            if (r.IsKanbatu())
             {
-                drawShape(g, p, radius, 3, Color.FromArgb(alpha, etk.KinubariMarkColor), correction, lost, ignored, true);
+                drawShape(g, p, radius, 3, Color.FromArgb(alpha, owlSetting.KinubariMarkColor), correction, lost, ignored, true);
             }
 
             // A numbered item gets a small inner dot of radius / RYUBOKU_SIZE_ROD. It is never
             // drawn with the ignored style.
-            if (r.Number > 0 && !ignored)
+            if (r.YachoRyubokuNo > 0 && !ignored)
             {
-                drawShape(g, p, radius / Const.RYUBOKU_SIZE_ROD, 0, Color.FromArgb(alpha, etf), correction, lost, false, true);
+                drawShape(g, p, radius / Const.RYUBOKU_SIZE_ROD, 0, Color.FromArgb(alpha, EDIT_COLOR_LINE_MAIN), correction, lost, false, true);
             }
 
             // At hidden scales only the shapes are drawn. The label and its font are never
@@ -150,7 +149,7 @@ namespace OWLManager.OWLControl
                 return;
             }
 
-            if (etj == RyubokuView.None || ignored)
+            if (_RyubokuViewState == RyubokuView.None || ignored || !IsShowRyubokuLabel)
             {
                 return;
             }
@@ -159,9 +158,9 @@ namespace OWLManager.OWLControl
             String tex = "";
             if (IsVerifyMode)
             {
-                if (r.Verified >= 0)
+                if (r.MarkCount >= 0)
                 {
-                    tex = r.Verified + "-";
+                    tex = r.MarkCount + "-";
                 }
                 else
                 {
@@ -170,48 +169,48 @@ namespace OWLManager.OWLControl
             }
             else
             {
-                int f = r.DisplayNumber;
+                int f = isShowYachoRyubokuNo ? r.YachoRyubokuNo : r.RyubokuId;
                 tex = f + "-";
             }
 
             String type = "";
             String tex2 = "";
 
-            if (etj == RyubokuView.Number)
+            if (_RyubokuViewState == RyubokuView.Number)
             {
                 type = tex;
             }
-            else if (etj == RyubokuView.Diameter)
+            else if (_RyubokuViewState == RyubokuView.Diameter)
             {
-                type = tex + String.Format("{0:#}cm", r.Menseki);
+                type = tex + String.Format("{0:#}cm", r.Chokei);
             }
-            else if (etj == RyubokuView.Volume)
+            else if (_RyubokuViewState == RyubokuView.Volume)
             {
                 if (IsShowVolume || role.CurrentMode == Owl.Walker.Role.RoleManager.MODE_DEVELOP)
                 {
-                    type = tex + String.Format("{0:0.00}m3", r.getVolume(VolumeFormula));
+                    type = tex + String.Format("{0:0.00}m3", r.Zaiseki);
                 }
                 else
                 {
-                    type = tex + String.Format("{0:#}cm", r.Menseki);
+                    type = tex + String.Format("{0:#}cm", r.Chokei);
                 }
             }
-            else if (etj == RyubokuView.Length)
+            else if (_RyubokuViewState == RyubokuView.Length)
             {
-                type = tex + String.Format("", getLength(r));
+                type = tex + String.Format("{0:0.0}m", r.Jyuko);
             }
-            else if (etj == RyubokuView.Measured)
+            else if (_RyubokuViewState == RyubokuView.Measured)
             {
-                type = tex + String.Format("", r.LastMenseki);
+                type = tex + String.Format("{0:#}cm", r.MeasuredChokei);
             }
-            else if (etj == RyubokuView.Difference)
+            else if (_RyubokuViewState == RyubokuView.Difference)
             {
                 // A difference is shown only when a previous measurement exists. Menseki 30
                 // against LastMenseki 26 gives 4, which turns the label orange. A difference above
                 // RYUBOKU_DIFF_LIMIT turns it red.
-                if (r.LastMenseki > 0)
+                if (r.MeasuredChokei > 0)
                 {
-                    float diff = r.Menseki - r.LastMenseki;
+                    float diff = r.Chokei - r.MeasuredChokei;
                     float diff_abs = Math.Abs(diff);
                     if (diff_abs > 2)
                     {
@@ -221,19 +220,19 @@ namespace OWLManager.OWLControl
                             c = Color.Red;
                         }
                     }
-                    type = tex + "" + diff.ToString("");
+                    type = tex + diff.ToString("+0;-0");
                 }
             }
-            else if (etj == RyubokuView.Verify)
+            else if (_RyubokuViewState == RyubokuView.Verify)
             {
                 String size = String.Empty;
                 if (IsShowVolume)
                 {
-                    size = String.Format("", r.getVolume(VolumeFormula));
+                    size = String.Format("{0:0.00}m3", r.Zaiseki);
                 }
                 else
                 {
-                    size = String.Format("", r.Menseki);
+                    size = String.Format("{0:#}cm", r.Chokei);
                 }
                 type = tex;
                 // Users without the verify role always see size and length. Verify-role users see
@@ -242,38 +241,38 @@ namespace OWLManager.OWLControl
                 if (!role.RoleCheck(Owl.Walker.Role.RoleManager.ROLE_ENABLE_VERIFY))
                 {
                     tex2 = size;
-                    tex2 = tex2 + String.Format("", getLength(r));
+                    tex2 = tex2 + String.Format(" {0:0.0}m", r.Jyuko);
                 }
                 else if (IsVerifyMode)
                 {
-                    float last = r.LastMenseki;
+                    float last = r.MeasuredChokei;
                     if (last > 0)
                     {
-                        type = type + "" + size;
-                        tex2 = String.Format("", r.LastMenseki);
-                        tex2 = tex2 + String.Format("", r.VerifyCount);
-                        tex2 = tex2 + String.Format("", r.VerifyDate);
+                        type = type + size;
+                        tex2 = String.Format("{0:#}cm", r.MeasuredChokei);
+                        tex2 = tex2 + String.Format(" {0}", r.MarkCount);
+                        tex2 = tex2 + String.Format(" {0}", r.Comment);
                     }
                 }
                 else
                 {
                     tex2 = size;
-                    tex2 = tex2 + String.Format("", getLength(r));
+                    tex2 = tex2 + String.Format(" {0:0.0}m", r.Jyuko);
                 }
             }
 
             // The label starts 2 px below the bottom edge of the marker.
             p.Y = p.Y + (shape_radius + 2);
-            Font f2 = new Font(evc, etk.FontSize, FontStyle.Bold);
+            Font f2 = new Font(fontName, owlSetting.FontSize, FontStyle.Bold);
             // Lost items are labelled in the edge colour, because the marker itself is only an
             // outline.
-            Color cu = lost ? etk.RyubokuEdgeColor : c;
+            Color cu = lost ? owlSetting.RyubokuEdgeColor : c;
 
             Size tSize = TextRenderer.MeasureText(type, f2);
             Size t2Size = TextRenderer.MeasureText(tex2, f2);
 
-            // Correction items draw their label with the evf alpha instead of the normal one.
-            Brush b2 = new SolidBrush(Color.FromArgb(r.IsCorrection ? evf : Const.RYUBOKU_ALPHA, cu));
+            // Correction items draw their label with the ghostAlpha alpha instead of the normal one.
+            Brush b2 = new SolidBrush(Color.FromArgb(r.IsMoving() ? ghostAlpha : Const.RYUBOKU_ALPHA, cu));
             g.DrawString(type, f2, b2, new System.Drawing.Point((int)p.X - tSize.Width / 2 + 2, (int)p.Y));
             if (!string.IsNullOrEmpty(tex2))
             {
@@ -290,33 +289,33 @@ namespace OWLManager.OWLControl
         /// </summary>
         private float getRradius(Ryuboku e)
         {
-            if (evt.isBlockMode())
+            if (IsRyubokuSizeByMenseki)
             {
-                return Ryuboku.getDrawSize(e);
+                return e.Chokei / Const.RYUBOKU_SIZE_MAX * mapScale;
             } else
             {
-                return Ryuboku.getRd(e);
+                return owlSetting.RyubokuSize / 2;
             }
         }
 
         private void drawShape(Graphics g, float x, float y, float size, int shape, Color c, bool correction, bool lost, bool opaque = true)
         {
-            // Markers are never drawn smaller than etg, so tiny items stay visible.
-            if (size < etg)
+            // Markers are never drawn smaller than EDIT_WIDTH_MAIN, so tiny items stay visible.
+            if (size < EDIT_WIDTH_MAIN)
             {
-                size = etg;
+                size = EDIT_WIDTH_MAIN;
             }
             float radius = size / 2;
             // The correction halo is scaled from the clamped size, not the requested one.
             float outer_size = size * Const.RYUBOKU_CORRECTION_RATE;
             float outer_radius = outer_size / 2;
             float tm = 2;
-            Pen border = new Pen(etk.CorrectionLineColor);
+            Pen border = new Pen(owlSetting.CorrectionLineColor);
             border.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             border.Width = 2;
-            Color m = Color.FromArgb(opaque ? Const.RYUBOKU_ALPHA : evf, etk.RyubokuEdgeColor);
+            Color m = Color.FromArgb(opaque ? Const.RYUBOKU_ALPHA : ghostAlpha, owlSetting.RyubokuEdgeColor);
             SolidBrush b = new SolidBrush(c);
-            SolidBrush b2 = new SolidBrush(MapConfigUtil.RyubokuBgColor());
+            SolidBrush b2 = new SolidBrush(Color.FromArgb(ghostAlpha, owlSetting.RyubokuEdgeColor));
             // The halo outline width grows with the marker radius.
             Pen aa = new Pen(m, radius / Const.RYUBOKU_LOST_WIDTH_RATE);
             Pen a = new Pen(Color.White, Const.RYUBOKU_LOST_EDGE_WIDTH);
@@ -338,7 +337,7 @@ namespace OWLManager.OWLControl
                         g.DrawLine(border, x, 0, x, Height);
                         c2.Dispose();
                     }
-                    else if (etk.IsShadow && opaque)
+                    else if (owlSetting.IsShadow && opaque)
                     {
                         // The shadow is the same shape offset by tm (2 px) down-right, filled
                         // before the marker so that it lies underneath.
@@ -381,7 +380,7 @@ namespace OWLManager.OWLControl
                         g.DrawLine(border, 0, y, Width, y);
                         g.DrawLine(border, x, 0, x, Height);
                     }
-                    else if (etk.IsShadow && opaque)
+                    else if (owlSetting.IsShadow && opaque)
                     {
                         // x and y are moved only for the shadow. The marker points in pp were
                         // built before this shift.
@@ -417,7 +416,7 @@ namespace OWLManager.OWLControl
                         g.DrawLine(border, 0, y, Width, y);
                         g.DrawLine(border, x, 0, x, Height);
                     }
-                    else if (etk.IsShadow && opaque)
+                    else if (owlSetting.IsShadow && opaque)
                     {
                         g.FillRectangle(b2, left + tm, top + tm, size, size);
                     }
@@ -448,28 +447,27 @@ namespace OWLManager.OWLControl
         }
 
         /// <summary>
-        /// Every item in euu has flag x rewritten: true when it is within RYUBOKU_LAT_SPLIT of the
+        /// Every item in ryubokuList has flag x rewritten: true when it is within RYUBOKU_LAT_SPLIT of the
         /// polygon, false otherwise. The return value is the number set true, and is 0 for an empty
         /// list.
         /// </summary>
         private int toShape(Polygon e, Ryuboku.Flag x)
         {
             int count = 0;
-            GeometryFactory f = MapUtil.getFactory();
+            GeometryFactory f = GeometryFactory.Default;
 
-            for (int i = 0; i < euu.Count; i++)
+            for (int i = 0; i < ryubokuList.Count; i++)
             {
-                // The point uses Latitude as X and Longitude as Y, so the polygon must be built in
-                // the same axis order.
-                NetTopologySuite.Geometries.Point p = (NetTopologySuite.Geometries.Point)f.CreatePoint(new Coordinate(euu[i].Latitude, euu[i].Longitude));
+                // The point uses the plot's world X and Y, the axes the polygons are built in.
+                NetTopologySuite.Geometries.Point p = (NetTopologySuite.Geometries.Point)f.CreatePoint(new Coordinate(ryubokuList[i].PosX, ryubokuList[i].PosY));
                 if (e.IsWithinDistance(p, Const.RYUBOKU_LAT_SPLIT))
                 {
-                    euu[i].setFlag(x, true);
+                    ryubokuList[i].SetStatusFlag(x, true);
                     count++;
                 }
                 else
                 {
-                    euu[i].setFlag(x, false);
+                    ryubokuList[i].SetStatusFlag(x, false);
                 }
             }
 

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using GeoAPI.Geometries;
 using Point = NetTopologySuite.Geometries.Point;
 
 namespace OWLManager.OWLControl
@@ -21,18 +20,18 @@ namespace OWLManager.OWLControl
         private void DoRyubokuPlot(Graphics g)
         {
             // 更新制限領域が指定されていれば、その領域をプロットする
-            if (eug != null)
+            if (ryubokuSelectedPolygon != null)
             {
-                Pen limitPen = new Pen(ett == ControlMode.View ? etk.NoHit : etk.Shapefile);
+                Pen limitPen = new Pen(controlMode == ControlMode.View ? owlSetting.NoHit : owlSetting.Shapefile);
                 limitPen.DashStyle = DashStyle.Solid;
                 limitPen.Width = 2;
 
                 // 更新制限領域のポリゴンをプロットする
-                DrawPolygon(g, eug, limitPen);
+                DrawPolygon(g, ryubokuSelectedPolygon, limitPen);
 
                 // 重心に十字を描く
-                Point limitPoint = eug.Centroid as Point;
-                PointF limitCenter = GetPositionPX((float)limitPoint.X, (float)limitPoint.Y);
+                Point limitPoint = ryubokuSelectedPolygon.Centroid as Point;
+                PointF limitCenter = ConvWorldToDisplay((float)limitPoint.X, (float)limitPoint.Y);
                 int limitCrossSize = 4;
                 g.DrawLine(limitPen, limitCenter.X, limitCenter.Y - limitCrossSize, limitCenter.X, limitCenter.Y + limitCrossSize);
                 g.DrawLine(limitPen, limitCenter.X - limitCrossSize, limitCenter.Y, limitCenter.X + limitCrossSize, limitCenter.Y);
@@ -41,26 +40,26 @@ namespace OWLManager.OWLControl
             }
 
             // 選択領域が未確定ならば、マウスで選択中の領域を表示する
-            if (eue == null)
+            if (ryubokuSelectPolygon == null)
             {
                 int vertexSize = 5;
-                Pen pen = new Pen(etk.LinerE);
+                Pen pen = new Pen(owlSetting.LinerE);
                 pen.DashStyle = DashStyle.Dash;
                 pen.Width = 2;
 
-                if (CurrentMouseMode == MouseMode.RectangleSelect)
+                if (OperationMode == MouseMode.RectangleSelect)
                 {
-                    if (eus)
+                    if (isLeftButtonDown)
                     {
-                        RectangleF rect = GetRectangle(eul, eup);
-                        RectangleF drawRect = GetDrawingRectangle(rect);
+                        RectangleF rect = CreateRyubokuSelectingPolygon(getPointDown, getPointNow);
+                        RectangleF drawRect = ConvPointFToRectangleF(rect);
 
                         // 正方形で選択する
-                        if (IsSquareSelect(false))
+                        if (IsShiftKeyDown(false))
                         {
                             // The square side is the longer edge, e.g. a 30x50 drag becomes 50x50.
                             float size = Math.Max(drawRect.Width, drawRect.Height);
-                            if (eup.X < eul.X && drawRect.Width < drawRect.Height)
+                            if (getPointNow.X < getPointDown.X && drawRect.Width < drawRect.Height)
                             {
                                 // When dragging leftward with a tall rectangle, the square grows
                                 // toward the start corner, so the left edge moves left by the
@@ -70,7 +69,7 @@ namespace OWLManager.OWLControl
                             // When dragging downward in screen terms with a wide rectangle, the
                             // top edge moves up by the difference so the square stays anchored to
                             // the opposite corner.
-                            if (eup.Y > eul.Y && drawRect.Height < drawRect.Width)
+                            if (getPointNow.Y > getPointDown.Y && drawRect.Height < drawRect.Width)
                             {
                                 drawRect.Y = drawRect.Y - (drawRect.Width - drawRect.Height);
                             }
@@ -91,33 +90,33 @@ namespace OWLManager.OWLControl
                         Polygon polygon = GetRyubokuPointsPX(points, true);
                         // The selection is recomputed and announced on every repaint while
                         // dragging, so listeners receive each intermediate shape.
-                        evb = (float)polygon.Area;
-                        euf = polygon;
-                        OnRyubokuAreaSelected(euf);
+                        polygonVertexArea = (float)polygon.Area;
+                        ryubokuSelectingPolygon = polygon;
+                        CalcSelectRyubokuInfo(ryubokuSelectingPolygon);
                     }
                 }
-                else if (CurrentMouseMode == MouseMode.EllipseSelect)
+                else if (OperationMode == MouseMode.EllipseSelect)
                 {
-                    if (eus)
+                    if (isLeftButtonDown)
                     {
-                        RectangleF rect = GetRectangle(eul, eup);
-                        RectangleF drawRect = GetDrawingRectangle(rect);
+                        RectangleF rect = CreateRyubokuSelectingPolygon(getPointDown, getPointNow);
+                        RectangleF drawRect = ConvPointFToRectangleF(rect);
                         // In centre-select mode the drag vector is a radius, so the bounding box
                         // doubles, e.g. a 40 px drag gives an 80 px wide ellipse.
-                        float width = drawRect.Width * (IsCenterSelect(false) ? 2 : 1);
-                        float height = drawRect.Height * (IsCenterSelect(false) ? 2 : 1);
+                        float width = drawRect.Width * (IsAltKeyDown(false) ? 2 : 1);
+                        float height = drawRect.Height * (IsAltKeyDown(false) ? 2 : 1);
 
                         // 正円で選択する
-                        if (IsSquareSelect(false))
+                        if (IsShiftKeyDown(false))
                         {
                             // The circle diameter is the larger of the possibly doubled extents,
                             // while the corner shift below uses the undoubled rectangle.
                             float size = Math.Max(width, height);
-                            if (eup.X < eul.X && drawRect.Width < drawRect.Height)
+                            if (getPointNow.X < getPointDown.X && drawRect.Width < drawRect.Height)
                             {
                                 drawRect.X = drawRect.X - (drawRect.Height - drawRect.Width);
                             }
-                            if (eup.Y > eul.Y && drawRect.Height < drawRect.Width)
+                            if (getPointNow.Y > getPointDown.Y && drawRect.Height < drawRect.Width)
                             {
                                 drawRect.Y = drawRect.Y - (drawRect.Width - drawRect.Height);
                             }
@@ -129,40 +128,40 @@ namespace OWLManager.OWLControl
 
                         // 楕円を近似する多角形から選択領域の設定
                         Polygon polygon = ExpansionPolyhon(drawRect.X, drawRect.Y, width / 2, height / 2, 18);
-                        evb = (float)polygon.Area;
-                        euf = polygon;
-                        OnRyubokuAreaSelected(euf);
+                        polygonVertexArea = (float)polygon.Area;
+                        ryubokuSelectingPolygon = polygon;
+                        CalcSelectRyubokuInfo(ryubokuSelectingPolygon);
                     }
                 }
-                else if (CurrentMouseMode == MouseMode.PolygonSelect && eva.Count > 0)
+                else if (OperationMode == MouseMode.PolygonSelect && polygonVertexList.Count > 0)
                 {
                     // 指定済みの頂点を線で結ぶ
-                    for (int i = 0; i < eva.Count - 1; i++)
+                    for (int i = 0; i < polygonVertexList.Count - 1; i++)
                     {
-                        PointF pointStart = GetPositionPX(eva[i].X, eva[i].Y);
-                        PointF pointEnd = GetPositionPX(eva[i + 1].X, eva[i + 1].Y);
+                        PointF pointStart = ConvWorldToDisplay(polygonVertexList[i].X, polygonVertexList[i].Y);
+                        PointF pointEnd = ConvWorldToDisplay(polygonVertexList[i + 1].X, polygonVertexList[i + 1].Y);
                         g.DrawLine(pen, pointStart, pointEnd);
                     }
 
                     // 最後の頂点からマウス位置まで線を引く
-                    if (eva.Count > 0)
+                    if (polygonVertexList.Count > 0)
                     {
-                        PointF pointLast = GetPositionPX(eva[eva.Count - 1]);
-                        PointF pointMouse = GetPositionPX(eup);
+                        PointF pointLast = ConvWorldToDisplay(polygonVertexList[polygonVertexList.Count - 1]);
+                        PointF pointMouse = ConvWorldToDisplay(getPointNow);
                         g.DrawLine(pen, pointLast, pointMouse);
                     }
 
                     // 頂点を描く
-                    SolidBrush brush = new SolidBrush(etk.LinerE);
-                    for (int i = 0; i < eva.Count; i++)
+                    SolidBrush brush = new SolidBrush(owlSetting.LinerE);
+                    for (int i = 0; i < polygonVertexList.Count; i++)
                     {
-                        PointF pointVertex = GetPositionPX(eva[i]);
+                        PointF pointVertex = ConvWorldToDisplay(polygonVertexList[i]);
                         g.FillEllipse(brush, pointVertex.X - vertexSize / 2f, pointVertex.Y - vertexSize / 2f, vertexSize, vertexSize);
                     }
                     brush.Dispose();
                     // While a polygon is still being clicked there is no closed shape, so the area
                     // is reported as zero.
-                    evb = 0;
+                    polygonVertexArea = 0;
                 }
 
                 pen.Dispose();
@@ -174,23 +173,23 @@ namespace OWLManager.OWLControl
             Pen areaPen;
             // The select-all area uses a fixed red pen so it is distinguished from a user-drawn
             // selection.
-            if (eub == MouseMode.RyubokuAllSelect)
+            if (operationMode == MouseMode.RyubokuAllSelect)
             {
                 areaPen = new Pen(Color.Red);
             }
             else
             {
-                areaPen = new Pen(etk.LinerE);
+                areaPen = new Pen(owlSetting.LinerE);
             }
 
             areaPen.DashStyle = DashStyle.Solid;
             areaPen.Width = 2;
 
-            DrawPolygon(g, eue, areaPen);
+            DrawPolygon(g, ryubokuSelectPolygon, areaPen);
 
             // 重心に十字を描く
-            Point areaPoint = eue.Centroid as Point;
-            PointF areaCenter = GetPositionPX((float)areaPoint.X, (float)areaPoint.Y);
+            Point areaPoint = ryubokuSelectPolygon.Centroid as Point;
+            PointF areaCenter = ConvWorldToDisplay((float)areaPoint.X, (float)areaPoint.Y);
             int areaCrossSize = 4;
             g.DrawLine(areaPen, areaCenter.X, areaCenter.Y - areaCrossSize, areaCenter.X, areaCenter.Y + areaCrossSize);
             g.DrawLine(areaPen, areaCenter.X - areaCrossSize, areaCenter.Y, areaCenter.X + areaCrossSize, areaCenter.Y);
@@ -209,8 +208,8 @@ namespace OWLManager.OWLControl
             for (n = 0; n < count; n++)
             {
                 // 座標をピクセル座標に変換し、座標配列に格納
-                pointFs[n] = new PointF(GetPositionPXFromDegreeX((float)poly.Coordinates[n].X),
-                                        GetPositionPXFromDegreeY((float)poly.Coordinates[n].Y) + Height);
+                pointFs[n] = new PointF(ConvWorldToDisplayX((float)poly.Coordinates[n].X),
+                                        ConvWorldToDisplayY((float)poly.Coordinates[n].Y) + Height);
             }
 
             g.DrawPolygon(pen, pointFs);
@@ -323,10 +322,13 @@ namespace OWLManager.OWLControl
             float maxY = float.MinValue;
 
             // 流木データの範囲を求める
-            RyubokuAreaValue(euu, ref minX, ref maxX, ref minY, ref maxY, 1f, false);
+            GetRyubokuDataExtent(ryubokuList, out minX, out maxX, out minY, out maxY, 1f, false);
+            // With no trees there is no extent to select.
+            if (minX > maxX)
+                return;
 
             RectangleF rect;
-            rect = GetRectangle(new PointF(minX, minY), new PointF(maxX, maxY));
+            rect = CreateRyubokuSelectingPolygon(new PointF(minX, minY), new PointF(maxX, maxY));
 
             // 範囲の四隅を点の配列に加える
             List<PointF> points = new List<PointF>();
@@ -336,7 +338,7 @@ namespace OWLManager.OWLControl
             points.Add(new PointF(rect.Left, rect.Bottom));
 
             // 矩形から選択領域の設定
-            eue = GetRyubokuPointsPF(points, true);
+            ryubokuSelectPolygon = GetRyubokuPointsPF(points, true);
             Focus();
             Invalidate();
         }
@@ -347,9 +349,9 @@ namespace OWLManager.OWLControl
         /// <returns>メートル座標</returns>
         public PointF GetCenterM()
         {
-            // The half-size screen position is converted to an offset and then shifted by eui to
+            // The half-size screen position is converted to an offset and then shifted by drawOrigin to
             // give an absolute metric centre.
-            return new PointF(GetPositionMFromPXX(Width / 2f) + eui.X, GetPositionMFromPXY(Height / 2f) + eui.Y);
+            return new PointF(GetScaleX(Width / 2f) + drawOrigin.X, GetScaleY(Height / 2f) + drawOrigin.Y);
         }
 
         /// <summary>
@@ -376,15 +378,15 @@ namespace OWLManager.OWLControl
 
             // The X difference is old centre minus target, while Y is target minus old, because
             // screen Y grows downward.
-            widthHalf = GetPositionPXFromDegreeX(positionPreviewCenter.X) - GetPositionPXFromDegreeX(posX);
-            heightHalf = GetPositionPXFromDegreeY(posY) - GetPositionPXFromDegreeY(positionPreviewCenter.Y);
+            widthHalf = ConvWorldToDisplayX(positionPreviewCenter.X) - ConvWorldToDisplayX(posX);
+            heightHalf = ConvWorldToDisplayY(posY) - ConvWorldToDisplayY(positionPreviewCenter.Y);
 
             // 移動行列を平行移動する
-            euh.Translate(widthHalf, heightHalf);
+            transform.Translate(widthHalf, heightHalf);
 
             if (isInvalidate)
             {
-                SetViewExtent(true, true);
+                UpdatePlot(true, true);
             }
         }
 
@@ -396,8 +398,8 @@ namespace OWLManager.OWLControl
         public PointF GetPositionM(PointF pointPx)
         {
             // Screen Y grows downward, so it is measured from the bottom edge before conversion,
-            // then offset by eui.
-            return new PointF(GetPositionMFromPXX(pointPx.X) + eui.X, GetPositionMFromPXY(Height - pointPx.Y) + eui.Y);
+            // then offset by drawOrigin.
+            return new PointF(GetScaleX(pointPx.X) + drawOrigin.X, GetScaleY(Height - pointPx.Y) + drawOrigin.Y);
         }
 
         /// <summary>
@@ -411,10 +413,13 @@ namespace OWLManager.OWLControl
             float maxY = float.MinValue;
 
             // データの範囲を求める
-            RyubokuAreaValue(euv, euu, evh, ref minX, ref maxX, ref minY, ref maxY, 0f, false);
+            GetScanPosRyubokuDataExtent(chokei_x_y, ryubokuList, kuiList, out minX, out maxX, out minY, out maxY, 0f, false);
+            // With nothing plotted the view keeps its extent.
+            if (minX > maxX)
+                return;
 
             // データを画面に収めるデフォルト倍率の算出
-            CalculateDisplayExtent((float)Math.Round(minX), (float)Math.Round(maxX), (float)Math.Round(minY), (float)Math.Round(maxY));
+            SetExtent((float)Math.Round(minX), (float)Math.Round(maxX), (float)Math.Round(minY), (float)Math.Round(maxY));
         }
     }
 }

@@ -5,7 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using NetTopologySuite.Geometries;
-using DotSpatial.Projections;
 
 using OWLManager.Acquisition;
 
@@ -38,14 +37,14 @@ namespace OWLManager.OWLControl
             // ratio and a division by zero in the scale update, so the scale is left unchanged.
             if (ratio == 0)
                 ratio = 1;
-            ratio *= eut;
-            euj /= ratio;
+            ratio *= zoomStep;
+            mapScale /= ratio;
             // Clamp so that fitting a very small extent never zooms in past MaxScale.
-            if (euj >= MaxScale)
-                euj = MaxScale;
-            PointF mtxElement = GetScale(euh.OffsetX, euh.OffsetY);
-            eui.X = -mtxElement.X;
-            eui.Y = -mtxElement.Y;
+            if (mapScale >= MaxScale)
+                mapScale = MaxScale;
+            PointF mtxElement = GetScale(transform.OffsetX, transform.OffsetY);
+            drawOrigin.X = -mtxElement.X;
+            drawOrigin.Y = -mtxElement.Y;
             // Centre the view on the middle of the extent.
             SetOrigin(xMin + viewW / 2, yMin + viewH / 2, true);
         }
@@ -55,7 +54,7 @@ namespace OWLManager.OWLControl
             // state.
             if (poly == null)
             {
-                ResetView();
+                SetExtent();
                 return;
             }
             SetExtent((float)poly.EnvelopeInternal.MinX, (float)poly.EnvelopeInternal.MaxX,
@@ -91,28 +90,28 @@ namespace OWLManager.OWLControl
             for (int i = 0; i < ryubokuList.Count; i ++)
             {
                 // 立木削除反映オプションが無効かつ立木削除フラグが有効な立木はスキップ
-                if (includeDeletedRyuboku == false && ryubokuList[i].HasDeleted == true)
+                if (includeDeletedRyuboku == false && ryubokuList[i].IsDeleted() == true)
                     continue;
-                if (ryubokuList[i].PieceX <= xMin)
-                    xMin = ryubokuList[i].PieceX;
-                if (ryubokuList[i].PieceY <= yMin)
-                    yMin = ryubokuList[i].PieceY;
-                if (ryubokuList[i].PieceX > xMax)
-                    xMax = ryubokuList[i].PieceX;
-                if (ryubokuList[i].PieceY > yMax)
-                    yMax = ryubokuList[i].PieceY;
+                if (ryubokuList[i].PosX <= xMin)
+                    xMin = ryubokuList[i].PosX;
+                if (ryubokuList[i].PosY <= yMin)
+                    yMin = ryubokuList[i].PosY;
+                if (ryubokuList[i].PosX > xMax)
+                    xMax = ryubokuList[i].PosX;
+                if (ryubokuList[i].PosY > yMax)
+                    yMax = ryubokuList[i].PosY;
             }
             // 杭位置の範囲取得
             for (int i = 0; i < kuiList.Count; i ++)
             {
-                if (kuiList[i].PieceX <= xMin)
-                    xMin = kuiList[i].PieceX;
-                if (kuiList[i].PieceY <= yMin)
-                    yMin = kuiList[i].PieceY;
-                if (kuiList[i].PieceX > xMax)
-                    xMax = kuiList[i].PieceX;
-                if (kuiList[i].PieceY > yMax)
-                    yMax = kuiList[i].PieceY;
+                if (kuiList[i].PosX <= xMin)
+                    xMin = kuiList[i].PosX;
+                if (kuiList[i].PosY <= yMin)
+                    yMin = kuiList[i].PosY;
+                if (kuiList[i].PosX > xMax)
+                    xMax = kuiList[i].PosX;
+                if (kuiList[i].PosY > yMax)
+                    yMax = kuiList[i].PosY;
             }
             // Only a positive margin is applied. Zero or negative offsetM leaves the bounds tight.
             switch (offsetM > 0)
@@ -140,16 +139,16 @@ namespace OWLManager.OWLControl
             for (int i = 0; i < ryubokuList.Count; i ++)
             {
                 // 立木削除反映オプションが無効かつ立木削除フラグが有効な立木はスキップ
-                if (includeDeletedRyuboku == false && ryubokuList[i].HasDeleted == true)
+                if (includeDeletedRyuboku == false && ryubokuList[i].IsDeleted() == true)
                     continue;
-                if (ryubokuList[i].PieceX <= xMin)
-                    xMin = ryubokuList[i].PieceX;
-                if (ryubokuList[i].PieceY <= yMin)
-                    yMin = ryubokuList[i].PieceY;
-                if (ryubokuList[i].PieceX > xMax)
-                    xMax = ryubokuList[i].PieceX;
-                if (ryubokuList[i].PieceY > yMax)
-                    yMax = ryubokuList[i].PieceY;
+                if (ryubokuList[i].PosX <= xMin)
+                    xMin = ryubokuList[i].PosX;
+                if (ryubokuList[i].PosY <= yMin)
+                    yMin = ryubokuList[i].PosY;
+                if (ryubokuList[i].PosX > xMax)
+                    xMax = ryubokuList[i].PosX;
+                if (ryubokuList[i].PosY > yMax)
+                    yMax = ryubokuList[i].PosY;
             }
             switch (offsetM > 0)
             {
@@ -163,11 +162,11 @@ namespace OWLManager.OWLControl
         }
         private float GetScaleX(float x)
         {
-            return x / euj;
+            return x / mapScale;
         }
         private float GetScaleY(float y)
         {
-            return y / euj;
+            return y / mapScale;
         }
         private PointF GetScale(float x, float y)
         {
@@ -179,12 +178,12 @@ namespace OWLManager.OWLControl
         /// </summary>
         private float ConvWorldToDisplayX(float x)
         {
-            return (float)((x - eui.X) * euj);
+            return (float)((x - drawOrigin.X) * mapScale);
         }
         private float ConvWorldToDisplayY(float y)
         {
             // Y is mirrored because world Y grows upward while screen Y grows downward.
-            return (float)((eui.Y - y) * euj);
+            return (float)((drawOrigin.Y - y) * mapScale);
         }
         private PointF ConvWorldToDisplay(float x, float y)
         {
@@ -208,7 +207,7 @@ namespace OWLManager.OWLControl
         {
             PointF ptMin1 = ConvWorldToDisplay(ptMin.X, ptMin.Y),
                 ptMax1 = ConvWorldToDisplay(ptMax.X, ptMax.Y);
-            return GetRectangleF(ptMin1, ptMax1);
+            return CreateRyubokuSelectingPolygon(ptMin1, ptMax1);
         }
         private RectangleF ConvPointFToRectangleF(RectangleF rect)
         {
@@ -223,10 +222,10 @@ namespace OWLManager.OWLControl
         // マウスホイールによるズーム処理
         public void ZoomUpDown(PointF zoomUpDownPointM, int delta)
         {
-            float divide = eut;
+            float divide = zoomStep;
             if (delta < 0)  // 引き
                 divide = 1 / divide;
-            float scale = euj * divide;
+            float scale = mapScale * divide;
             // Refuse steps that would go below the minimum or reach the maximum scale, so the view
             // does not change at a limit.
             if (delta < 0 && scale < MinZoomScale)
@@ -234,36 +233,37 @@ namespace OWLManager.OWLControl
             if (delta > 0 && scale >= MaxScale)
                 return;
             PointF current = Xy_Zero;
-            float x = (zoomUpDownPointM.X - (zoomUpDownPointM.X - current.X) / divide) * divide;
-            float y = (zoomUpDownPointM.Y - (zoomUpDownPointM.Y - current.Y) / divide) * divide;
+            // The point under the cursor stays put: the centre moves towards it by 1 / divide.
+            float x = zoomUpDownPointM.X + (current.X - zoomUpDownPointM.X) / divide;
+            float y = zoomUpDownPointM.Y + (current.Y - zoomUpDownPointM.Y) / divide;
+            mapScale *= divide;
             SetOrigin(x, y, true);
-            euj *= divide;
             // If the new scale hits a limit and the plot overflows, fall back to the default scale
             // instead of keeping the out-of-range one.
             if (IsScaleLimit(true) && IsPlotOverflow(true))
-                euj = DefaultZoomScale;
-            RefreshPlot(true, true);
+                mapScale = DefaultZoomScale;
+            UpdatePlot(true, true);
         }
         #endregion
         #region Overrided events
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
-            if (IsDesignMode)
+            if (DesignMode)
                 return;
             DrawPlot(pe.Graphics);
-            if (evv)
+            if (setDelayRefreshTimer)
             {
                 // Restart the timer on every paint so that it counts from the latest redraw.
-                evi.Stop();
-                evi.Start();
+                pointsResetTimer.Stop();
+                pointsResetTimer.Start();
             }
         }
         private void OnMouseMoveEvent(object sender, MouseEventArgs mea)
         {
-            if (euz)
+            if (isMouseInside)
             {
-                PointF pt = ConvDisplayToWorld(euo);
+                PointF pt = GetPositionM(zahyoMovePointMove);
                 // マウスホイール引き操作
                 ZoomUpDown(pt, mea.Delta);
             }
@@ -274,78 +274,78 @@ namespace OWLManager.OWLControl
         {
             // The finer 0.5 grid is used only when the scale is above SnapScaleThreshold. The grid
             // result is kept if no plotted point lies within reach.
-            PointF ptRet = GetSnapPoint(new Point(x, y), euj > SnapScaleThreshold);
-            etu.Clear();
-            for (int i = 0; i < euv.Count; i ++)
+            PointF ptRet = GetSnapPoint(new System.Drawing.Point(x, y), mapScale > SnapScaleThreshold);
+            snapPointList.Clear();
+            for (int i = 0; i < chokei_x_y.Count; i ++)
             {
-                PointF ptDisp = ConvWorldToDisplay(euv[i].X, euv[i].Y);
-                // The hit test is a square with a half-width of etw pixels around the cursor, not
+                PointF ptDisp = ConvWorldToDisplay(chokei_x_y[i].X, chokei_x_y[i].Y);
+                // The hit test is a square with a half-width of snapRange pixels around the cursor, not
                 // a circle. A point on the edge still counts.
-                if (x - etw <= ptDisp.X && x + etw >= ptDisp.X &&
-                    y - etw <= ptDisp.Y && y + etw >= ptDisp.Y)
+                if (x - snapRange <= ptDisp.X && x + snapRange >= ptDisp.X &&
+                    y - snapRange <= ptDisp.Y && y + snapRange >= ptDisp.Y)
                 {
-                    etu.Add(ptDisp);
+                    snapPointList.Add(ptDisp);
                 }
             }
-            for (int i = 0; i < euu.Count; i ++)
+            for (int i = 0; i < ryubokuList.Count; i ++)
             {
-                PointF ptRyubokuDisp = ConvWorldToDisplay(euu[i].PieceX, euu[i].PieceY);
-                if (x - etw <= ptRyubokuDisp.X && x + etw >= ptRyubokuDisp.X &&
-                    y - etw <= ptRyubokuDisp.Y && y + etw >= ptRyubokuDisp.Y)
+                PointF ptRyubokuDisp = ConvWorldToDisplay(ryubokuList[i].PosX, ryubokuList[i].PosY);
+                if (x - snapRange <= ptRyubokuDisp.X && x + snapRange >= ptRyubokuDisp.X &&
+                    y - snapRange <= ptRyubokuDisp.Y && y + snapRange >= ptRyubokuDisp.Y)
                 {
-                    etu.Add(ptRyubokuDisp);
+                    snapPointList.Add(ptRyubokuDisp);
                 }
             }
-            for (int i = 0; i < evh.Count; i ++)
+            for (int i = 0; i < kuiList.Count; i ++)
             {
-                PointF ptKuiDisp = ConvWorldToDisplay(evh[i].PieceX, evh[i].PieceY);
-                if (x - etw <= ptKuiDisp.X && x + etw >= ptKuiDisp.X &&
-                    y - etw <= ptKuiDisp.Y && y + etw >= ptKuiDisp.Y)
+                PointF ptKuiDisp = ConvWorldToDisplay(kuiList[i].PosX, kuiList[i].PosY);
+                if (x - snapRange <= ptKuiDisp.X && x + snapRange >= ptKuiDisp.X &&
+                    y - snapRange <= ptKuiDisp.Y && y + snapRange >= ptKuiDisp.Y)
                 {
-                    etu.Add(ptKuiDisp);
+                    snapPointList.Add(ptKuiDisp);
                 }
             }
-            if (ScanAreaGeometry != null)
+            if (RyubokuSelectedPolygon != null)
             {
-                for (int i = 0; i < ScanAreaGeometry.Coordinates.Length; i ++)
+                for (int i = 0; i < RyubokuSelectedPolygon.Coordinates.Length; i ++)
                 {
                     // Height is added by hand here to match ConvWorldToDisplay for these
                     // coordinates.
-                    PointF ptDisp = new PointF(ConvWorldToDisplayX((float)ScanAreaGeometry.Coordinates[i].X),
-                        ConvWorldToDisplayY((float)ScanAreaGeometry.Coordinates[i].Y) + Height);
-                    if (x - etw <= ptDisp.X && x + etw >= ptDisp.X &&
-                        y - etw <= ptDisp.Y && y + etw >= ptDisp.Y)
+                    PointF ptDisp = new PointF(ConvWorldToDisplayX((float)RyubokuSelectedPolygon.Coordinates[i].X),
+                        ConvWorldToDisplayY((float)RyubokuSelectedPolygon.Coordinates[i].Y) + Height);
+                    if (x - snapRange <= ptDisp.X && x + snapRange >= ptDisp.X &&
+                        y - snapRange <= ptDisp.Y && y + snapRange >= ptDisp.Y)
                     {
-                        etu.Add(ptDisp);
+                        snapPointList.Add(ptDisp);
                     }
                 }
             }
-            if (ExtentGeometry != null)
+            if (RyubokuSelectPolygon != null)
             {
-                for (int i = 0; i < ExtentGeometry.Coordinates.Length; i ++)
+                for (int i = 0; i < RyubokuSelectPolygon.Coordinates.Length; i ++)
                 {
-                    PointF ptDisp = new PointF(ConvWorldToDisplayX((float)ExtentGeometry.Coordinates[i].X),
-                        ConvWorldToDisplayY((float)ExtentGeometry.Coordinates[i].Y) + Height);
-                    if (x - etw <= ptDisp.X && x + etw >= ptDisp.X &&
-                        y - etw <= ptDisp.Y && y + etw >= ptDisp.Y)
+                    PointF ptDisp = new PointF(ConvWorldToDisplayX((float)RyubokuSelectPolygon.Coordinates[i].X),
+                        ConvWorldToDisplayY((float)RyubokuSelectPolygon.Coordinates[i].Y) + Height);
+                    if (x - snapRange <= ptDisp.X && x + snapRange >= ptDisp.X &&
+                        y - snapRange <= ptDisp.Y && y + snapRange >= ptDisp.Y)
                     {
-                        etu.Add(ptDisp);
+                        snapPointList.Add(ptDisp);
                     }
                 }
             }
             // With one candidate, it is used as is. With several, the nearest by true distance is
             // used below.
-            if (etu.Count == 1)
+            if (snapPointList.Count == 1)
             {
-                ptRet = new PointF(etu[0].X, etu[0].Y);
+                ptRet = new PointF(snapPointList[0].X, snapPointList[0].Y);
             }
-            else if (etu.Count > 1)
+            else if (snapPointList.Count > 1)
             {
                 int distIndex = -1;
                 double dist = double.MaxValue;
-                for (int i = 0; i < etu.Count; i ++)
+                for (int i = 0; i < snapPointList.Count; i ++)
                 {
-                    double diff = Math.Sqrt(Math.Pow(etu[i].X - x, 2) + Math.Pow(etu[i].Y - y, 2));
+                    double diff = Math.Sqrt(Math.Pow(snapPointList[i].X - x, 2) + Math.Pow(snapPointList[i].Y - y, 2));
                     // Strict comparison, so on equal distances the first candidate found wins.
                     // Candidates are searched in the order positions, trees, stakes, scan area,
                     // extent.
@@ -355,12 +355,12 @@ namespace OWLManager.OWLControl
                         distIndex = i;
                     }
                 }
-                ptRet = new PointF(etu[distIndex].X, etu[distIndex].Y);
+                ptRet = new PointF(snapPointList[distIndex].X, snapPointList[distIndex].Y);
             }
-            eup = ConvDisplayToWorld(euo);
+            getPointNow = GetPositionM(zahyoMovePointMove);
             return ptRet;
         }
-        private PointF GetSnapPoint(Point pt, bool isFine = true)
+        private PointF GetSnapPoint(System.Drawing.Point pt, bool isFine = true)
         {
             PointF ptRet = new PointF(pt.X, pt.Y);
             // Without grid snap the raw cursor pixel is returned.
@@ -368,7 +368,7 @@ namespace OWLManager.OWLControl
                 return ptRet;
             float gridSize = isFine ? 0.5f : 1f;
             int gridUnit = (int)(MaxScale * gridSize);
-            float worldX = GetScaleX(pt.X) + eui.X;
+            float worldX = GetScaleX(pt.X) + drawOrigin.X;
             // Add half a grid step away from zero, then truncate toward zero in the next line,
             // which rounds to the nearest grid line. With a grid of 1: 1.3 becomes 1.8 and then 1,
             // 1.6 becomes 2.1 and then 2, and -1.6 becomes -2.1 and then -2. Scaling by MaxScale
@@ -377,7 +377,7 @@ namespace OWLManager.OWLControl
             float snapX = (int)(worldX / gridUnit) * gridUnit / MaxScale;
             // Screen Y is measured from the top, so it is flipped to a distance from the bottom
             // before being converted to world Y.
-            float worldY = GetScaleY(Height - pt.Y) + eui.Y;
+            float worldY = GetScaleY(Height - pt.Y) + drawOrigin.Y;
             // Same half-step rounding away from zero as for X.
             worldY = (worldY - 0.5f * gridSize * (worldY < 0 ? 1f : -1f)) * MaxScale;
             float snapY = (int)(worldY / gridUnit) * gridUnit / MaxScale;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using GeoAPI.Geometries;
 using NetTopologySuite.Geometries;
 using OWLManager.OWLForms;
 
@@ -22,21 +21,21 @@ namespace OWLManager.OWLControl
         private void RyubokuPlot_MouseMove(object sender, MouseEventArgs e)
         {
             // 前回のマウス位置を保持
-            euq = new PointF(euo.X, euo.Y);
+            getPointBeenOld = new PointF(zahyoMovePointMove.X, zahyoMovePointMove.Y);
             // The previous screen and world positions are saved before any branch runs, so
             // area-move can work out the world-space delta from the last event.
-            eur = new PointF(eup.X, eup.Y);
+            getPointBeen = new PointF(getPointNow.X, getPointNow.Y);
 
             // 地図移動モード
-            if (eub == MouseMode.MOVE_MAP)
+            if (operationMode == MouseMode.MOVE_MAP)
             {
-                euo = new System.Drawing.Point(e.X, e.Y);
-                eup = GetReverseScreenPointF(euo);
+                zahyoMovePointMove = new System.Drawing.Point(e.X, e.Y);
+                getPointNow = GetPositionM(zahyoMovePointMove);
 
                 // 移動対象の流木情報があれば位置を更新
-                if (eti == 2 && ety != null)
+                if (keyMode == 2 && sentScaleInfo != null)
                 {
-                    ety.SetPosition(eup.X, eup.Y);
+                    sentScaleInfo.SetMovingPosition(getPointNow.X, getPointNow.Y);
                     Refresh();
                     return;
                 }
@@ -46,9 +45,9 @@ namespace OWLManager.OWLControl
                 {
                     // The Y delta is reversed relative to X (old minus new), because screen Y
                     // grows downward while the map's Y axis grows upward.
-                    euh.Translate(e.X - euk.X, euk.Y - e.Y);
-                    euk = new System.Drawing.Point(e.X, e.Y);
-                    PaintMap(true, false);
+                    transform.Translate(e.X - zahyoMovePointDown.X, zahyoMovePointDown.Y - e.Y);
+                    zahyoMovePointDown = new System.Drawing.Point(e.X, e.Y);
+                    UpdatePlot(true, false);
                     return;
                 }
 
@@ -58,7 +57,7 @@ namespace OWLManager.OWLControl
                     return;
                 }
 
-                if (ett == ControlMode.EDIT)
+                if (controlMode == ControlMode.EDIT)
                 {
                     Refresh();
                 }
@@ -68,47 +67,47 @@ namespace OWLManager.OWLControl
             // 左ドラッグで地図を移動
             if (e.Button == MouseButtons.Left)
             {
-                // Panning only happens when no vertex is being dragged (etv < 0) and no point-edit
-                // press has set eus.
-                if (IsMapMovable(false) && etv < 0)
+                // Panning only happens when no vertex is being dragged (vertexMoveIndex < 0) and no point-edit
+                // press has set isLeftButtonDown.
+                if (IsMapMovable(false) && vertexMoveIndex < 0)
                 {
-                    if (!eus)
+                    if (!isLeftButtonDown)
                     {
-                        euh.Translate(e.X - euk.X, euk.Y - e.Y);
-                        euk = new System.Drawing.Point(e.X, e.Y);
-                        PaintMap(true, false);
+                        transform.Translate(e.X - zahyoMovePointDown.X, zahyoMovePointDown.Y - e.Y);
+                        zahyoMovePointDown = new System.Drawing.Point(e.X, e.Y);
+                        UpdatePlot(true, false);
                         return;
                     }
                 }
             }
 
             // マウス位置の更新のみ行うモード
-            if (eub == MouseMode.NO_OPERATION || eub == MouseMode.POINT_EDIT_MAP_MODEL || eub == MouseMode.POINT_EDIT_BASE || eub == MouseMode.AREA_RANGE_CALC || eub == MouseMode.AREA_RECT_CALC)
+            if (operationMode == MouseMode.NO_OPERATION || operationMode == MouseMode.PolygonShape || operationMode == MouseMode.POINT_EDIT_MAP_MODEL || operationMode == MouseMode.POINT_EDIT_BASE || operationMode == MouseMode.AREA_RANGE_CALC || operationMode == MouseMode.AREA_RECT_CALC)
             {
-                euo = GetScreenPointF(e.X, e.Y);
-                eup = GetReverseScreenPointF(euo);
-                PaintMap(e.Button == MouseButtons.Left, true);
+                zahyoMovePointMove = new PointF(e.X, e.Y);
+                getPointNow = GetPositionM(zahyoMovePointMove);
+                UpdatePlot(e.Button == MouseButtons.Left, true);
                 return;
             }
 
             // 範囲編集モード
-            if (eub == MouseMode.AREA_EDIT)
+            if (operationMode == MouseMode.AREA_EDIT)
             {
-                euo = GetScreenPointF(e.X, e.Y);
-                eup = GetReverseScreenPointF(euo);
+                zahyoMovePointMove = new PointF(e.X, e.Y);
+                getPointNow = GetPositionM(zahyoMovePointMove);
 
                 // In area-edit mode, a left drag that did not start on a vertex pans the map
                 // instead of editing the shape.
-                if (e.Button == MouseButtons.Left && etv < 0)
+                if (e.Button == MouseButtons.Left && vertexMoveIndex < 0)
                 {
-                    euh.Translate(e.X - euk.X, euk.Y - e.Y);
-                    euk = new System.Drawing.Point(e.X, e.Y);
-                    PaintMap(true, false);
+                    transform.Translate(e.X - zahyoMovePointDown.X, zahyoMovePointDown.Y - e.Y);
+                    zahyoMovePointDown = new System.Drawing.Point(e.X, e.Y);
+                    UpdatePlot(true, false);
                     return;
                 }
 
                 // 頂点ドラッグ中
-                if (etv >= 0)
+                if (vertexMoveIndex >= 0)
                 {
                     int count = TargetGeometry.Coordinates.Length;
                     List<PointF> points = new List<PointF>();
@@ -116,21 +115,21 @@ namespace OWLManager.OWLControl
                     // CreateScreenPolygon is asked to close the ring again.
                     for (int i = 0; i < count - 1; i++)
                     {
-                        if (i == etv)
+                        if (i == vertexMoveIndex)
                         {
-                            points.Add(new PointF(euo.X, euo.Y));
+                            points.Add(new PointF(zahyoMovePointMove.X, zahyoMovePointMove.Y));
                         }
                         else
                         {
                             // GetCoordinateHeight is added to the screen Y in the same way as in
                             // GetSnapVartexIndex, so the drawn vertices line up with the snap
                             // test.
-                            points.Add(new PointF(GetScreenX((float)TargetGeometry.Coordinates[i].X), GetScreenY((float)TargetGeometry.Coordinates[i].Y) + GetCoordinateHeight()));
+                            points.Add(new PointF(ConvWorldToDisplayX((float)TargetGeometry.Coordinates[i].X), ConvWorldToDisplayY((float)TargetGeometry.Coordinates[i].Y) + Height));
                         }
                     }
-                    SetDisplayGeometry(CreateScreenPolygon(points, true));
-                    UpdateGeometryInfo(euf);
-                    PaintMap(true, false);
+                    RyubokuSelectingPolygon = GetRyubokuPointsPX(points, true);
+                    CalcSelectRyubokuInfo(ryubokuSelectingPolygon);
+                    UpdatePlot(true, false);
                     return;
                 }
 
@@ -140,15 +139,15 @@ namespace OWLManager.OWLControl
             }
 
             // 範囲移動モード
-            if (eub != MouseMode.AREA_MOVE)
+            if (operationMode != MouseMode.AREA_MOVE)
                 return;
 
-            euo = GetScreenPointF(e.X, e.Y);
-            eup = GetReverseScreenPointF(euo);
+            zahyoMovePointMove = new PointF(e.X, e.Y);
+            getPointNow = GetPositionM(zahyoMovePointMove);
             // World-space delta since the previous move event. For example, a previous world X of
             // 100.0 and a current one of 102.5 shift every vertex by 2.5.
-            float moveX = eup.X - eur.X;
-            float moveY = eup.Y - eur.Y;
+            float moveX = getPointNow.X - getPointBeen.X;
+            float moveY = getPointNow.Y - getPointBeen.Y;
             List<PointF> movedPoints = new List<PointF>();
             int coordinateCount = TargetGeometry.Coordinates.Length;
             for (int i = 0; i < coordinateCount; i++)
@@ -158,11 +157,13 @@ namespace OWLManager.OWLControl
                 // first point.
                 TargetGeometry.Coordinates[i].X += moveX;
                 TargetGeometry.Coordinates[i].Y += moveY;
-                movedPoints.Add(new PointF(GetScreenX((float)TargetGeometry.Coordinates[i].X), GetScreenY((float)TargetGeometry.Coordinates[i].Y) + GetCoordinateHeight()));
+                movedPoints.Add(new PointF(ConvWorldToDisplayX((float)TargetGeometry.Coordinates[i].X), ConvWorldToDisplayY((float)TargetGeometry.Coordinates[i].Y) + Height));
             }
-            SetDisplayGeometry(CreateScreenPolygon(movedPoints, true));
-            UpdateGeometryInfo(euf);
-            PaintMap(true, false);
+            // The coordinates were moved in place, so the cached envelope is dropped.
+            TargetGeometry.GeometryChanged();
+            RyubokuSelectingPolygon = GetRyubokuPointsPX(movedPoints, true);
+            CalcSelectRyubokuInfo(ryubokuSelectingPolygon);
+            UpdatePlot(true, false);
         }
 
         /// <summary>
@@ -179,7 +180,7 @@ namespace OWLManager.OWLControl
             for (int i = 0; i < count - 1; i++)
             {
                 // スクリーン座標に変換
-                var vertexPoint = new PointF(GetScreenX((float)targetStage.Coordinates[i].X), GetScreenY((float)targetStage.Coordinates[i].Y) + GetCoordinateHeight());
+                var vertexPoint = new PointF(ConvWorldToDisplayX((float)targetStage.Coordinates[i].X), ConvWorldToDisplayY((float)targetStage.Coordinates[i].Y) + Height);
                 // 対象の座標が探索ポイントの上下左右radius(初期値10)px以内にあれば
                 if (vertexPoint.X >= screenPos.X - radius && vertexPoint.X <= screenPos.X + radius && vertexPoint.Y >= screenPos.Y - radius && vertexPoint.Y <= screenPos.Y + radius)
                 {
@@ -201,44 +202,44 @@ namespace OWLManager.OWLControl
         {
             if (!IsImageVisible(true))
             {
-                etx = VERTEX_EDIT_STATE.NO_EDIT;
-                return etx;
+                verttxEditState = VERTEX_EDIT_STATE.NO_EDIT;
+                return verttxEditState;
             }
 
             if (TargetGeometry != null)
             {
-                int vertexIndex = GetSnapVartexIndex(euo, TargetGeometry);
+                int vertexIndex = GetSnapVartexIndex(zahyoMovePointMove, TargetGeometry);
                 if (vertexIndex < 0)
                 {
                     // 辺上かどうか判定
                     GeometryFactory factory = GeometryFactory.Default;
-                    var point = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(eup.X, eup.Y));
-                    // Within distance eth of the outline but not on a vertex means the user can
+                    var point = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(getPointNow.X, getPointNow.Y));
+                    // Within distance HIT_TEST_KYOKAI_HABA of the outline but not on a vertex means the user can
                     // insert a new corner there.
-                    if (TargetGeometry.ExteriorRing.IsWithinDistance(point, eth))
-                        etx = VERTEX_EDIT_STATE.ADD_VERTEX;
+                    if (TargetGeometry.ExteriorRing.IsWithinDistance(point, HIT_TEST_KYOKAI_HABA))
+                        verttxEditState = VERTEX_EDIT_STATE.ADD_VERTEX;
                     else
-                        etx = VERTEX_EDIT_STATE.NO_EDIT;
-                    return etx;
+                        verttxEditState = VERTEX_EDIT_STATE.NO_EDIT;
+                    return verttxEditState;
                 }
 
                 // A ring of fewer than 5 coordinates is a triangle (3 corners plus the closing
                 // point), so its corners are not offered for dragging.
                 if (TargetGeometry.Coordinates.Length < 5)
                 {
-                    etx = VERTEX_EDIT_STATE.NO_EDIT;
+                    verttxEditState = VERTEX_EDIT_STATE.NO_EDIT;
                     Cursor.Current = Cursors.Default;
-                    return etx;
+                    return verttxEditState;
                 }
 
                 // 頂点上
-                etx = VERTEX_EDIT_STATE.MOVE_VERTEX;
+                verttxEditState = VERTEX_EDIT_STATE.MOVE_VERTEX;
                 Cursor.Current = Cursors.SizeAll;
-                return etx;
+                return verttxEditState;
             }
 
-            etx = VERTEX_EDIT_STATE.NO_EDIT;
-            return etx;
+            verttxEditState = VERTEX_EDIT_STATE.NO_EDIT;
+            return verttxEditState;
         }
 
         /// <summary>
@@ -247,14 +248,14 @@ namespace OWLManager.OWLControl
         /// <remarks></remarks>
         private void RyubokuPlot_MouseDown(object sender, MouseEventArgs e)
         {
-            euk = GetScreenPointF(e.X, e.Y);
-            eul = GetReverseScreenPointF(euk);
+            zahyoMovePointDown = new PointF(e.X, e.Y);
+            getPointDown = GetPositionM(zahyoMovePointDown);
             Focus();
 
             if (e.Button != MouseButtons.Left)
                 return;
 
-            if (eti == 1)
+            if (keyMode == 1)
                 return;
 
             GeometryFactory factory = GeometryFactory.Default;
@@ -263,8 +264,8 @@ namespace OWLManager.OWLControl
             if (IsImageVisible(true) && TargetGeometry != null)
             {
                 int count = TargetGeometry.Coordinates.Length;
-                var clickPoint = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(eul.X, eul.Y));
-                int vertexIndex = GetSnapVartexIndex(euk, TargetGeometry);
+                var clickPoint = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(getPointDown.X, getPointDown.Y));
+                int vertexIndex = GetSnapVartexIndex(zahyoMovePointDown, TargetGeometry);
 
                 if (vertexIndex >= 0)
                 {
@@ -298,7 +299,7 @@ namespace OWLManager.OWLControl
                     if (newPolygon.IsValid && newPolygon.Area >= 1.0)
                     {
                         TargetGeometry = (Polygon)factory.CreatePolygon(coordinates);
-                        UpdateGeometryInfo(TargetGeometry);
+                        CalcSelectRyubokuInfo(TargetGeometry);
                         Refresh();
                         return;
                     }
@@ -306,11 +307,11 @@ namespace OWLManager.OWLControl
                     return;
                 }
 
-                euk = new System.Drawing.Point(e.X, e.Y);
-                eul = GetReverseScreenPointF(euk);
+                zahyoMovePointDown = new System.Drawing.Point(e.X, e.Y);
+                getPointDown = GetPositionM(zahyoMovePointDown);
 
                 // 辺上なら頂点を追加
-                if (TargetGeometry.ExteriorRing.IsWithinDistance(clickPoint, eth))
+                if (TargetGeometry.ExteriorRing.IsWithinDistance(clickPoint, HIT_TEST_KYOKAI_HABA))
                 {
                     int insertIndex = 0;
                     int nearestSegment = -1;
@@ -324,9 +325,9 @@ namespace OWLManager.OWLControl
                         segmentCoordinates[0] = new Coordinate(TargetGeometry.Coordinates[i]);
                         segmentCoordinates[1] = new Coordinate(TargetGeometry.Coordinates[i + 1]);
                         segment = new LineString(segmentCoordinates);
-                        // Of all the edges within eth of the click, the nearest one receives the
+                        // Of all the edges within HIT_TEST_KYOKAI_HABA of the click, the nearest one receives the
                         // new vertex.
-                        if (segment.IsWithinDistance(clickPoint, eth))
+                        if (segment.IsWithinDistance(clickPoint, HIT_TEST_KYOKAI_HABA))
                         {
                             double distance = segment.Distance(clickPoint);
                             if (distance < nearestDistance)
@@ -334,7 +335,7 @@ namespace OWLManager.OWLControl
                                 // Intersecting the click point with the buffered edge gives back
                                 // the click point itself, so the new corner is placed exactly
                                 // where the user clicked.
-                                insertPoint = (NetTopologySuite.Geometries.Point)segment.Buffer(eth).Intersection(clickPoint);
+                                insertPoint = (NetTopologySuite.Geometries.Point)segment.Buffer(HIT_TEST_KYOKAI_HABA).Intersection(clickPoint);
                                 nearestSegment = i;
                                 nearestDistance = distance;
                             }
@@ -357,33 +358,33 @@ namespace OWLManager.OWLControl
                     // The ring is closed again by copying the first coordinate into the last slot.
                     newCoordinates[insertIndex] = new Coordinate(newCoordinates[0]);
                     TargetGeometry = (Polygon)factory.CreatePolygon(newCoordinates);
-                    UpdateGeometryInfo(TargetGeometry);
+                    CalcSelectRyubokuInfo(TargetGeometry);
                     Refresh();
                     return;
                 }
 
                 // 範囲移動モードへ
-                SetMouseMode(MouseMode.AREA_MOVE, false);
-                PaintMap(true, false);
+                ChangeOperationMode(MouseMode.AREA_MOVE, false);
+                UpdatePlot(true, false);
                 return;
             }
 
-            if (CurrentMouseMode == MouseMode.POINT_EDIT_MAP_MODEL || CurrentMouseMode == MouseMode.POINT_EDIT_BASE)
+            if (OperationMode == MouseMode.POINT_EDIT_MAP_MODEL || OperationMode == MouseMode.POINT_EDIT_BASE)
             {
                 if (TargetGeometry == null)
                 {
-                    eus = true;
-                    PaintMap(true, false);
+                    isLeftButtonDown = true;
+                    UpdatePlot(true, false);
                     return;
                 }
             }
 
             // 円領域の作成
-            if (CurrentMouseMode == MouseMode.AREA_RANGE_CALC)
+            if (OperationMode == MouseMode.AREA_RANGE_CALC)
             {
-                // Only one area can be created at a time; once eue is set, further clicks do not
+                // Only one area can be created at a time; once ryubokuSelectPolygon is set, further clicks do not
                 // open the dialog.
-                if (eue != null)
+                if (ryubokuSelectPolygon != null)
                     return;
 
                 ChosaAreaCircleInput circleInput = new ChosaAreaCircleInput();
@@ -392,40 +393,40 @@ namespace OWLManager.OWLControl
 
                 // The circle is centred on the clicked world position. For example, a diameter of
                 // 10 gives a box from the click minus 5 to the click plus 5 on each axis.
-                RectangleF circleRect = GetRectangleF(new PointF(eul.X - (float)circleInput.Diameter / 2f, eul.Y - (float)circleInput.Diameter / 2f), new PointF(eul.X + (float)circleInput.Diameter / 2f, eul.Y + (float)circleInput.Diameter / 2f));
+                RectangleF circleRect = CreateRyubokuSelectingPolygon(new PointF(getPointDown.X - (float)circleInput.Diameter / 2f, getPointDown.Y - (float)circleInput.Diameter / 2f), new PointF(getPointDown.X + (float)circleInput.Diameter / 2f, getPointDown.Y + (float)circleInput.Diameter / 2f));
                 RectangleF bounds = GetNormalizedRectangleF(circleRect);
-                eue = GetCircularGeometry(bounds.X, bounds.Y, bounds.Width / 2f, bounds.Height / 2f, DIV_DEGREE);
-                evb = (float)eue.Area;
+                ryubokuSelectPolygon = CreateEllipse(bounds.X, bounds.Y, bounds.Width / 2f, bounds.Height / 2f, DIV_DEGREE);
+                polygonVertexArea = (float)ryubokuSelectPolygon.Area;
                 Refresh();
-                // euf is built as a second, separate geometry from the same bounds, so that
-                // editing euf does not change eue, which holds the original area in evb.
-                euf = GetCircularGeometry(bounds.X, bounds.Y, bounds.Width / 2f, bounds.Height / 2f, DIV_DEGREE);
-                UpdateGeometryInfo(euf);
-                RaiseAreaChanged();
-                SetMouseMode(MouseMode.AREA_EDIT, false);
+                // ryubokuSelectingPolygon is built as a second, separate geometry from the same bounds, so that
+                // editing ryubokuSelectingPolygon does not change ryubokuSelectPolygon, which holds the original area in polygonVertexArea.
+                ryubokuSelectingPolygon = CreateEllipse(bounds.X, bounds.Y, bounds.Width / 2f, bounds.Height / 2f, DIV_DEGREE);
+                CalcSelectRyubokuInfo(ryubokuSelectingPolygon);
+                OnSelectedEnd();
+                ChangeOperationMode(MouseMode.AREA_EDIT, false);
                 return;
             }
 
             // 範囲編集モード
-            if (eub == MouseMode.AREA_EDIT)
+            if (operationMode == MouseMode.AREA_EDIT)
             {
-                eus = true;
-                euk = new System.Drawing.Point(e.X, e.Y);
-                eul = GetReverseScreenPointF(euk);
+                isLeftButtonDown = true;
+                zahyoMovePointDown = new System.Drawing.Point(e.X, e.Y);
+                getPointDown = GetPositionM(zahyoMovePointDown);
                 // The vertex under the cursor is recorded here; MouseMove then drags that vertex
-                // for as long as etv stays 0 or more.
-                etv = GetSnapVartexIndex(euk, TargetGeometry);
-                if (etv < 0)
+                // for as long as vertexMoveIndex stays 0 or more.
+                vertexMoveIndex = GetSnapVartexIndex(zahyoMovePointDown, TargetGeometry);
+                if (vertexMoveIndex < 0)
                     return;
-                PaintMap(true, false);
+                UpdatePlot(true, false);
                 return;
             }
 
             // 矩形領域の作成
-            if (CurrentMouseMode != MouseMode.AREA_RECT_CALC)
+            if (OperationMode != MouseMode.AREA_RECT_CALC)
                 return;
 
-            if (eue != null)
+            if (ryubokuSelectPolygon != null)
                 return;
 
             ChosaAreaRectangleInput rectInput = new ChosaAreaRectangleInput();
@@ -434,17 +435,17 @@ namespace OWLManager.OWLControl
 
             // The rectangle extends right and downward in world Y from the click, which is why the
             // height is subtracted.
-            RectangleF rect = GetRectangleF(eul, new PointF(eul.X + (float)rectInput.Width, eul.Y - (float)rectInput.Height));
+            RectangleF rect = CreateRyubokuSelectingPolygon(getPointDown, new PointF(getPointDown.X + (float)rectInput.AreaWidth, getPointDown.Y - (float)rectInput.AreaHeight));
             List<PointF> rectPoints = new List<PointF>();
             rectPoints.Add(rect.Location);
             rectPoints.Add(new PointF(rect.Right, rect.Top));
             rectPoints.Add(new PointF(rect.Right, rect.Bottom));
             rectPoints.Add(new PointF(rect.Left, rect.Bottom));
-            eue = CreatePolygon(rectPoints, true);
-            evb = (float)eue.Area;
-            UpdateGeometryInfo(eue);
-            RaiseAreaChanged();
-            SetMouseMode(MouseMode.AREA_EDIT, false);
+            ryubokuSelectPolygon = GetRyubokuPointsPF(rectPoints, true);
+            polygonVertexArea = (float)ryubokuSelectPolygon.Area;
+            CalcSelectRyubokuInfo(ryubokuSelectPolygon);
+            OnSelectedEnd();
+            ChangeOperationMode(MouseMode.AREA_EDIT, false);
         }
     }
 }

@@ -35,25 +35,25 @@ namespace OWLManager.OWLControl
         private bool CheckEditModeOverCursorRyuboku()
         {
             // Only tree edit mode can allow editing. Every other mode falls through to false.
-            switch (ett)
+            switch (controlMode)
             {
                 case ControlMode.TREE: // 立木編集モード
                     // Each check below rejects early, so the menu check only runs on a click with
                     // the required modifier or mode.
-                    if (eub != MouseMode.CLICKED)
+                    if (operationMode != MouseMode.CLICKED)
                     {
                         return false;
                     }
                     // Shift and Ctrl must each be pressed alone. Shift+Ctrl together fails both
-                    // checks unless eti is 3 or 4.
+                    // checks unless keyMode is 3 or 4.
                     if (!IsShiftKeyDown(true) &&
                         !IsControlKeyDown(true) &&
-                        eti != 3 &&
-                        eti != 4)
+                        keyMode != 3 &&
+                        keyMode != 4)
                     {
                         return false;
                     }
-                    if (!euz)
+                    if (!isMouseInside)
                     {
                         return false;
                     }
@@ -88,10 +88,10 @@ namespace OWLManager.OWLControl
             float maxX = point.X;
             float minY = point.Y;
             float maxY = point.Y;
-            // Centered box: point (100,50) with evd 10 gives X 95..105 and Y 45..55.
+            // Centered box: point (100,50) with searchRange 10 gives X 95..105 and Y 45..55.
             if (isCenter)
             {
-                float half = evd / 2f;
+                float half = searchRange / mapScale / 2f;
                 minX -= half;
                 maxX += half;
                 maxY += half;
@@ -99,23 +99,23 @@ namespace OWLManager.OWLControl
             }
             else
             {
-                minX -= evd;
-                maxY += evd;
+                minX -= searchRange / mapScale;
+                maxY += searchRange / mapScale;
             }
 
             List<int> searchList = new List<int>();
             // Trees outside the box keep their FOCUSED flag, so a flag set by an earlier search is
             // not cleared here.
-            for (int i = 0; i < euu.Count; i++)
+            for (int i = 0; i < ryubokuList.Count; i++)
             {
-                if (euu[i].PosX >= minX &&
-                    euu[i].PosX <= maxX &&
-                    euu[i].PosY <= maxY &&
-                    euu[i].PosY >= minY)
+                if (ryubokuList[i].PosX >= minX &&
+                    ryubokuList[i].PosX <= maxX &&
+                    ryubokuList[i].PosY <= maxY &&
+                    ryubokuList[i].PosY >= minY)
                 {
-                    // Adds the tree's own Index, not its position in euu.
-                    searchList.Add(euu[i].Index);
-                    euu[i].SetFlag(Ryuboku.Flag.FOCUSED, isOn);
+                    // Adds the tree's own Index, not its position in ryubokuList.
+                    searchList.Add(ryubokuList[i].RyubokuId);
+                    ryubokuList[i].SetStatusFlag(Ryuboku.Flag.HILIGHT, isOn);
                 }
             }
             return searchList;
@@ -128,15 +128,15 @@ namespace OWLManager.OWLControl
         /// <returns>範囲内にある頂点の添字リスト</returns>
         private List<int> SearchVertexIndex(bool isCenter = false)
         {
-            float minX = eul.X;
-            float maxX = eul.X;
-            float maxY = eul.Y;
-            float minY = eul.Y;
+            float minX = getPointDown.X;
+            float maxX = getPointDown.X;
+            float maxY = getPointDown.Y;
+            float minY = getPointDown.Y;
             if (isCenter)
             {
-                // Vertices use a quarter of evd, half the tree box. With evd 10, that is ±2.5
+                // Vertices use a quarter of searchRange, half the tree box. With searchRange 10, that is ±2.5
                 // around the cursor.
-                float range = evd / 4f;
+                float range = searchRange / mapScale / 4f;
                 minX -= range;
                 maxX += range;
                 maxY += range;
@@ -144,20 +144,20 @@ namespace OWLManager.OWLControl
             }
             else
             {
-                // Same corner box as the tree search, with the full evd.
-                minX -= evd;
-                maxY += evd;
+                // Same corner box as the tree search, with the full searchRange.
+                minX -= searchRange / mapScale;
+                maxY += searchRange / mapScale;
             }
 
             List<int> searchList = new List<int>();
-            for (int i = 0; i < euv.Count; i++)
+            for (int i = 0; i < chokei_x_y.Count; i++)
             {
-                if (euv[i].X >= minX &&
-                    euv[i].X <= maxX &&
-                    euv[i].Y <= maxY &&
-                    euv[i].Y >= minY)
+                if (chokei_x_y[i].X >= minX &&
+                    chokei_x_y[i].X <= maxX &&
+                    chokei_x_y[i].Y <= maxY &&
+                    chokei_x_y[i].Y >= minY)
                 {
-                    // Adds the list position, so the result goes stale if euv is reordered or
+                    // Adds the list position, so the result goes stale if chokei_x_y is reordered or
                     // shortened.
                     searchList.Add(i);
                 }
@@ -216,20 +216,20 @@ namespace OWLManager.OWLControl
         {
             // Cleared before the check, so the in-progress outline is gone whether or not a
             // selection results.
-            SelectingPolygon = null;
+            RyubokuSelectingPolygon = null;
             // A zero-area region counts as no selection, even if trees were marked.
-            if (SetSelectColor(eue, Ryuboku.Flag.SELECTED) > 0 &&
-                eue.Area > 0.0)
+            if (toShape(ryubokuSelectPolygon, Ryuboku.Flag.SELECTED) > 0 &&
+                ryubokuSelectPolygon.Area > 0.0)
             {
                 RyubokuFeatureSelectEndEventArgs select = new RyubokuFeatureSelectEndEventArgs();
-                select.RyubokuList = euu;
-                select.Selected = eue;
-                select.SelectedArea = eue.Area;
-                etl(this, select);
+                select.RyubokuList = ryubokuList;
+                select.RyubokuSelectPolygon = ryubokuSelectPolygon;
+                select.DisplayArea = ryubokuSelectPolygon.Area;
+                RyubokuFeatureSelectEndHandler?.Invoke(this, select);
                 return true;
             }
             // Fired when nothing is selected, with null arguments.
-            etn(this, null);
+            RyubokuFeatureSelectInvalidEndHandler?.Invoke(this, null);
             return false;
         }
 
@@ -242,13 +242,14 @@ namespace OWLManager.OWLControl
         {
             bool result = true;
             RyubokuFeatureSelectingEventArgs args = new RyubokuFeatureSelectingEventArgs();
-            int selectCount = SetSelectColor(polygon, Ryuboku.Flag.SELECTED);
-            args.SelectedArea = polygon.Area;
+            int selectCount = toShape(polygon, Ryuboku.Flag.SELECTED);
+            args.Area = polygon.Area;
+            args.Length = polygon.Length;
 
             if (selectCount > 0 && polygon.Area > 0.0)
             {
-                List<Ryuboku> search = euu.Where(eyv).ToList();
-                search.Sort(eyw);
+                List<Ryuboku> search = ryubokuList.Where(r => r.IsSelected()).ToList();
+                search.Sort((a, b) => a.RyubokuId.CompareTo(b.RyubokuId));
 
                 // A reference range needs at least two trees. With fewer, it is reported as 0.
                 if (search.Count >= 2)
@@ -263,38 +264,38 @@ namespace OWLManager.OWLControl
                 double volumeTotal = 0.0;
                 double sashigusaTotal = 0.0;
                 int total = 0;
-                for (int i = 0; i < euu.Count; i++)
+                for (int i = 0; i < search.Count; i++)
                 {
-                    Ryuboku ryuboku = euu[i];
+                    Ryuboku ryuboku = search[i];
                     // Totals skip trees that are unmeasured, deleted or of unknown species, and
                     // any status other than normal or pest damage.
-                    if (!ryuboku.IsMeasured ||
-                        ryuboku.IsDeleted ||
-                        ryuboku.Jyushu == Const.RYUBOKU_JYUSHU_FUMEI)
+                    if (!ryuboku.EnableJisokuValue ||
+                        ryuboku.IsDeleted() ||
+                        ryuboku.JyushuId == Const.RYUBOKU_JYUSHU_FUMEI)
                     {
                         continue;
                     }
 
-                    if (ryuboku.Status != Const.RYUBOKU_STATUS_NORMAL &&
-                        ryuboku.Status != Const.RYUBOKU_STATUS_BYOCHUGAI)
+                    if (ryuboku.StatusId != Const.RYUBOKU_STATUS_NORMAL &&
+                        ryuboku.StatusId != Const.RYUBOKU_STATUS_BYOCHUGAI)
                     {
                         continue;
                     }
 
-                    volumeTotal += ryuboku.Volume;
-                    sashigusaTotal += ryuboku.SashigusaTbl;
+                    volumeTotal += ryuboku.Zaiseki;
+                    sashigusaTotal += ryuboku.KatuyakuZaiseki;
                     total++;
                 }
-                args.SelectedIndex = total;
+                args.RyubokuNum = total;
 
                 // STotal carries either the table value or the volume sum, never both.
-                if (UseSashigusaTbl)
+                if (isEnableKatuyaku)
                 {
-                    args.STotal = sashigusaTotal;
+                    args.ZaisekiSum = sashigusaTotal;
                 }
                 else
                 {
-                    args.STotal = volumeTotal;
+                    args.ZaisekiSum = volumeTotal;
                 }
             }
             else
@@ -304,9 +305,9 @@ namespace OWLManager.OWLControl
 
             // The selecting event is raised even when the result is false. In that case only
             // SelectedArea is filled in.
-            if (etm != null)
+            if (RyubokuFeatureSelectingHandler != null)
             {
-                etm(this, args);
+                RyubokuFeatureSelectingHandler(this, args);
             }
             return result;
         }
@@ -317,27 +318,27 @@ namespace OWLManager.OWLControl
         /// <returns>算出された選択範囲ポリゴン</returns>
         public Polygon CreateRyubokuSelectingPolygonAndCalc()
         {
-            if (SelectViewRegion == null)
+            if (RyubokuSelectedPolygon == null)
             {
                 return null;
             }
 
             // The last coordinate is skipped because in a closed ring it repeats the first.
-            int count = SelectViewRegion.Coordinates.Length;
+            int count = RyubokuSelectedPolygon.Coordinates.Length;
             List<PointF> points = new List<PointF>();
             for (int i = 0; i < count - 1; i++)
             {
-                // Converts each view coordinate to plot coordinates and shifts Y by MouseYOffset
+                // Converts each view coordinate to plot coordinates and shifts Y by Height
                 // to line up with the cursor.
                 points.Add(new PointF(
-                    ConvertPosX((float)SelectViewRegion.Coordinates[i].X),
-                    ConvertPosY((float)SelectViewRegion.Coordinates[i].Y) +
-                    MouseYOffset));
+                    ConvWorldToDisplayX((float)RyubokuSelectedPolygon.Coordinates[i].X),
+                    ConvWorldToDisplayY((float)RyubokuSelectedPolygon.Coordinates[i].Y) +
+                    Height));
             }
-            SelectingPolygon = CreatePolygon(points, true);
-            CalcSelectRyubokuInfo(SelectingPolygon);
+            RyubokuSelectingPolygon = GetRyubokuPointsPX(points, true);
+            CalcSelectRyubokuInfo(RyubokuSelectingPolygon);
             // Returns a copy, so callers cannot change SelectingPolygon.
-            return SelectingPolygon.Clone() as Polygon;
+            return RyubokuSelectingPolygon.Copy() as Polygon;
         }
 
         /// <summary>
@@ -362,16 +363,16 @@ namespace OWLManager.OWLControl
         /// </summary>
         public void ResetRyubokuSelect()
         {
-            for (int i = 0; i < euu.Count; i++)
+            for (int i = 0; i < ryubokuList.Count; i++)
             {
-                euu[i].SetFlag(Ryuboku.Flag.SELECTED, false);
+                ryubokuList[i].SetStatusFlag(Ryuboku.Flag.SELECTED, false);
             }
-            // Besides the tree flags, this clears the stored selection geometry and sets evb back
+            // Besides the tree flags, this clears the stored selection geometry and sets polygonVertexArea back
             // to 1.
-            eva.Clear();
-            eue = null;
-            euf = null;
-            evb = 1f;
+            polygonVertexList.Clear();
+            ryubokuSelectPolygon = null;
+            ryubokuSelectingPolygon = null;
+            polygonVertexArea = 1f;
             Invalidate();
         }
 
@@ -380,7 +381,7 @@ namespace OWLManager.OWLControl
         /// </summary>
         public void SetVertexEditMode()
         {
-            SetMouseMode(MouseMode.MOVE_VETEX, false);
+            ChangeOperationMode(MouseMode.MOVE_VETEX, false);
         }
 
         /// <summary>
@@ -426,28 +427,28 @@ namespace OWLManager.OWLControl
         /// <param name="viewRegionRect">表示範囲</param>
         private void DrawAdditionalKui(Graphics g, Rectangle viewRegionRect)
         {
-            float size = etk.KuiSize;
+            float size = owlSetting.KuiSize;
             float half = size / 2f;
-            for (int i = 0; i < evh.Count; i++)
+            for (int i = 0; i < kuiList.Count; i++)
             {
-                if (!evh[i].IsDisplay)
+                if (!kuiList[i].Visible)
                 {
                     continue;
                 }
 
                 // Stakes outside the view region are skipped before any drawing objects are
                 // created.
-                if (!CheckViewRegionRect(viewRegionRect, (int)evh[i].PosX, (int)evh[i].PosY, 2))
+                if (!CheckViewRegionRect(viewRegionRect, (int)kuiList[i].PosX, (int)kuiList[i].PosY, 2))
                 {
                     continue;
                 }
 
-                PointF pos = ConvertCoordinateRyuboku(evh[i].PosX, evh[i].PosY);
+                PointF pos = ConvWorldToDisplay(kuiList[i].PosX, kuiList[i].PosY);
                 float left = pos.X - half;
                 float top = pos.Y - half;
                 // Alpha 128 draws the fill half transparent. The white 2-pixel outline keeps the
                 // stake visible on any background.
-                SolidBrush brush = new SolidBrush(Color.FromArgb(128, etk.KuiColor));
+                SolidBrush brush = new SolidBrush(Color.FromArgb(128, owlSetting.KuiColor));
                 g.FillEllipse(brush, left, top, size, size);
                 Pen pen = new Pen(Color.White, 2f);
                 g.DrawEllipse(pen, left, top, size, size);

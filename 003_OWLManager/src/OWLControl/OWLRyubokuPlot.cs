@@ -5,8 +5,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DotSpatial.Data;
-using DotSpatial.Projections;
 using NetTopologySuite;
 using NetTopologySuite.Geometries;
 using OWLSerialization;
@@ -101,7 +99,7 @@ namespace OWLManager.OWLControl {
 
         #region ネットワーク表示
 
-        private System.Drawing.Drawing2D.Matrix transform;
+        private System.Drawing.Drawing2D.Matrix transform = new System.Drawing.Drawing2D.Matrix();
         private PointF drawOrigin;
         private float mapScale = 1.0f;
         private PointF getPointBeen;
@@ -283,36 +281,31 @@ namespace OWLManager.OWLControl {
             if (OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData) != null && OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData).Count > 0) {
                 // LatLonToDouble runs on the list before CreatePolygon reads it, so the polygon is
                 // built from whatever that call leaves in the list.
-                LatLonToDouble(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData));
-                this.RyubokuSelectedPolygon = CreatePolygon(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData), false);
+                RemoveDuplicatePoints(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData));
+                this.RyubokuSelectedPolygon = GetRyubokuPointsPF(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData), false);
                 // The area is taken in the polygon's own coordinate units and narrowed to float,
                 // so very large or very precise areas lose digits.
                 this.selectedFeatureArea = (float)this.RyubokuSelectedPolygon.Area;
 
                 // In vertex-edit mode the ryuboku inside the polygon are flagged EDIT instead of
                 // SELECT.
-                SetRyubokuFlag(this.ryubokuSelectedPolygon, isVertexEditModeCall ? OWLManager.Acquisition.Ryuboku.Flag.EDIT : OWLManager.Acquisition.Ryuboku.Flag.SELECT);
+                toShape(this.ryubokuSelectedPolygon, isVertexEditModeCall ? OWLManager.Acquisition.Ryuboku.Flag.SELECTING : OWLManager.Acquisition.Ryuboku.Flag.SELECTED);
             }
 
             // 頂点編集モードから呼ばれた場合
             if (isVertexEditModeCall == true && OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData) != null && OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData).Count > 0) {
-                this.RyubokuSelectPolygon = CreatePolygon(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData), false);
+                this.RyubokuSelectPolygon = GetRyubokuPointsPF(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData), false);
                 // The mouse mode is switched first and then OperationMode is set again, so the
                 // property ends as SELECT_FEATURE whatever ChangeMouseMode leaves it as.
-                ChangeMouseMode(MouseMode.SELECT_FEATURE, false);
+                ChangeOperationMode(MouseMode.SELECT_FEATURE, false);
                 this.OperationMode = MouseMode.SELECT_FEATURE;
             }
 
-            // マウスのクリックMouseDownの座標取得
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ryubokuPlot_MouseDown);
+            // MouseDown, MouseLeave and MouseEnter are wired once in InitializeComponent.
 
             // Double buffering avoids flicker on the frequent redraws requested through
             // Invalidate.
             this.DoubleBuffered = true;
-
-            MouseLeave += new EventHandler(OWLRyubokuPlot_MouseLeave);
-
-            MouseEnter += new EventHandler(OWLRyubokuPlot_MouseEnter);
 
             // バウンディングボックスを取得
             System.Drawing.Rectangle bounds = new System.Drawing.Rectangle(0, 0, Width, Height);
@@ -324,7 +317,8 @@ namespace OWLManager.OWLControl {
                 new System.Drawing.Point(0, Height),
             };
 
-            this.PreviewKeyDown += new PreviewKeyDownEventHandler(DataView2_PreviewKeyDown);
+            this.PreviewKeyDown -= _ps_focus;
+            this.PreviewKeyDown += _ps_focus;
 
             // The Matrix constructor taking a Rectangle needs exactly three points; the fourth
             // corner is implied as a parallelogram.
@@ -334,7 +328,9 @@ namespace OWLManager.OWLControl {
             // System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread.
             pointsResetTimer = new System.Timers.Timer(3000);
             pointsResetTimer.AutoReset = false;
-            pointsResetTimer.Elapsed += new System.Timers.ElapsedEventHandler(OnPointsResetTimed);
+            // Elapsed is raised on the control's thread, where painting may run.
+            pointsResetTimer.SynchronizingObject = this;
+            pointsResetTimer.Elapsed += new System.Timers.ElapsedEventHandler(_timer_tick);
 
             // Opening is attached only if a ContextMenuStrip is already assigned when Initialize
             // runs; a menu assigned later gets no handler.
@@ -358,7 +354,7 @@ namespace OWLManager.OWLControl {
         /// <summary>
         /// 通常の再描画要求
         /// </summary>
-        public void Invalidate() {
+        public new void Invalidate() {
             // A plain request always clears the lite-draw and delayed-refresh flags, giving a full
             // immediate redraw.
             this.Invalidate(false, false);

@@ -97,6 +97,12 @@ namespace OWLManager.OWLControl
             set { this.zaisekiHa = value; }
         }
 
+        /// <summary>Perimeter of the selected area.</summary>
+        public double Length { get; set; }
+
+        /// <summary>Mean distance between neighbouring selected trees (0 below two trees).</summary>
+        public double ReferenceRange { get; set; }
+
         /// <summary>
         /// 立木面積処理中イベント引数クラスを初期化する。
         /// </summary>

@@ -47,7 +47,7 @@ namespace OWLManager.OWLControl
             this.moveRyuboku = moveRyuboku;
             this.oldRyubokuPosX = moveRyuboku.PosX;
             this.oldRyubokuPosY = moveRyuboku.PosY;
-            moveRyuboku.SetFlag(Ryuboku.Flag.Move, true);
+            moveRyuboku.SetStatusFlag(Ryuboku.Flag.MOVING, true);
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace OWLManager.OWLControl
         {
             // Clears the Move flag and restores the saved map position. The screen position set
             // while dragging is not restored.
-            moveRyuboku.SetFlag(Ryuboku.Flag.Move, false);
+            moveRyuboku.SetStatusFlag(Ryuboku.Flag.MOVING, false);
             this.moveRyuboku.PosX = this.oldRyubokuPosX;
             this.moveRyuboku.PosY = this.oldRyubokuPosY;
         }
@@ -73,7 +73,7 @@ namespace OWLManager.OWLControl
             // starting position, so a later ResetPosition returns to where the drag began.
             this.moveRyuboku.PosX = newPosX;
             this.moveRyuboku.PosY = newPosY;
-            moveRyuboku.SetFlag(Ryuboku.Flag.Move, false);
+            moveRyuboku.SetStatusFlag(Ryuboku.Flag.MOVING, false);
         }
 
         /// <summary>
@@ -85,8 +85,8 @@ namespace OWLManager.OWLControl
         {
             // Only the screen coordinates change during a drag; PosX and PosY keep the starting
             // value until SetNewPosition.
-            this.moveRyuboku.ScreenPosX = movingPosX;
-            this.moveRyuboku.ScreenPosY = movingPosY;
+            this.moveRyuboku.MovingPosX = movingPosX;
+            this.moveRyuboku.MovingPosY = movingPosY;
         }
 
         #endregion
