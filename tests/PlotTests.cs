@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OWLManager.Acquisition;
+using OWLManager.OWLControl;
+using Xunit;
+
+namespace OwlTests
+{
+    /// <summary>
+    /// The tree map as the chart and the survey-area dialog use it: a 400 x 400 plot fitted to a
+    /// survey of nine trees 5 m apart, (0,0) … (10,10); scale 400 / 10 / 1.25 = 32 px per metre, the
+    /// centre (5,5) at pixel (200,200).
+    /// </summary>
+    public class PlotTests : IDisposable
+    {
+        private readonly Form form = new Form { ClientSize = new Size(400, 400) };
+        private readonly OWLRyubokuPlot plot = new OWLRyubokuPlot { Location = new Point(0, 0), Size = new Size(400, 400) };
+        private readonly List<EventArgs> selectEnds = new List<EventArgs>();
+
+        public PlotTests()
+        {
+            form.Controls.Add(plot);
+            form.Show();
+        }
+
+        public void Dispose() => form.Dispose();
+
+        private void Open(bool withTrees = true)
+        {
+            ChosaData cd = new ChosaData();
+            if (withTrees)
+            {
+                int id = 1;
+                for (int y = 0; y <= 10; y += 5)
+                    for (int x = 0; x <= 10; x += 5)
+                        cd.RyubokuList.Add(new Ryuboku(x, y, 20f) { RyubokuId = id++, JyushuId = 1, EnableJisokuValue = true });
+            }
+            plot.Initialize(cd, OWLRyubokuPlot.ControlMode.Normal, null);
+            if (withTrees)
+                plot.SetExtent();
+            else
+                plot.SetExtent(0, 10, 0, 10);
+            plot.RyubokuFeatureSelectEndHandler += (s, e) => selectEnds.Add(e);
+        }
+
+        private static Point Px(float x, float y) => new Point((int)Math.Round(200 + (x - 5) * 32), (int)Math.Round(200 - (y - 5) * 32));
+
+        private void Mouse(string what, Point p, MouseButtons button = MouseButtons.Left, int delta = 0)
+        {
+            object args = what == "OnMouseEnter" ? (object)EventArgs.Empty : new MouseEventArgs(button, 1, p.X, p.Y, delta);
+            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new[] { args });
+        }
+
+        private void Click(Point p)
+        {
+            Mouse("OnMouseDown", p);
+            Mouse("OnMouseUp", p);
+        }
+
+        private void Drag(Point from, Point to)
+        {
+            Mouse("OnMouseDown", from);
+            Mouse("OnMouseMove", to);
+            Mouse("OnMouseUp", to);
+        }
+
+        private int SelectedCount() => ((RyubokuFeatureSelectEndEventArgs)selectEnds.Last()).RyubokuList.Count(r => r.IsSelected());
+
+        [Fact]
+        public void TreesAreDrawnAtTheirScreenPlaces()
+        {
+            Open();
+            plot.RyubokuViewState = OWLRyubokuPlot.RyubokuView.Mark;
+            using (Bitmap bmp = new Bitmap(400, 400))
+            {
+                plot.DrawToBitmap(bmp, new Rectangle(0, 0, 400, 400));
+                foreach (Point p in new[] { Px(0, 0), Px(10, 0), Px(5, 5), Px(0, 10) })
+                    Assert.Equal(Color.ForestGreen.ToArgb(), bmp.GetPixel(p.X, p.Y).ToArgb());
+                Point between = Px(2.5f, 2.5f);
+                Assert.Equal(plot.BackColor.ToArgb(), bmp.GetPixel(between.X, between.Y).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void DragPansAndWheelZoomsAboutTheCursor()
+        {
+            Open();
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
+            Drag(new Point(200, 200), new Point(264, 200));
+            Assert.Equal(3f, plot.GetCenterM().X, 3);
+            Assert.Equal(5f, plot.GetCenterM().Y, 3);
+
+            Point cursor = new Point(300, 100);
+            PointF before = plot.GetPositionM(cursor);
+            Mouse("OnMouseEnter", cursor);
+            Mouse("OnMouseMove", cursor, MouseButtons.None);
+            Mouse("OnMouseWheel", cursor, MouseButtons.None, 120);
+            PointF after = plot.GetPositionM(cursor);
+            Assert.Equal(before.X, after.X, 3);
+            Assert.Equal(before.Y, after.Y, 3);
+            // zoomed in by 1.25: 100 px from the cursor now spans 2.5 m instead of 3.125 m
+            Assert.Equal(2.5f, plot.GetPositionM(new PointF(400, 100)).X - after.X, 3);
+        }
+
+        [Fact]
+        public void RectangleSelectionCountsTheTreesInside()
+        {
+            Open();
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Rectangle, true);
+            Drag(Px(-1, 6), Px(6, -1));
+            Assert.Equal(4, SelectedCount());
+            Assert.Equal(49.0, plot.RyubokuSelectPolygon.Area, 1);
+            Assert.Equal(OWLRyubokuPlot.MouseMode.VertexEdit, plot.OperationMode);
+        }
+
+        [Fact]
+        public void PolygonSelectionClosesOnTheFirstVertexAndCounts()
+        {
+            Open();
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.PolygonShape, true);
+            foreach (Point p in new[] { Px(-1, -1), Px(11, -1), Px(11, 6), Px(-1, 6), Px(-1, -1) })
+                Click(p);
+            Assert.Equal(6, SelectedCount());
+            Assert.Equal(84.0, plot.RyubokuSelectPolygon.Area, 1);
+        }
+
+        [Fact]
+        public void PolygonEdgeCrossingAnotherIsRefused()
+        {
+            Open();
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.PolygonShape, true);
+            foreach (Point p in new[] { Px(0, 0), Px(10, 10), Px(10, 0), Px(0, 10) })
+                Click(p);
+            Assert.Equal(3, plot.PolygonVertexList.Count);
+            Assert.Null(plot.RyubokuSelectPolygon);
+        }
+
+        [Fact]
+        public void DraggingAVertexChangesTheArea()
+        {
+            Open();
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Rectangle, true);
+            Drag(Px(-1, 6), Px(6, -1));
+            selectEnds.Clear();
+            Drag(Px(6, 6), Px(11, 6));
+            RyubokuFeatureSelectEndEventArgs args = (RyubokuFeatureSelectEndEventArgs)selectEnds.Single();
+            Assert.True(args.IsVertexEdit);
+            Assert.Equal(66.5, args.DisplayArea, 1);
+            Assert.Equal(5, args.RyubokuList.Count(r => r.IsSelected()));
+        }
+
+        [Fact]
+        public void ClickRaisesTheHitTestForTheTreeUnderIt()
+        {
+            Open();
+            List<int> hits = null;
+            plot.RyubokuHitTestHandler += (s, e) => hits = ((RyubokuHitTestEventArgs)e).SelectedRyubokuList;
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
+            Click(Px(5, 5));
+            Assert.Equal(new List<int> { 5 }, hits);
+        }
+
+        [Fact]
+        public void MeasureGivesTheDistanceBetweenTwoTrees()
+        {
+            Open();
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new object[] { new KeyEventArgs(Keys.M) });
+            Click(Px(0, 0));
+            Click(Px(10, 5));
+            Measure2PointDistance m = plot.Measure2PointDistanceList.Single();
+            Assert.True(m.IsCompleted);
+            Assert.Equal(Math.Sqrt(125), m.HorizontalDistance, 3);
+        }
+
+        [Fact]
+        public void SelectionWithNoTreesReportsNothingSelected()
+        {
+            Open(false);
+            bool invalid = false;
+            plot.RyubokuFeatureSelectInvalidEndHandler += (s, e) => invalid = true;
+            plot.RyubokuAllSelect();
+            Assert.Null(plot.RyubokuSelectPolygon);
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Rectangle, true);
+            Drag(Px(1, 9), Px(9, 1));
+            Assert.True(invalid);
+            Assert.Empty(selectEnds);
+        }
+    }
+}
