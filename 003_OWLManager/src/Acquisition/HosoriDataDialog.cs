@@ -10,6 +10,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using OWLManager.Properties;
 using OWLManagerViewer;
 using OWLSerialization;
+using OWLHeight.HosoriData;
 
 namespace OWLManager.Acquisition
 {
@@ -53,30 +54,30 @@ namespace OWLManager.Acquisition
                 return;
             }
             // The items are changed in place. The returned list is not used. Every stored value is
-            // divided by 4 for display, so a NodeElevation of 10 shows as 2.5, and a HeightSpan of
+            // divided by 4 for display, so a JissokuChokei of 10 shows as 2.5, and a Chokei of
             // 18 shows as 4.5.
             hosoriItem.TakasaChokeis.ConvertAll(chokei =>
             {
-                float x = (float)Math.Round(chokei.Height / 4f, 0),
-                    y = (float)Math.Round(chokei.HeightSpan / 4f, 1),
-                    z = (float)Math.Round(chokei.NodeElevation / 4f, 1);
-                chokei.PlusTakasa = Convert.ToString(x);
-                chokei.MinusTakasa = Convert.ToString(y);
-                // A NodeElevation of 3 means "no value" and is shown as empty in both derived
+                float x = (float)Math.Round(chokei.Takasa / 4f, 0),
+                    y = (float)Math.Round(chokei.Chokei / 4f, 1),
+                    z = (float)Math.Round(chokei.JissokuChokei / 4f, 1);
+                chokei.TakasaString = Convert.ToString(x);
+                chokei.ChokeiString = Convert.ToString(y);
+                // A JissokuChokei of 3 means "no value" and is shown as empty in both derived
                 // columns. With the numbers above, the difference column shows 4.5 - 2.5 = 2.
-                chokei.AvailableAverageTakasa = chokei.NodeElevation == 3f ? string.Empty : Convert.ToString(z);
-                chokei.AvailableMaximumTakasa = chokei.NodeElevation == 3f ? string.Empty : Convert.ToString(y - z);
+                chokei.JissokuChokeiString = chokei.JissokuChokei == 3f ? string.Empty : Convert.ToString(z);
+                chokei.ChokeiSa = chokei.JissokuChokei == 3f ? string.Empty : Convert.ToString(y - z);
                 return chokei;
             });
 
             this.dataGridViewChosaData.AutoGenerateColumns = false;
             this.dataGridViewChosaData.DataSource = hosoriItem.TakasaChokeis;
             // The order of these columns sets the grid indexes used in CellValueChanged: 1 is
-            // MinusTakasa, 2 is the editable AvailableAverageTakasa and 3 is the difference.
-            this.dataGridViewChosaData.Columns.Add(this.CreateColumn(nameof(TakasaChokei.PlusTakasa), nameof(TakasaChokei.PlusTakasa), true));
-            this.dataGridViewChosaData.Columns.Add(this.CreateColumn(nameof(TakasaChokei.MinusTakasa), nameof(TakasaChokei.MinusTakasa), true));
-            this.dataGridViewChosaData.Columns.Add(this.CreateColumn(nameof(TakasaChokei.AvailableAverageTakasa), nameof(TakasaChokei.AvailableAverageTakasa), false));
-            this.dataGridViewChosaData.Columns.Add(this.CreateColumn(nameof(TakasaChokei.AvailableMaximumTakasa), nameof(TakasaChokei.AvailableMaximumTakasa), true));
+            // ChokeiString, 2 is the editable JissokuChokeiString and 3 is the difference.
+            this.dataGridViewChosaData.Columns.Add(this.CreateColumn(nameof(TakasaChokei.TakasaString), nameof(TakasaChokei.TakasaString), true));
+            this.dataGridViewChosaData.Columns.Add(this.CreateColumn(nameof(TakasaChokei.ChokeiString), nameof(TakasaChokei.ChokeiString), true));
+            this.dataGridViewChosaData.Columns.Add(this.CreateColumn(nameof(TakasaChokei.JissokuChokeiString), nameof(TakasaChokei.JissokuChokeiString), false));
+            this.dataGridViewChosaData.Columns.Add(this.CreateColumn(nameof(TakasaChokei.ChokeiSa), nameof(TakasaChokei.ChokeiSa), true));
             // Starts with no current or selected cell.
             this.dataGridViewChosaData.CurrentCell = null;
             this.dataGridViewChosaData.ClearSelection();
@@ -85,7 +86,7 @@ namespace OWLManager.Acquisition
 		private void dataGridViewChosaData_CellValueChanged(Object sender, DataGridViewCellEventArgs e)
 		{
             float z;
-            // Only edits to the AvailableAverageTakasa column recalculate the difference.
+            // Only edits to the JissokuChokeiString column recalculate the difference.
             if (e.ColumnIndex != 2)
                 return;
             float y = float.Parse(Convert.ToString(this.dataGridViewChosaData[1, e.RowIndex].Value));
@@ -122,6 +123,10 @@ namespace OWLManager.Acquisition
 
 		private void buttonUpdate_Click(Object sender, System.EventArgs e)
 		{
+            if (!this.isModified)
+                return;
+            this.SaveChosaData();
+            this.isModified = false;
 		}
 
 		private void HosoriDataDialog_FormClosing(Object sender, FormClosingEventArgs e)
@@ -164,11 +169,11 @@ namespace OWLManager.Acquisition
 					float result;
 					// This reverses the display scaling, so 2.5 is saved as 10. Empty or
 					// unparseable text is stored as 3, the "no value" marker.
-					if (float.TryParse(chokei.AvailableAverageTakasa, out result))
+					if (float.TryParse(chokei.JissokuChokeiString, out result))
 						result *= 4f;
 					else
 						result = 3f;
-					chokei.NodeElevation = result;
+					chokei.JissokuChokei = result;
 					return chokei;
 				});
 			Serializer.Save(this.ChosaDataFilePath, typeof(Hosori), this.hosori,

@@ -62,10 +62,29 @@ namespace OWLManager.Acquisition
 
         private void NumberingExcuteButton_Click(object sender, EventArgs e)
         {
-            // DialogResult is not set here, so ShowDialog returns None rather than OK when the
-            // dialog closes this way; callers that test for OK will treat it like a cancel.
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
+
+        /// <summary>立木番号を採番するか</summary>
+        public bool IsNumberingRyubokuNo { get { return this.RyubokuNoCheckBox.Checked; } }
+
+        /// <summary>番号の振り方: 0 デフォルト, 1 相方宿主番号から, 2 立木明細「No.」から</summary>
+        public int NumberingMethod
+        {
+            get
+            {
+                if (this.CreateFromAitekataNoRadioButton.Checked) return 1;
+                if (this.CreateFromOneNoRadioButton.Checked) return 2;
+                return 0;
+            }
+        }
+
+        /// <summary>採番桁数 (4 or 5)</summary>
+        public int Digit { get { return this.Digit4RadioButton.Checked ? 4 : 5; } }
+
+        /// <summary>番号の前に付ける文字</summary>
+        public string Prefix { get { return this.NumberTextBox.Text; } }
 
         protected override void Dispose(bool disposing)
         {

@@ -25,6 +25,13 @@ namespace OWLManager.OWLControl
         private OWLSetting owlSetting;
         #endregion
 
+        /// <summary>出力対象のチェック状態 (立木, 調査エリア, スキャン地点, 杭, 高さ・直径)</summary>
+        public bool IsRyubokuChecked { get { return this.RyubokuCheckBox.Checked; } }
+        public bool IsChosaAreaChecked { get { return this.ChosaAreaCheckBox.Checked; } }
+        public bool IsScanPosChecked { get { return this.ScanPosCheckBox.Checked; } }
+        public bool IsKuiChecked { get { return this.KuiCheckBox.Checked; } }
+        public bool IsTakasaChokeiChecked { get { return this.TakasaChokeiCheckBox.Checked; } }
+
         #region コンストラクタ
 
         /// <summary>
@@ -52,7 +59,7 @@ namespace OWLManager.OWLControl
         {
             // The setting is loaded here and written back unchanged on Output; this dialog does
             // not modify it.
-            this.owlSetting = Setting.GetOWLSetting();//個人設定情報を取得
+            this.owlSetting = OWLSetting.Load();//個人設定情報を取得
 
             this.RyubokuCheckBox.Enabled = this.RyubokuCheckBoxEnabled;
             this.ChosaAreaCheckBox.Enabled = this.ChosaAreaCheckBoxEnabled;
@@ -74,7 +81,7 @@ namespace OWLManager.OWLControl
         private void OutputButton_Click(object sender, EventArgs e)
         {
 
-            Setting.SetOWLSetting(this.owlSetting);//個人設定情報を更新
+            this.owlSetting.Save();//個人設定情報を更新
 
             // The text box is disabled, so the path can change only through the folder browser, or
             // stay as it was passed in.

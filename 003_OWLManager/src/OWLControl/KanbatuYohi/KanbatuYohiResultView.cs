@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using OWLPlugin.BasicObject;
 using OWLPlugin;
-using OWLPlugin.FileIO;
 using System.Drawing.Imaging;
 
 namespace OWLManager.OWLControl.KanbatuYohi
