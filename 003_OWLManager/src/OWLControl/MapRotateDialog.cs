@@ -44,7 +44,7 @@ namespace OWLManager.OWLControl
             // afterwards.
             for (nowroCount = 0; nowroCount < gpsList.Count; nowroCount++)
             {
-                if (gpsList[nowroCount].Latitude == 0.0 || gpsList[nowroCount].Longitude == 0.0)
+                if (gpsList[nowroCount].Y == 0.0 || gpsList[nowroCount].X == 0.0)
                     continue;
 
                 trujiroCount++;

@@ -130,13 +130,13 @@ namespace OWLManager.OWLControl
             colorDialog.FullOpen = true;
             // The custom colours are loaded from the file just before each showing, so edits saved
             // by another instance are picked up.
-            colorDialog.CustomColors = (int[])OWLUtility.DeserializeXml(_CustomColorPath, colorDialog.CustomColors.GetType());
+            colorDialog.CustomColors = (int[])OWLSerialization.OWLSerializer.Deserialize(_CustomColorPath, colorDialog.CustomColors.GetType());
             // Cancelling leaves both the shown colour and the saved custom colours untouched.
             if (colorDialog.ShowDialog() == DialogResult.OK)
             {
                 _showcolorbox.BackColor = colorDialog.Color;
                 // Custom colours are written only on OK, together with the chosen colour.
-                OWLUtility.SerializeXml(_CustomColorPath, colorDialog.CustomColors.GetType(), colorDialog.CustomColors);
+                OWLSerialization.OWLSerializer.Serialize(_CustomColorPath, colorDialog.CustomColors.GetType(), colorDialog.CustomColors);
             }
         }
     }

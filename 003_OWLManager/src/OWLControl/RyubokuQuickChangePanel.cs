@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using OWLManager.Acquisition;
+using OWLManager.UT;
 
 namespace OWLManager.OWLControl
 {
@@ -78,12 +79,12 @@ namespace OWLManager.OWLControl
 				if( this.onlyUsingJyushuRadioButton.Checked )
 				{
 					// The cast relies on the value column being Int32, as Initialize builds it.
-					ryuboku.UsableJyushu( (int)this.jyushuComboBox.SelectedValue );
+					ryuboku.JyushuId = (int)this.jyushuComboBox.SelectedValue;
 					break;
 				}
 				if( this.onlyUsingSensorsRadioButton.Checked )
 				{
-					ryuboku.UsableSensors( (int)this.sensorComboBox.SelectedValue );
+					ryuboku.StatusId = (int)this.sensorComboBox.SelectedValue;
 					break;
 				}
 				if( !this.notAllocatedRadioButton.Checked )
@@ -91,16 +92,31 @@ namespace OWLManager.OWLControl
 					break;
 				}
 				// The checkbox names do not match the flags they set. enableOnlySomeSensors sets
-				// STOP, onlyUsingTheBackSensors sets BACK, onlyUsingSensors sets RIGHT, and
-				// forcedToCalculate sets FRONT.
-				ryuboku.SetFlag( Ryuboku.Flag.STOP, this.enableOnlySomeSensorsCheckBox.Checked);
-				ryuboku.SetFlag( Ryuboku.Flag.BACK_SENSOR_STATUS, this.onlyUsingTheBackSensorsCheckBox.Checked);
-				ryuboku.SetFlag( Ryuboku.Flag.RIGHT_SENSOR_STATUS, this.onlyUsingSensorsCheckBox.Checked);
-				ryuboku.SetFlag( Ryuboku.Flag.FRONT_SENSOR_STATUS, this.forcedToCalculateCheckBox.Checked);
+				// KANBATU, onlyUsingTheBackSensors DELETE, onlyUsingSensors PENDING, and
+				// forcedToCalculate KYOKAI.
+				ryuboku.SetStatusFlag( Ryuboku.Flag.KANBATU, this.enableOnlySomeSensorsCheckBox.Checked);
+				ryuboku.SetStatusFlag( Ryuboku.Flag.DELETE, this.onlyUsingTheBackSensorsCheckBox.Checked);
+				ryuboku.SetStatusFlag( Ryuboku.Flag.PENDING, this.onlyUsingSensorsCheckBox.Checked);
+				ryuboku.SetStatusFlag( Ryuboku.Flag.KYOKAI, this.forcedToCalculateCheckBox.Checked);
 				break;
 			}
 		}
 		
+		/// <summary>
+		/// Only the inputs of the checked mode can be used: the species list, the status list, or
+		/// the four flag boxes.
+		/// </summary>
+		void ChangeEnableUsingSensors()
+		{
+			this.jyushuComboBox.Enabled = this.onlyUsingJyushuRadioButton.Checked;
+			this.sensorComboBox.Enabled = this.onlyUsingSensorsRadioButton.Checked;
+			bool flags = this.notAllocatedRadioButton.Checked;
+			this.enableOnlySomeSensorsCheckBox.Enabled = flags;
+			this.onlyUsingTheBackSensorsCheckBox.Enabled = flags;
+			this.onlyUsingSensorsCheckBox.Enabled = flags;
+			this.forcedToCalculateCheckBox.Enabled = flags;
+		}
+
 		void OnOnlyUsingJyushuRadioButtonCheckChanged(object sender, EventArgs e)
 		{
 			ChangeEnableUsingSensors();
@@ -129,7 +145,7 @@ namespace OWLManager.OWLControl
 			{
 				RyubokuQuickChangeEventArgs q;
 				q = new RyubokuQuickChangeEventArgs();
-				q.ChangeType = RyubokuQuickChangeType.UNDECIDED;
+				q.Type = RyubokuQuickChangeType.ALL;
 				this.RyubokuQuickChangeEventHandler( this, q);
 			}
 		}
@@ -139,7 +155,7 @@ namespace OWLManager.OWLControl
 			{
 				RyubokuQuickChangeEventArgs q;
 				q = new RyubokuQuickChangeEventArgs();
-				q.ChangeType = RyubokuQuickChangeType.STOP;
+				q.Type = RyubokuQuickChangeType.INSIDE_CHOSA_AREA;
 				this.RyubokuQuickChangeEventHandler( this, q);
 			}
 		}
@@ -149,7 +165,7 @@ namespace OWLManager.OWLControl
 			{
 				RyubokuQuickChangeEventArgs q;
 				q = new RyubokuQuickChangeEventArgs();
-				q.ChangeType = RyubokuQuickChangeType.RIGHT_SIDE_NORMAL;
+				q.Type = RyubokuQuickChangeType.OUTSIDE_CHOSA_AREA;
 				this.RyubokuQuickChangeEventHandler( this, q);
 			}
 		}
@@ -159,7 +175,7 @@ namespace OWLManager.OWLControl
 			{
 				RyubokuQuickChangeEventArgs q;
 				q = new RyubokuQuickChangeEventArgs();
-				q.ChangeType = RyubokuQuickChangeType.BACK_SIDE_NORMAL;
+				q.Type = RyubokuQuickChangeType.FILTER;
 				this.RyubokuQuickChangeEventHandler( this, q);
 			}
 		}
@@ -171,7 +187,7 @@ namespace OWLManager.OWLControl
 			{
 				RyubokuQuickChangeEventArgs q;
 				q = new RyubokuQuickChangeEventArgs();
-				q.ChangeType = RyubokuQuickChangeType.FRONT_SIDE_NORMAL;
+				q.Type = RyubokuQuickChangeType.OUTOF_FILTER;
 				this.RyubokuQuickChangeEventHandler( this, q);
 			}
 		}

@@ -258,5 +258,35 @@ namespace OWLManager.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+            
+        internal static string HosoriFormClosingConfirmation {
+            get {
+                return ResourceManager.GetString("HosoriFormClosingConfirmation", resourceCulture);
+            }
+        }
+        
+        internal static string HosoriFormClosingSaveAlertTitle {
+            get {
+                return ResourceManager.GetString("HosoriFormClosingSaveAlertTitle", resourceCulture);
+            }
+        }
+        
+        internal static string SettingFileSaveErrorMessageText {
+            get {
+                return ResourceManager.GetString("SettingFileSaveErrorMessageText", resourceCulture);
+            }
+        }
+        
+        internal static string HosoriFormInstruction {
+            get {
+                return ResourceManager.GetString("HosoriFormInstruction", resourceCulture);
+            }
+        }
+        
+        internal static string HosoriFormButtonUpdate {
+            get {
+                return ResourceManager.GetString("HosoriFormButtonUpdate", resourceCulture);
+            }
+        }
     }
 }
