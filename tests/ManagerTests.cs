@@ -1,0 +1,207 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OWLManager;
+using OWLManager.Acquisition;
+using OWLManager.TreeNodeItem;
+using OWLManager.UT;
+using Xunit;
+
+namespace OwlTests
+{
+    public class ManagerTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "mgrtest_" + Guid.NewGuid().ToString("N"));
+
+        public ManagerTests()
+        {
+            Directory.CreateDirectory(this.dir);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(this.dir, true);
+        }
+
+        string MakeSurvey(string relativeFolder, string name)
+        {
+            ChosaData data = new ChosaData { ChosaName = name };
+            string folder = Path.Combine(this.dir, relativeFolder);
+            data.Save(Path.Combine(folder, Const.CHOSA_DATA_FILENAME));
+            return folder;
+        }
+
+        [Fact]
+        public void MainWindowListsTheSurveysOfTheWorkFolder()
+        {
+            this.MakeSurvey("BlockA/Child1/Survey1", "Survey1");
+            this.MakeSurvey("BlockA/Survey2", "Survey2");
+            Directory.CreateDirectory(Path.Combine(this.dir, "BlockB"));
+            OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
+
+            using (MainForm form = new MainForm())
+            {
+                OWLNode root = (OWLNode)form.SurveyTreeView.Nodes.Cast<TreeNode>().Single();
+                Assert.Equal(this.dir, root.FolderPath);
+                Assert.Equal(new[] { "BlockA", "BlockB" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                OWLNode blockA = (OWLNode)root.Nodes[0];
+                OWLChildNode child = Assert.IsType<OWLChildNode>(blockA.Nodes[0]);
+                OWLChosaNode survey1 = Assert.IsType<OWLChosaNode>(child.Nodes[0]);
+                OWLChosaNode survey2 = Assert.IsType<OWLChosaNode>(blockA.Nodes[1]);
+                Assert.Equal("Survey1", survey1.ChosaData.ChosaName);
+                Assert.Equal("Survey2", survey2.Text);
+
+                form.OpenChosa(survey2);
+                form.OpenChosa(survey2);
+                Assert.Equal(survey2, form.ChosaTabControl.TabPages.Cast<TabPage>().Single().Tag);
+            }
+        }
+
+        [Fact]
+        public void SurveyDataSavesAndLoadsBack()
+        {
+            ChosaData data = new ChosaData { ChosaName = "Plot1", NorthAngle = 12.5, IsInputArea = true, InputAreaWidth = 20f, InputAreaDepth = 30f };
+            Ryuboku tree = new Ryuboku(1.5f, -2f, 24.3f, 18f) { RyubokuId = 7, JyushuId = 2 };
+            tree.SetStatusFlag(Ryuboku.Flag.KANBATU, true);
+            data.RyubokuList.Add(tree);
+            data.KuiList.Add(new Kui { KuiId = 3, PosX = 4f, PosY = 5f, GroundZ = 1.25f });
+            data.gpsDataList.Add(new GpsData(139.7, 35.6));
+            data.PositionList.Add(new NetTopologySuite.Geometries.CoordinateZM(1, 2, 0, 3));
+            data.GeometryInfos.Add(new VertexList(1f, 2f));
+            data.OptionData[Const.OPTION_DATA_KEY_JYUSHU] = "スギ";
+            string folder = Path.Combine(this.dir, "Plot1");
+            OWLManager.UT.Util.ChosaDataUtil.save(Path.Combine(folder, Const.CHOSA_DATA_FILENAME), data);
+
+            ChosaData loaded = ChosaData.Load(folder);
+
+            Assert.Equal(Const.CHOSA_DATA_VERSION, loaded.Version);
+            Assert.Equal("Plot1", loaded.PlotName);
+            Assert.Equal(12.5, loaded.MapAngle);
+            Assert.True(loaded.IsProjectionAreaInput);
+            Assert.Equal(30f, loaded.ProjectionAreaInputHeight);
+            Ryuboku t = loaded.RyubokuList.Single();
+            Assert.Equal((7, 1.5f, -2f, 24.3f, 18f, 2), (t.RyubokuId, t.PosX, t.PosY, t.Chokei, t.Jyuko, t.JyushuId));
+            Assert.True(t.IsKanbatu());
+            Assert.Equal(1.25f, loaded.KuiList.Single().GroundZ);
+            Assert.Equal(35.6, loaded.gpsDataList.Single().Y);
+            Assert.Equal(3, loaded.PositionList.Single().M);
+            Assert.Equal(2f, loaded.getGeometryInfos().Single().PosY);
+            Assert.Equal("スギ", loaded.commonOptionModel[Const.OPTION_DATA_KEY_JYUSHU]);
+            Assert.Null(ChosaData.Load(Path.Combine(this.dir, "none")));
+        }
+
+        [Fact]
+        public void SettingsSaveAndLoad()
+        {
+            string path = Path.Combine(this.dir, "OWLSetting.xml");
+            OWLSetting setting = OWLSetting.Load(path);
+            Assert.Equal(1, setting.ImportMode);
+            setting.WorkFolder = "/data/work";
+            setting.ColumnTypeB = 3;
+            setting.ScanMaxHeight = 1.8;
+            setting.Save(path);
+
+            OWLSetting loaded = OWLSetting.Load(path);
+
+            Assert.Equal("/data/work", loaded.WorkFolder);
+            Assert.Equal(3, loaded.ColumnTypeB);
+            Assert.Equal(1.8, loaded.ScanMaxHeight);
+        }
+
+        /// <summary>Picks the offered folder in the folder dialog; returns the texts of the error boxes shown.</summary>
+        static string ChooseWorkFolder(string folder, out bool accepted, out string newFolder)
+        {
+            OWLWorkFolderChange change = new OWLWorkFolderChange { IsErrorAbort = true };
+            string messages = string.Empty;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    messages += text?.GetValue(form);
+                    form.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            accepted = change.ShowChangeDialog(folder);
+            timer.Stop();
+            newFolder = change.NewWorkFolder;
+            return messages;
+        }
+
+        [Fact]
+        public void WorkFolderCheckRefusesMissingOrUnwritableFolders()
+        {
+            bool accepted;
+            string newFolder;
+            Assert.Equal("指定されたフォルダが見つかりません。", ChooseWorkFolder(Path.Combine(this.dir, "missing"), out accepted, out newFolder));
+            Assert.False(accepted);
+            Assert.Equal("指定されたフォルダに書き込む権限がありません。", ChooseWorkFolder("/proc", out accepted, out newFolder));
+            Assert.False(accepted);
+            Assert.Equal(string.Empty, ChooseWorkFolder(this.dir, out accepted, out newFolder));
+            Assert.True(accepted);
+            Assert.Equal(this.dir, newFolder);
+        }
+
+        [Fact]
+        public void NodePathsFollowTheTree()
+        {
+            string survey = this.MakeSurvey("Block/Child/Plot1", "Plot1");
+            OWLNode root = OWLNode.CreateTree(this.dir);
+            OWLNode block = (OWLNode)root.Nodes[0];
+            OWLChildNode child = (OWLChildNode)block.Nodes[0];
+            OWLChosaNode chosa = (OWLChosaNode)child.Nodes[0];
+
+            Assert.Same(root, OWLNode.GetInstance());
+            Assert.Equal(new[] { Const.NODE_LEVEL_ROOT, Const.NODE_LEVEL_BLOCK, Const.NODE_LEVEL_CHILD, Const.NODE_LEVEL_CHOSA },
+                new[] { root, block, child, chosa }.Select(OWLNode.GetLevel));
+            Assert.Equal(survey, OWLNode.GetChosaInfoDataFolderPath(chosa));
+            Assert.Equal(child.FolderPath, OWLNode.GetChildDataFolderPath(chosa));
+            Assert.Equal(block.FolderPath, OWLNode.GetBlockInfoDataFolderPath(chosa));
+            Assert.Equal(block.FolderPath, chosa.ProjectFolderPath);
+            Assert.Equal(this.dir, OWLNode.GetBlockInfoDataFolderPath(root));
+            Assert.Null(OWLNode.GetChildDataFolderPath(block));
+            Assert.Equal(Path.Combine(child.FolderPath, "Plot2"), child.getPlotFolderPath("Plot2"));
+            Assert.Equal(Path.Combine(child.FolderPath, "Plot2"), chosa.GetChosaDataFolderPath("Plot2"));
+        }
+
+        [Fact]
+        public void RyubokuFlagsChangeOnlyTheirBitsAndDecideTheFilter()
+        {
+            Ryuboku tree = new Ryuboku();
+            tree.SetStatusFlag(Ryuboku.Flag.FILTER_DBH | Ryuboku.Flag.KASO, true);
+            Assert.False(tree.IsFilter());
+            tree.SetStatusFlag(Ryuboku.Flag.KASO, false);
+            Assert.True(tree.IsFilter() && tree.IsFilterDBH());
+            tree.SetStatusFlag(Ryuboku.Flag.FILTER_DBH, false);
+            Assert.False(tree.IsFilter());
+            tree.SetStatusFlag(Ryuboku.Flag.KASO | Ryuboku.Flag.PENDING, true);
+            Assert.True(tree.IsFilter());
+            Assert.False(tree.IsDeleted() || tree.IsKanbatu());
+        }
+
+        [Theory]
+        [InlineData(13.8f, Ryuboku.KatuyakuType.Katuyaku, 14)]
+        [InlineData(14.5f, Ryuboku.KatuyakuType.Katuyaku, 14)]
+        [InlineData(13.8f, Ryuboku.KatuyakuType.KatuyakuKirisute, 12)]
+        [InlineData(13.9f, Ryuboku.KatuyakuType.KatuyakuKirisute14, 13)]
+        [InlineData(15.2f, Ryuboku.KatuyakuType.KatuyakuKirisute14, 14)]
+        public void KatuyakuDiameterClasses(float chokei, Ryuboku.KatuyakuType type, int expected)
+        {
+            Assert.Equal(expected, new Ryuboku(0f, 0f, chokei).GetKatuyakuChokei(type));
+        }
+
+        [Fact]
+        public void NumericTextRule()
+        {
+            Assert.True(Ut.IsNumericText("1234.5", 4, false, true));
+            Assert.False(Ut.IsNumericText("12345", 4, false, true));
+            Assert.False(Ut.IsNumericText("1.2", 3, false, false));
+            Assert.False(Ut.IsNumericText("-1", 3, false, false));
+            Assert.True(Ut.IsNumericText("-1", 3, true, false));
+        }
+    }
+}
