@@ -258,5 +258,50 @@ namespace OWLManager.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        /// <summary>
+        ///   HosoriFormButtonUpdate に似たローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string HosoriFormButtonUpdate {
+            get {
+                return ResourceManager.GetString("HosoriFormButtonUpdate", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   HosoriFormClosingConfirmation に似たローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string HosoriFormClosingConfirmation {
+            get {
+                return ResourceManager.GetString("HosoriFormClosingConfirmation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   HosoriFormClosingSaveAlertTitle に似たローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string HosoriFormClosingSaveAlertTitle {
+            get {
+                return ResourceManager.GetString("HosoriFormClosingSaveAlertTitle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   HosoriFormInstruction に似たローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string HosoriFormInstruction {
+            get {
+                return ResourceManager.GetString("HosoriFormInstruction", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   SettingFileSaveErrorMessageText に似たローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string SettingFileSaveErrorMessageText {
+            get {
+                return ResourceManager.GetString("SettingFileSaveErrorMessageText", resourceCulture);
+            }
+        }
     }
 }

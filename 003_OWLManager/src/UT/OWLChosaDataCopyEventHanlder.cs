@@ -1,4 +1,5 @@
 using System.Runtime.CompilerServices;
+using OWLManager.OWLControl;
 
 namespace OWLManager.UT
 {
