@@ -30,11 +30,11 @@ namespace Owl.Walker
                     view.m_TreeInfos[i].Id--;
                 }
                 // A selection after the removed tree moves down by one so it still points at the
-                // same tree; a selection before it is left alone.
+                // same tree; the removed tree's selection is cleared; a selection before it is left alone.
                 if (view.SelectedTreeID >= treeId)
                 {
                     if (view.SelectedTreeID == treeId) view.ClearTreeSelection();
-                    view.SelectedTreeID = view.SelectedTreeID - 1;
+                    else view.SelectedTreeID = view.SelectedTreeID - 1;
                 }
                 // The render object is removed by index while m_TreeInfos still holds the tree,
                 // before the list shifts.

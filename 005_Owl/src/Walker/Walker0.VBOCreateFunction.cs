@@ -145,8 +145,6 @@ namespace Owl.Walker
 
             // Unbinds so that later GL calls on this target do not touch this buffer.
             GL.BindBuffer(bufferTarget, 0);
-
-            GL.UnmapBuffer(bufferTarget);
         }
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace Owl.Walker.FormParameters
     /// Existing settings files depend on this root name and the element names below.
     /// </summary>
     [XmlRoot("Parameters")]
-    public class SideMenuParameters
+    public class ViewSettingParameters
     {
         private float _contourStep;
         private float _farClip;
@@ -37,27 +37,26 @@ namespace Owl.Walker.FormParameters
         public int WalkThroughSpeedIndex { get => _walkThroughSpeedIndex; set => _walkThroughSpeedIndex = value; }
     }
 
-    public static class SideMenuParamXML
+    public static class ViewSettingParamXML
     {
         private static string _fileDirectoryName = "SideParameters.xml";
-        public static SideMenuParameters SetSideMenuParameters()
+        public static ViewSettingParameters SetViewSettingParameters()
         {
-            // This instance has only zero and false values, not the defaults from
-            // SetInitialParameters.
-            return ParametersXML.SetParameters(_fileDirectoryName, new SideMenuParameters()); ;
+            // A missing or unreadable file gives the defaults of SetInitialParameters.
+            return ParametersXML.SetParameters(_fileDirectoryName, SetInitialParameters());
         }
 
-        public static void UpdateParametersFile(SideMenuParameters sideMenuParameters)
+        public static void UpdateParametersFile(ViewSettingParameters sideMenuParameters)
         {
-            ParametersXML.WriteParametersFile<SideMenuParameters>(_fileDirectoryName, sideMenuParameters);
+            ParametersXML.WriteParametersFile<ViewSettingParameters>(_fileDirectoryName, sideMenuParameters);
         }
 
         /// <summary>
         /// These defaults are for a fresh side menu.
         /// </summary>
-        public static SideMenuParameters SetInitialParameters()
+        public static ViewSettingParameters SetInitialParameters()
         {
-            SideMenuParameters set = new SideMenuParameters();
+            ViewSettingParameters set = new ViewSettingParameters();
             set.ContourStep = 0.3f;
             set.FarClip = 1.5f;
             set.WalkThroughAlongGroundFlag = false;
@@ -68,9 +67,9 @@ namespace Owl.Walker.FormParameters
             return set;
         }
 
-        public static bool CheckEqualToNumSideMenuParameters(int num)
+        public static bool CheckEqualToNumViewSettingParameters(int num)
         {
-            SideMenuParameters set = new SideMenuParameters();
+            ViewSettingParameters set = new ViewSettingParameters();
 
             // GetProperties counts only public properties, six now, so adding or removing one
             // changes the count that saved settings must match.

@@ -118,14 +118,15 @@ namespace Owl.Walker.Help
             List<Keys> keyList = new List<Keys>();
             keyList.Add(Keys.Alt);
             keyList.Add(Keys.Tab);
+            // Only the whole combination Alt+Tab is swallowed.
+            Keys blockedKeys = Keys.None;
             foreach (Keys key in keyList)
             {
-                // A match is any key whose bits include all of this entry's bits, so every
-                // combination held with Alt is swallowed, not only Alt+Tab.
-                if ((keyData & key) == key)
-                {
-                    return true;
-                }
+                blockedKeys |= key;
+            }
+            if (keyData == blockedKeys)
+            {
+                return true;
             }
             return base.ProcessDialogKey(keyData);
         }

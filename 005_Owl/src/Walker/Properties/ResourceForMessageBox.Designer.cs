@@ -164,6 +164,12 @@ namespace Owl.Walker.Properties {
             }
         }
 
+        internal static string ScreenCaptureFilter {
+            get {
+                return ResourceManager.GetString("ScreenCaptureFilter", resourceCulture);
+            }
+        }
+
         internal static string ScreenCaptureMessage_Saved {
             get {
                 return ResourceManager.GetString(global::Owl.Walker2.StringTable.DecodeString073(), resourceCulture);

@@ -89,8 +89,8 @@ namespace Owl.Walker.SideMenu
 		// comboBoxWalkThroughTypeの要素の設定
 		private void SetWalkThroughType()
 		{
-			// Items are appended without clearing, so every call to SetView3D adds the list once
-			// more.
+			// The list is rebuilt on every call to SetView3D.
+			this.comboBoxWalkThroughType.Items.Clear();
 			for (int n = this.viewVal.WALK_THROUGH_TYPE_TEXT.Length, i = 0; i < n; i++)
 			{
 				this.comboBoxWalkThroughType.Items.Add(this.viewVal.WALK_THROUGH_TYPE_TEXT[i]);

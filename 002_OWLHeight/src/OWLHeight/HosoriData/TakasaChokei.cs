@@ -1,11 +1,11 @@
 using System.Xml.Serialization;
 
-namespace OWLManager.Acquisition
+namespace OWLHeight.HosoriData
 {
 	/// <summary>
 	/// 高さごとの長径を格納するクラス
 	/// </summary>
-	public class TakasaChokei
+	public partial class TakasaChokei
 	{
 		/// <summary>
 		/// Only the numeric fields are meant to be written by XmlSerializer; the four string fields

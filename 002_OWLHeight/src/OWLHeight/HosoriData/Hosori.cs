@@ -1,12 +1,12 @@
 using System.Collections.Generic;
 
 
-namespace OWLManager.Acquisition
+namespace OWLHeight.HosoriData
 {
     /// <summary>
     /// ほ掘りエリア格納クラス
     /// </summary>
-    public class Hosori
+    public partial class Hosori
     {
         /// <summary>
         /// Starts as an empty list from the constructor, so callers can add items without a null
@@ -27,7 +27,7 @@ namespace OWLManager.Acquisition
 	/// <summary>
 	/// ほ掘りエリア詳細格納クラス
 	/// </summary>
-	public class HosoriItem
+	public partial class HosoriItem
 	{
 		public int RyubokuId;
 		public List<TakasaChokei> TakasaChokeis;

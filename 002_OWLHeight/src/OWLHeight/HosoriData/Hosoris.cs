@@ -1,0 +1,16 @@
+using System.Collections.Generic;
+
+namespace OWLHeight.HosoriData
+{
+    /// <summary>
+    /// 一つの計測データの断面線一式 (元断面線と補正断面線)
+    /// </summary>
+    public partial class Hosoris
+    {
+        /// <summary>元断面線 (one per ground width; the viewer shows the narrowest)</summary>
+        public List<Hosori> OriginalHosoris = new List<Hosori>();
+
+        /// <summary>補正断面線</summary>
+        public List<Hosori> HoseiHosoris = new List<Hosori>();
+    }
+}

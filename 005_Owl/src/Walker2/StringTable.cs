@@ -1,0 +1,93 @@
+// The hidden string table of Owl.Walker2 is not in the sources. This is a blank placeholder:
+// each accessor the code calls returns string.Empty; no text stands in for the hidden values.
+namespace Owl.Walker2
+{
+    public static class StringTable
+    {
+        public static string DecodeString003() { return string.Empty; }
+        public static string DecodeString007() { return string.Empty; }
+        public static string DecodeString012() { return string.Empty; }
+        public static string DecodeString013() { return string.Empty; }
+        public static string DecodeString014() { return string.Empty; }
+        public static string DecodeString015() { return string.Empty; }
+        public static string DecodeString016() { return string.Empty; }
+        public static string DecodeString017() { return string.Empty; }
+        public static string DecodeString018() { return string.Empty; }
+        public static string DecodeString069() { return string.Empty; }
+        public static string DecodeString070() { return string.Empty; }
+        public static string DecodeString071() { return string.Empty; }
+        public static string DecodeString072() { return string.Empty; }
+        public static string DecodeString073() { return string.Empty; }
+        public static string DecodeString074() { return string.Empty; }
+        public static string DecodeString075() { return string.Empty; }
+        public static string DecodeString076() { return string.Empty; }
+        public static string DecodeString077() { return string.Empty; }
+        public static string DecodeString078() { return string.Empty; }
+        public static string DecodeString079() { return string.Empty; }
+        public static string DecodeString080() { return string.Empty; }
+        public static string DecodeString081() { return string.Empty; }
+        public static string DecodeString082() { return string.Empty; }
+        public static string DecodeString083() { return string.Empty; }
+        public static string DecodeString084() { return string.Empty; }
+        public static string DecodeString085() { return string.Empty; }
+        public static string DecodeString086() { return string.Empty; }
+        public static string DecodeString087() { return string.Empty; }
+        public static string DecodeString088() { return string.Empty; }
+        public static string DecodeString089() { return string.Empty; }
+        public static string DecodeString090() { return string.Empty; }
+        public static string DecodeString091() { return string.Empty; }
+        public static string DecodeString092() { return string.Empty; }
+        public static string DecodeString093() { return string.Empty; }
+        public static string DecodeString094() { return string.Empty; }
+        public static string DecodeString095() { return string.Empty; }
+        public static string DecodeString096() { return string.Empty; }
+        public static string DecodeString097() { return string.Empty; }
+        public static string DecodeString103() { return string.Empty; }
+        public static string DecodeString104() { return string.Empty; }
+        public static string DecodeString105() { return string.Empty; }
+        public static string DecodeString106() { return string.Empty; }
+        public static string DecodeString107() { return string.Empty; }
+        public static string DecodeString108() { return string.Empty; }
+        public static string DecodeString109() { return string.Empty; }
+        public static string DecodeString110() { return string.Empty; }
+        public static string DecodeString111() { return string.Empty; }
+        public static string DecodeString112() { return string.Empty; }
+        public static string DecodeString113() { return string.Empty; }
+        public static string DecodeString114() { return string.Empty; }
+        public static string DecodeString115() { return string.Empty; }
+        public static string DecodeString116() { return string.Empty; }
+        public static string DecodeString117() { return string.Empty; }
+        public static string DecodeString118() { return string.Empty; }
+        public static string DecodeString119() { return string.Empty; }
+        public static string DecodeString120() { return string.Empty; }
+        public static string DecodeString121() { return string.Empty; }
+        public static string DecodeString122() { return string.Empty; }
+        public static string DecodeString123() { return string.Empty; }
+        public static string DecodeString124() { return string.Empty; }
+        public static string DecodeString125() { return string.Empty; }
+        public static string DecodeString126() { return string.Empty; }
+        public static string DecodeString127() { return string.Empty; }
+        public static string DecodeString128() { return string.Empty; }
+        public static string DecodeString129() { return string.Empty; }
+        public static string DecodeString130() { return string.Empty; }
+        public static string DecodeString131() { return string.Empty; }
+        public static string DecodeString132() { return string.Empty; }
+        public static string DecodeString133() { return string.Empty; }
+        public static string DecodeString134() { return string.Empty; }
+        public static string DecodeString135() { return string.Empty; }
+        public static string DecodeString136() { return string.Empty; }
+        public static string DecodeString137() { return string.Empty; }
+        public static string DecodeString138() { return string.Empty; }
+        public static string DecodeString139() { return string.Empty; }
+        public static string DecodeString140() { return string.Empty; }
+        public static string DecodeString200() { return string.Empty; }
+        public static string DecodeString357() { return string.Empty; }
+        public static string DecodeString358() { return string.Empty; }
+        public static string DecodeString360() { return string.Empty; }
+        public static string DecodeString364() { return string.Empty; }
+        public static string DecodeString365() { return string.Empty; }
+        public static string DecodeString366() { return string.Empty; }
+        public static string DecodeString367() { return string.Empty; }
+        public static string DecodeString368() { return string.Empty; }
+    }
+}
