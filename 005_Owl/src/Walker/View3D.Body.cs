@@ -378,8 +378,10 @@ namespace Owl.Walker
             }
         }
 
+        /// <summary>A held move key during its own move changes nothing; during a walk it pauses, otherwise it ends the action.</summary>
         internal void OnMoveKeyDuringAction()
         {
+            if (m_Status == eStatus.MOVE_START) return;
             if (WalkThroughIsRun()) PauseWalkThrough();
             else m_Status = eStatus.STOP;
         }
