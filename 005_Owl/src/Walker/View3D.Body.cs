@@ -76,7 +76,10 @@ namespace Owl.Walker
                 m_GroundData = null;
                 if (value != null && value.VtkFilePath != null)
                 {
-                    m_GroundData = new GroundData(value.VtkFilePath);
+                    // The height lookup reads the same file again; a mesh it cannot raster leaves
+                    // the view without ground heights.
+                    try { m_GroundData = new GroundData(value.VtkFilePath); }
+                    catch (ArgumentException) { m_GroundData = null; }
                 }
                 m_GroundBuffersDirty = true;
                 m_TreeBuffersDirty = true;
