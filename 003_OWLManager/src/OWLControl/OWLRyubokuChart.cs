@@ -6,15 +6,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
 
-using GisSharpBlog.NetTopologySuite.Geometries;
-
 using OWLManager.UT;
 using OWLManager.OptionItem;
 using OWLManager.Acquisition;
 using OWLManager.TreeNodeItem;
-
-using ugdll.Forms;
-using OWLManagerDLL.ugCtl;
+using OWLSerialization;
 
 namespace OWLManager.OWLControl
 {
@@ -201,10 +197,10 @@ namespace OWLManager.OWLControl
             // Both types are filled in here and are needed later to deserialize the survey and
             // project info files.
             OWLInfoUtil.GetInfoTypes(ref chosaInfoType, ref projectInfoType);
-            this.m_ChosaData = chosaNode.LoadChosaData(Path.Combine(chosaNode.ProjectNode.FolderPath, "chosadata.xml")).ChosaData;
+            this.m_ChosaData = chosaNode.LoadChosaData(Path.Combine(chosaNode.FolderPath, "chosadata.xml")).ChosaData;
             // Any walkthrough temp file left in the survey's XML folder is removed each time the
             // screen opens, so output starts without a stale file.
-            str = TreeViewUtil.GetXMLFilePath(this.m_ParentChosaNode) + @"\" + WALKTHROUGH_TMP_FILENAME;
+            str = Path.Combine(this.m_ParentChosaNode.PhysicalPath, "Walkthrough", WALKTHROUGH_TMP_FILENAME);
             if (System.IO.File.Exists(str))
             {
                 System.IO.File.Delete(str);
@@ -260,16 +256,16 @@ namespace OWLManager.OWLControl
             this.SetupDataGridView(false);
             // The survey info sits in the survey folder. The project info uses the same file name
             // in the project folder.
-            string infoPath = chosaNode.FolderPath + @"\" + Const.OWL_INFO_FILENAME;
-            // m_ChosaInfo is dynamic, so Prefecture and City are resolved at run time. A type
-            // without these members fails only here, at run time.
-            this.m_ChosaInfo = OWLSerializer.Deserialize(infoPath, chosaInfoType);
+            string infoPath = Path.Combine(chosaNode.FolderPath, Const.OWL_INFO_FILENAME);
+            // m_ChosaInfo is dynamic, so Prefecture and City are resolved at run time. Without a
+            // survey info file the survey data's own Prefecture and City are used.
+            this.m_ChosaInfo = OWLSerializer.Deserialize(infoPath, chosaInfoType) ?? this.m_ChosaData;
             this.m_Prefecture = this.m_ChosaInfo.Prefecture;
             this.m_City = this.m_ChosaInfo.City;
             // The master init list depends on the prefecture and city, so it must be loaded after
             // the survey info.
             this.m_InitList = RyubokuMaster.GetInstance().InitDataList(this.m_Prefecture, this.m_City);
-            string projectInfoPath = chosaNode.ProjectFolderPath + @"\" + Const.OWL_INFO_FILENAME;
+            string projectInfoPath = Path.Combine(chosaNode.ProjectFolderPath, Const.OWL_INFO_FILENAME);
             this.m_ProjectInfo = OWLSerializer.Deserialize(projectInfoPath, projectInfoType);
             // Display runs last, after the grid columns, the info objects and the init list are
             // all set up.
@@ -279,7 +275,7 @@ namespace OWLManager.OWLControl
 
         public void RefreshListView()
         {
-            this.RefreshListView(true);
+            this.RefreshListView(false);
         }
 
         /// <summary>
@@ -287,7 +283,7 @@ namespace OWLManager.OWLControl
         /// false the list is cleared and rebuilt; with true only the value column of rows already
         /// present is updated, so the rows and their order stay as they are.
         /// </summary>
-        private void RefreshListView(bool displayList = false)
+        private void RefreshListView(bool displayList)
         {
             OptionsModel optionsModel = OptionManager.GetInstance().GetOptionsModel(Const.OPTION_DATA_MODEL_CHOSA_DATA);
             OptionItemsModel Model = optionsModel.GetOptionItemsModel(Const.OPTION_DATA_ITEM_MODEL_DEFAULT_ITEM_LIST);
@@ -367,9 +363,8 @@ namespace OWLManager.OWLControl
         private void dataGridView_CellFormatting(DataGridViewRow row)
         {
             Color foreColor = Color.Black;
-            // Rows are expected to be bound to Ryuboku objects. Any other bound item makes this
-            // cast throw.
-            Ryuboku ryuboku = (Ryuboku) row.DataBoundItem;
+            // Rows are added unbound; each row's Tag holds its Ryuboku.
+            Ryuboku ryuboku = (Ryuboku) row.Tag;
             // Text color precedence: Horibetsu first, then RyubokuKui, then AutoLevel, otherwise
             // black.
             if (ryuboku.IsHoribetsu)
@@ -433,7 +428,7 @@ namespace OWLManager.OWLControl
 
         public void PlotSetExtent()
         {
-            this.RyubokuPlot.plotSetExtent();
+            this.RyubokuPlot.SetExtent();
         }
     }
 }

@@ -1,15 +1,15 @@
 using System;
 using System.Windows.Forms;
 
-using OWLBasicClass;
-using OWLSerialization;
+using OWLManager.Acquisition;
+using OWLManager.UT;
 
-namespace OWLManager.UT
+namespace OWLManager.OWLControl
 {
     public partial class OWLRyubokuChart : UserControl
     {
         // 材積・バイオマス等の計算用
-        private ComSrPluginClass.ZaisekiManager zaisekiManager = null;
+        private ComSrPluginClass.ZaisekiManager zaisekiManager = ComSrPluginClass.ZaisekiManager.getInstance();
 
         // 計算用材積
         private double calcZaiseki = 0d;
@@ -27,6 +27,8 @@ namespace OWLManager.UT
         {
             if (cellChangeEnabled)
             {
+                // The cells written below would raise this handler again without end.
+                cellChangeEnabled = false;
                 // RowIndex and ColumnIndex can be -1 for header cells. Only the column is checked
                 // here, so the row index is used as it arrives.
                 var iRockCol = e.ColumnIndex;
@@ -53,12 +55,11 @@ namespace OWLManager.UT
                     {
 
                         float 直径 = 0;
-                        // An empty cell is filled from the Tag of the edited cell before it is
-                        // parsed. Writing to the grid here raises this handler again for that
-                        // column, which fills and recalculates the same row once more.
+                        // An empty cell is filled from its own Tag (its value before the edit) before
+                        // it is parsed.
                         if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Tag;
                         }
                         // If parsing fails, the value stays 0 and is still written to the tree
                         // record as the diameter.
@@ -67,39 +68,42 @@ namespace OWLManager.UT
                         float 樹幅 = 0;
                         if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Tag;
                         }
                         float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value, out 樹幅);
 
                         float 補正樹幅 = 0;
                         if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Tag;
                         }
                         float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value, out 補正樹幅);
 
                         float 樹高 = 0;
                         if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Tag;
                         }
                         float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value, out 樹高);
 
                         float 実測計測 = 0;
                         if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Tag;
                         }
                         float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value, out 実測計測);
 
                         int 野帳立木NO = -1;
                         if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Tag;
                         }
-                        Int32.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value, out 野帳立木NO);
-                        // A failed parse leaves 0, which is kept. Only numbers below -1 are turned
-                        // into -1 and shown as the undefined marker in the cell.
+                        if (!Int32.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value, out 野帳立木NO))
+                        {
+                            野帳立木NO = -1;
+                        }
+                        // A failed parse keeps -1. Numbers below -1 are turned into -1 and shown as the
+                        // undefined marker in the cell.
                         if (野帳立木NO < -1)
                         {
                             野帳立木NO = -1;
@@ -109,14 +113,14 @@ namespace OWLManager.UT
                         float 林床直高 = 0;
                         if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Tag;
                         }
                         float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value, out 林床直高);
 
                         float 林床短高 = 0;
                         if (string.IsNullOrEmpty((string)(((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value)))
                         {
-                            (((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value) = ((DataGridView)sender)[iRockCol, iRockRow].Tag;
+                            (((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value) = ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Tag;
                         }
                         float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value, out 林床短高);
 
@@ -241,6 +245,7 @@ namespace OWLManager.UT
                         ryuboku.Comment = (string)((DataGridView)sender)[Const.DATAGRID_COLUMN_COMMENT, iRockRow].Value;
                     }
                 }
+                cellChangeEnabled = true;
             }
         }
     }

@@ -1,17 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DotSpatial.Data;
-using DotSpatial.Topology;
-using OWLBasicClass;
 using OWLManager.Acquisition;
-using OWLManager.Properties;
-using OWLManager.Road;
-using OWLManager.TreeList;
 using OWLManager.TreeNodeItem;
+using OWLManager.UT;
 using OwlMessaging;
 
-namespace OWLManager.UT {
+namespace OWLManager.OWLControl {
     /// <summary>
     /// 立木区画コントロール
     /// </summary>
@@ -47,8 +42,8 @@ namespace OWLManager.UT {
             if (e.SortResult == 0) {
                 //列:悠長立木NoはUID同等処理
                 if (e.Column.Name == Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO) {
-                    int v1int = int.Parse(v1) * 10;
-                    int v2int = int.Parse(v2) * 10;
+                    int v1int = (v1 == Const.NDEF_STRING_INT ? -1 : int.Parse(v1)) * 10;
+                    int v2int = (v2 == Const.NDEF_STRING_INT ? -1 : int.Parse(v2)) * 10;
                     if (v1int < 0 || v2int < 0) {
                         // Negative numbers are multiplied by order so they keep the same relative
                         // position whichever sort direction is chosen, while non-negative numbers
@@ -114,7 +109,7 @@ namespace OWLManager.UT {
                 if (dv.CurrentCell.OwningColumn is OWLDataGridViewFloatTextBoxColumn) {
                     // Tree height is left without a key filter because its allowed width depends
                     // on neighbouring values.
-                    if (dv.CurrentCell.OwningColumn.Index != (int)OWLRyubokuPlot.Ryuboku.Jyuko) {//樹高は前後の値で幅が変わるので制限しない
+                    if (dv.CurrentCell.OwningColumn.Name != Const.DATAGRID_COLUMN_JYUKO) {//樹高は前後の値で幅が変わるので制限しない
                         // The handler is removed before it is added because the editing control is
                         // reused between cells, and adding it again would make it fire twice per
                         // key.
@@ -124,7 +119,7 @@ namespace OWLManager.UT {
 
                 } else if (dv.CurrentCell.OwningColumn is OWLDataGridViewIntTextBoxColumn) {
                     //悠長立木IDは030--4方式の文字列
-                    if (dv.CurrentCell.OwningColumn.Index == (int)OWLRyubokuPlot.Ryuboku.YachoRyubokuNo) {
+                    if (dv.CurrentCell.OwningColumn.Name == Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO) {
                         // The tree number column gets its own key filter so it can accept its own
                         // text format instead of digits only.
                         tec.KeyPress -= new KeyPressEventHandler(Ut.YachouRyubokuNo_KeyPress);
@@ -304,11 +299,11 @@ namespace OWLManager.UT {
                 Ryuboku ryuboku = (Ryuboku)dgv.CurrentRow.Tag;
                 if (columnName == Const.DATAGRID_COLUMN_KANBATU) {
                     rQcns0rQcns0 = Const.DATAGRID_COLUMN_KANBATU;
-                    ryuboku.SetStatusFlag(Ryuboku.Flag.Kanbatu, check);
+                    ryuboku.SetStatusFlag(Ryuboku.Flag.KANBATU, check);
                 }
                 if (columnName == Const.DATAGRID_COLUMN_DELETE) {
                     rQcns0rQcns0 = Const.DATAGRID_COLUMN_DELETE;
-                    ryuboku.SetStatusFlag(Ryuboku.Flag.Deleted, check);
+                    ryuboku.SetStatusFlag(Ryuboku.Flag.DELETE, check);
                     // Only the deleted flag records the edited tree's id and its full status
                     // flags.
                     editedRyubokuId = ryuboku.RyubokuId;
@@ -316,11 +311,11 @@ namespace OWLManager.UT {
                 }
                 if (columnName == Const.DATAGRID_COLUMN_PENDING) {
                     rQcns0rQcns0 = Const.DATAGRID_COLUMN_PENDING;
-                    ryuboku.SetStatusFlag(Ryuboku.Flag.Pending, check);
+                    ryuboku.SetStatusFlag(Ryuboku.Flag.PENDING, check);
                 }
                 if (columnName == Const.DATAGRID_COLUMN_KYOKAI) {
                     rQcns0rQcns0 = Const.DATAGRID_COLUMN_KYOKAI;
-                    ryuboku.SetStatusFlag(Ryuboku.Flag.Kyokai, check);
+                    ryuboku.SetStatusFlag(Ryuboku.Flag.KYOKAI, check);
                 }
                 if (Ut.IsWalkerAlive()) {
                     // The viewer is asked to open the current file first, and is restarted with it
@@ -338,13 +333,13 @@ namespace OWLManager.UT {
                         Ryuboku item = aqq.RyubokuList[i];
                         if (item.IsSelected() && item.RyubokuId == ryuboku.RyubokuId) {
                             if (ryuboku.IsKanbatu()) {
-                                item.SetStatusFlag(Ryuboku.Flag.Kanbatu, true);
+                                item.SetStatusFlag(Ryuboku.Flag.KANBATU, true);
                             }
                             if (ryuboku.IsDeleted()) {
-                                item.SetStatusFlag(Ryuboku.Flag.Deleted, true);
+                                item.SetStatusFlag(Ryuboku.Flag.DELETE, true);
                             }
                             if (ryuboku.IsPending()) {
-                                item.SetStatusFlag(Ryuboku.Flag.Pending, true);
+                                item.SetStatusFlag(Ryuboku.Flag.PENDING, true);
                             }
                         }
                     }

@@ -1,0 +1,165 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using OWLManager;
+using OWLManager.Acquisition;
+using OWLManager.OWLControl;
+using OWLManager.TreeNodeItem;
+using OWLManager.UT;
+using Xunit;
+
+// The manager's settings (work folder) are one static object; its tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace OwlTests
+{
+    /// <summary>The survey chart as the main window opens it from the survey tree.</summary>
+    public class ChartTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "charttest_" + Guid.NewGuid().ToString("N"));
+        readonly MainForm form;
+        readonly OWLRyubokuChart chart;
+        readonly DataGridView grid;
+
+        public ChartTests()
+        {
+            ChosaData data = new ChosaData { ChosaName = "Plot1", KatuyakuType = (int)Ryuboku.KatuyakuType.Katuyaku };
+            data.OptionData[Const.OPTION_DATA_KEY_JYUSHU] = "スギ";
+            data.RyubokuList.Add(new Ryuboku(1f, 2f, 20f, 15f) { RyubokuId = 1, JyushuId = 1 });
+            data.RyubokuList.Add(new Ryuboku(5f, 6f, 31f, 22f) { RyubokuId = 2, JyushuId = 2 });
+            data.RyubokuList.Add(new Ryuboku(9f, 3f, 12f, 9f) { RyubokuId = 3, JyushuId = 1 });
+            data.Save(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
+            OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
+            this.form = new MainForm();
+            OWLChosaNode node = (OWLChosaNode)this.form.SurveyTreeView.Nodes[0].Nodes[0].Nodes[0];
+            this.form.OpenChosa(node);
+            this.chart = (OWLRyubokuChart)this.form.ChosaTabControl.TabPages[0].Controls[0];
+            this.grid = this.Field<DataGridView>("dataGridView");
+        }
+
+        public void Dispose()
+        {
+            this.form.Dispose();
+            Directory.Delete(this.dir, true);
+        }
+
+        T Field<T>(string name) => (T)typeof(OWLRyubokuChart).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.chart);
+
+        void Call(string name, params object[] args) => typeof(OWLRyubokuChart).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.chart, args);
+
+        Ryuboku Tree(int row) => (Ryuboku)this.grid.Rows[row].Tag;
+
+        [Fact]
+        public void OpeningASurveyShowsItsTreesInTheGrid()
+        {
+            Assert.Equal(3, this.grid.Rows.Count);
+            Assert.Equal("31.0", this.grid[Const.DATAGRID_COLUMN_CHOKEI, 1].Value);
+            Assert.Same(this.chart.ChosaData.RyubokuList[2], Tree(2));
+        }
+
+        [Fact]
+        public void EditingADiameterRecalculatesTheRow()
+        {
+            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 0].Value = "25.0";
+            Ryuboku tree = Tree(0);
+            Assert.Equal(25f, tree.Chokei);
+            Assert.Equal(26, this.grid[Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI, 0].Value);
+            Assert.Equal(78.5f, this.grid[Const.DATAGRID_COLUMN_MIKISYU, 0].Value);
+            // stand-in volume 0.5 * pi/4 * 0.25^2 * 15 m3; biomass with the first species' factors
+            double volume = 0.5 * Math.PI / 4 * 0.0625 * 15;
+            Assert.Equal(volume, tree.Zaiseki, 4);
+            Assert.Equal(volume * 0.314 * 1.23 * 1.25, tree.Biomass, 4);
+            Assert.Equal(tree.GetFloorZaisekiString(), this.grid[Const.DATAGRID_COLUMN_ZAISEKI, 0].Value);
+            Assert.True(this.chart.IsEdited);
+        }
+
+        [Fact]
+        public void AnEmptiedCellKeepsItsOwnValueBeforeTheEdit()
+        {
+            this.Call("DataGridView_CellBeginEdit", this.grid, new DataGridViewCellCancelEventArgs(this.grid.Columns[Const.DATAGRID_COLUMN_JYUKO].Index, 1));
+            this.grid[Const.DATAGRID_COLUMN_JYUKO, 1].Value = null;
+            Assert.Equal(22f, Tree(1).Jyuko);
+            Assert.Equal(31f, Tree(1).Chokei);
+        }
+
+        [Fact]
+        public void TickingDeleteSetsTheFlagAndTheRowStyle()
+        {
+            this.form.Show();
+            // a click on the check box, as the user ticks it
+            System.Drawing.Rectangle cell = this.grid.GetCellDisplayRectangle(this.grid.Columns[Const.DATAGRID_COLUMN_DELETE].Index, 1, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            {
+                typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.grid, new object[] { click });
+            }
+            Assert.True(Tree(1).IsDeleted());
+            Assert.Equal(System.Drawing.Color.Red, this.grid.Rows[1].DefaultCellStyle.ForeColor);
+            Assert.False(Tree(0).IsDeleted());
+        }
+
+        [Fact]
+        public void ADiameterFilterHidesTreesOutsideItsRange()
+        {
+            RangeBar bar = this.Field<RangeBar>("rangeBar1");
+            bar.MinValue = 15;
+            bar.MaxValue = 25;
+            this.Field<CheckBox>("ExclusionCheckBox").Checked = true;
+            Assert.Equal(new[] { true, false, false }, this.grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+            Assert.True(Tree(1).IsFilterDBH() && Tree(2).IsFilterDBH() && !Tree(0).IsFilterDBH());
+            this.Field<CheckBox>("ExclusionCheckBox").Checked = false;
+            Assert.All(this.grid.Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Visible));
+        }
+
+        [Fact]
+        public void TheSummaryListShowsTheSurveyItems()
+        {
+            ListView list = this.Field<ListView>("ListViewEquipment");
+            Assert.Equal(4, list.Items.Count);
+            Assert.Equal("スギ", list.Items[Const.OPTION_DATA_KEY_JYUSHU].SubItems[1].Text);
+        }
+
+        [Fact]
+        public void SortingByDiameterOrdersTheRows()
+        {
+            this.grid.Sort(this.grid.Columns[Const.DATAGRID_COLUMN_CHOKEI], System.ComponentModel.ListSortDirection.Ascending);
+            Assert.Equal(new[] { 3, 1, 2 }, this.grid.Rows.Cast<DataGridViewRow>().Select(r => ((Ryuboku)r.Tag).RyubokuId));
+        }
+
+        [Fact]
+        public void MapAndGridSelectEachOther()
+        {
+            OWLRyubokuPlot plot = this.Field<OWLRyubokuPlot>("RyubokuPlot");
+            this.Call("RyubokuPlot_RyubokuHitTest", plot, new RyubokuHitTestEventArgs(new System.Collections.Generic.List<int> { 3 }));
+            Assert.True(this.grid.Rows[2].Selected);
+            this.grid.CurrentCell = this.grid[Const.DATAGRID_COLUMN_ID, 1];
+            this.Call("DataGridView_CellMouseDoubleClick", this.grid, new DataGridViewCellMouseEventArgs(0, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            System.Drawing.PointF center = plot.GetCenterM();
+            Assert.Equal(5f, center.X, 2);
+            Assert.Equal(6f, center.Y, 2);
+        }
+
+        [Fact]
+        public void ClosingAnEditedSurveySavesIt()
+        {
+            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 2].Value = "14.0";
+            this.chart.Save();
+            this.chart.Remove(true);
+            Assert.Equal(0, this.form.ChosaTabControl.TabCount);
+            ChosaData saved = ChosaData.LoadFile(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
+            Assert.Equal(14f, saved.RyubokuList[2].Chokei);
+            Assert.True(saved.RyubokuList[2].Zaiseki > 0f);
+        }
+
+        [Fact]
+        public void LogicalOrderComparesDigitRunsAsNumbers()
+        {
+            LogicalStringComparer comparer = new LogicalStringComparer();
+            Assert.True(comparer.Compare("a2", "a10") < 0);
+            Assert.True(comparer.Compare("b1", "a9") > 0);
+            Assert.Equal(0, comparer.Compare("x007", "x7"));
+        }
+    }
+}
