@@ -54,20 +54,15 @@ namespace OWLManager.OWLControl
                 case Const.DATAGRID_COLUMN_KYOKAI:
                     return new DataGridViewCheckBoxColumn();
                 case Const.DATAGRID_COLUMN_JYUSHU:
-                    DataGridViewComboBoxColumn jyushu = new DataGridViewComboBoxColumn { ValueType = typeof(int), DisplayMember = "Value", ValueMember = "Key" };
-                    jyushu.Items.Add(new KeyValuePair<int, string>(Const.RYUBOKU_JYUSHU_FUMEI, string.Empty));
+                    List<KeyValuePair<int, string>> jyushuItems = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>(Const.RYUBOKU_JYUSHU_FUMEI, string.Empty) };
                     for (int i = 0; this.m_InitList != null && i < this.m_InitList.Count; i++)
                     {
-                        jyushu.Items.Add(new KeyValuePair<int, string>(i + 1, this.m_InitList[i].ToString()));
+                        jyushuItems.Add(new KeyValuePair<int, string>(i + 1, this.m_InitList[i].ToString()));
                     }
-                    return jyushu;
+                    return new DataGridViewComboBoxColumn { ValueType = typeof(int), DataSource = jyushuItems, DisplayMember = "Value", ValueMember = "Key" };
                 case Const.DATAGRID_COLUMN_STATUS:
-                    DataGridViewComboBoxColumn status = new DataGridViewComboBoxColumn { ValueType = typeof(int), DisplayMember = "Value", ValueMember = "Key" };
-                    for (int i = 0; i < StatusNames.Length; i++)
-                    {
-                        status.Items.Add(new KeyValuePair<int, string>(i, StatusNames[i]));
-                    }
-                    return status;
+                    List<KeyValuePair<int, string>> statusItems = StatusNames.Select((name, i) => new KeyValuePair<int, string>(i, name)).ToList();
+                    return new DataGridViewComboBoxColumn { ValueType = typeof(int), DataSource = statusItems, DisplayMember = "Value", ValueMember = "Key" };
                 case Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO:
                     return new OWLDataGridViewIntTextBoxColumn { MaxLength = 6, MinValue = -1, MaxValue = 999999 };
                 case Const.DATAGRID_COLUMN_CHOKEI:
@@ -82,6 +77,17 @@ namespace OWLManager.OWLControl
                     return new DataGridViewTextBoxColumn { MaxInputLength = Ryuboku.RYUBOKU_COMMENT_MAX };
                 default:
                     return new DataGridViewTextBoxColumn { ReadOnly = true };
+            }
+        }
+
+        /// <summary>Species and status cells hold ids; they show the names.</summary>
+        private void ComboColumn_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.ColumnIndex >= 0 && e.Value is int id && this.dataGridView.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn column
+                && column.DataSource is List<KeyValuePair<int, string>> items && items.Any(item => item.Key == id))
+            {
+                e.Value = items.First(item => item.Key == id).Value;
+                e.FormattingApplied = true;
             }
         }
 
