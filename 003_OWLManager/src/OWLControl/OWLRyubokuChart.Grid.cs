@@ -15,10 +15,18 @@ namespace OWLManager.OWLControl
     /// </summary>
     public partial class OWLRyubokuChart
     {
-        static readonly string[] HeaderTexts = {
-            "ID", "確定", "野帳立木No", "樹種", "状態", "胸高直径", "実測直径", "活立直径", "樹高", "補正樹高", "矢高",
-            "林尺長", "林尺短", "幹周", "材積", "活立材積", "バイオマス", "活立バイオマス", "形状比", "活立形状比",
-            "間伐", "削除", "保留", "境界", "コメント", "X", "Y", "地盤高" };
+        static readonly Dictionary<string, string> HeaderTexts = new Dictionary<string, string> {
+            { Const.DATAGRID_COLUMN_ID, "ID" }, { Const.DATAGRID_COLUMN_KAKUTEI, "確定" }, { Const.DATAGRID_COLUMN_CHOKEI, "胸高直径" },
+            { Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI, "活立直径" }, { Const.DATAGRID_COLUMN_MEASURED_CHOKEI, "実測直径" },
+            { Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, "野帳立木No" }, { Const.DATAGRID_COLUMN_RINJYAKU_CHO, "林尺長" },
+            { Const.DATAGRID_COLUMN_RINJYAKU_TAN, "林尺短" }, { Const.DATAGRID_COLUMN_JYUKO, "樹高" }, { Const.DATAGRID_COLUMN_HOSEI_JYUKO, "補正樹高" },
+            { Const.DATAGRID_COLUMN_MIKISYU, "幹周" }, { Const.DATAGRID_COLUMN_SHAPE_RATIO, "形状比" }, { Const.DATAGRID_COLUMN_ZAISEKI, "材積" },
+            { Const.DATAGRID_COLUMN_KATUYAKU_ZAISEKI, "活立材積" }, { Const.DATAGRID_COLUMN_JYUSHU, "樹種" }, { Const.DATAGRID_COLUMN_STATUS, "状態" },
+            { Const.DATAGRID_COLUMN_YADAKA, "矢高" }, { Const.DATAGRID_COLUMN_DELETE, "削除" }, { Const.DATAGRID_COLUMN_PENDING, "保留" },
+            { Const.DATAGRID_COLUMN_KYOKAI, "境界" }, { Const.DATAGRID_COLUMN_KANBATU, "間伐" }, { Const.DATAGRID_COLUMN_BIOMASS, "バイオマス" },
+            { Const.DATAGRID_COLUMN_KATUYAKU_BIOMASS, "活立バイオマス" }, { Const.DATAGRID_COLUMN_KATUYAKU_SHAPE_RATIO, "活立形状比" },
+            { Const.DATAGRID_COLUMN_COMMENT, "コメント" }, { "ColumnPosX", "X" }, { "ColumnPosY", "Y" }, { "ColumnGroundZ", "地盤高" } };
+
 
         static readonly string[] StatusNames = { "正常", "枯損", "病虫害" };
 
@@ -34,7 +42,7 @@ namespace OWLManager.OWLControl
             {
                 DataGridViewColumn column = this.CreateColumn(names[i]);
                 column.Name = names[i];
-                column.HeaderText = HeaderTexts[i];
+                column.HeaderText = HeaderTexts[names[i]];
                 column.SortMode = DataGridViewColumnSortMode.Automatic;
                 column.ReadOnly = isReadOnly || column.ReadOnly;
                 this.dataGridView.Columns.Add(column);
@@ -129,21 +137,35 @@ namespace OWLManager.OWLControl
         private void SetRowValues(DataGridViewRow row, Ryuboku ryuboku)
         {
             Ryuboku.KatuyakuType katuyakuType = (Ryuboku.KatuyakuType)this.m_ChosaData.KatuyakuType;
-            object[] values = {
-                ryuboku.RyubokuId.ToString(), ryuboku.EnableJisokuValue,
-                ryuboku.YachoRyubokuNo < 0 ? Const.NDEF_STRING_INT : ryuboku.YachoRyubokuNo.ToString(),
-                ryuboku.JyushuId, ryuboku.StatusId, ryuboku.GetFloorChokeiString(), ryuboku.GetFloorMeasuredChokeiString(),
-                ryuboku.GetKatuyakuChokeiString(katuyakuType), ryuboku.GetFloorJyukoString(), ryuboku.GetFloorHoseiJyukoString(),
-                ryuboku.GetFloorYadakaString(), ryuboku.GetFloorRinjyakuChoString(), ryuboku.GetFloorRinjyakuTanString(),
-                Ut.Floor((float)(ryuboku.GetFloorChokei() * Math.PI), 1).ToString(), ryuboku.GetFloorZaisekiString(),
-                ryuboku.GetFloorKatuyakuZaisekiString(), ryuboku.GetFloorBiomassString(), ryuboku.GetFloorKatuyakuBiomassString(),
-                ryuboku.GetFloorShapeRatioString(), ryuboku.GetFloorKatuyakuShapeRatioString(),
-                ryuboku.IsKanbatu(), ryuboku.IsDeleted(), ryuboku.IsPending(), ryuboku.IsKyokai(), ryuboku.Comment ?? string.Empty,
-                ryuboku.PosX.ToString("0.00"), ryuboku.PosY.ToString("0.00"), ryuboku.GroundZ.ToString("0.00") };
-            for (int i = 0; i < values.Length; i++)
-            {
-                row.Cells[i].Value = values[i];
-            }
+            DataGridViewCellCollection cells = row.Cells;
+            cells[Const.DATAGRID_COLUMN_ID].Value = ryuboku.RyubokuId.ToString();
+            cells[Const.DATAGRID_COLUMN_KAKUTEI].Value = ryuboku.EnableJisokuValue;
+            cells[Const.DATAGRID_COLUMN_CHOKEI].Value = ryuboku.GetFloorChokeiString();
+            cells[Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI].Value = ryuboku.GetKatuyakuChokeiString(katuyakuType);
+            cells[Const.DATAGRID_COLUMN_MEASURED_CHOKEI].Value = ryuboku.GetFloorMeasuredChokeiString();
+            cells[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO].Value = ryuboku.YachoRyubokuNo < 0 ? Const.NDEF_STRING_INT : ryuboku.YachoRyubokuNo.ToString();
+            cells[Const.DATAGRID_COLUMN_RINJYAKU_CHO].Value = ryuboku.GetFloorRinjyakuChoString();
+            cells[Const.DATAGRID_COLUMN_RINJYAKU_TAN].Value = ryuboku.GetFloorRinjyakuTanString();
+            cells[Const.DATAGRID_COLUMN_JYUKO].Value = ryuboku.GetFloorJyukoString();
+            cells[Const.DATAGRID_COLUMN_HOSEI_JYUKO].Value = ryuboku.GetFloorHoseiJyukoString();
+            cells[Const.DATAGRID_COLUMN_MIKISYU].Value = Ut.Floor((float)(ryuboku.GetFloorChokei() * Math.PI), 1).ToString();
+            cells[Const.DATAGRID_COLUMN_SHAPE_RATIO].Value = ryuboku.GetFloorShapeRatioString();
+            cells[Const.DATAGRID_COLUMN_ZAISEKI].Value = ryuboku.GetFloorZaisekiString();
+            cells[Const.DATAGRID_COLUMN_KATUYAKU_ZAISEKI].Value = ryuboku.GetFloorKatuyakuZaisekiString();
+            cells[Const.DATAGRID_COLUMN_JYUSHU].Value = ryuboku.JyushuId;
+            cells[Const.DATAGRID_COLUMN_STATUS].Value = ryuboku.StatusId;
+            cells[Const.DATAGRID_COLUMN_YADAKA].Value = ryuboku.GetFloorYadakaString();
+            cells[Const.DATAGRID_COLUMN_DELETE].Value = ryuboku.IsDeleted();
+            cells[Const.DATAGRID_COLUMN_PENDING].Value = ryuboku.IsPending();
+            cells[Const.DATAGRID_COLUMN_KYOKAI].Value = ryuboku.IsKyokai();
+            cells[Const.DATAGRID_COLUMN_KANBATU].Value = ryuboku.IsKanbatu();
+            cells[Const.DATAGRID_COLUMN_BIOMASS].Value = ryuboku.GetFloorBiomassString();
+            cells[Const.DATAGRID_COLUMN_KATUYAKU_BIOMASS].Value = ryuboku.GetFloorKatuyakuBiomassString();
+            cells[Const.DATAGRID_COLUMN_KATUYAKU_SHAPE_RATIO].Value = ryuboku.GetFloorKatuyakuShapeRatioString();
+            cells[Const.DATAGRID_COLUMN_COMMENT].Value = ryuboku.Comment ?? string.Empty;
+            cells[s_ColumnName26].Value = ryuboku.PosX.ToString("0.00");
+            cells[s_ColumnName27].Value = ryuboku.PosY.ToString("0.00");
+            cells[s_ColumnName28].Value = ryuboku.GroundZ.ToString("0.00");
         }
 
         /// <summary>Row colours of a tree (see dataGridView_CellFormatting).</summary>
