@@ -195,9 +195,17 @@ namespace OWLManager.OWLControl
             Cursor = state == VERTEX_EDIT_STATE.MOVE_VERTEX ? Cursors.SizeAll : state == VERTEX_EDIT_STATE.ADD_VERTEX ? Cursors.Cross : Cursors.Default;
         }
 
+        private Size lastSize;
+
+        /// <summary>
+        /// The world point at the centre stays at the centre when the control is resized.
+        /// </summary>
         private void OWLRyubokuPlot_SizeChanged(object sender, EventArgs e)
         {
-            UpdatePlot(false, false);
+            PointF origin = new PointF(-transform.OffsetX / mapScale, -transform.OffsetY / mapScale);
+            if (!lastSize.IsEmpty)
+                SetOrigin(origin.X + GetScaleX(lastSize.Width / 2f), origin.Y + GetScaleY(lastSize.Height / 2f), true);
+            lastSize = Size;
         }
 
         private void ContextMenuStrip_Opening(object sender, CancelEventArgs e)

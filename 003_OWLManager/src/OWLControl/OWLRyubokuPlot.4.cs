@@ -169,7 +169,7 @@ namespace OWLManager.OWLControl
             }
             else
             {
-                int f = isShowYachoRyubokuNo ? r.YachoRyubokuNo : r.RyubokuId;
+                int f = isShowYachoRyubokuNo && r.YachoRyubokuNo > 0 ? r.YachoRyubokuNo : r.RyubokuId;
                 tex = f + "-";
             }
 
