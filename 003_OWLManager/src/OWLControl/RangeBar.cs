@@ -434,8 +434,9 @@ namespace OWLManager.OWLControl
         private void mouseEnterControl(object sender, EventArgs e)
         {
             // Entering the control clears any drag state left over from a release outside it. That
-            // release is reported here, possibly with default arguments if no thumb was held.
-            this.raiseThumbMouseUp();
+            // release is reported here when a thumb was held.
+            if (this.isMinThumbClicked || this.isMaxThumbClicked)
+                this.raiseThumbMouseUp();
             this.iniValue();
         }
         private void thumbOnDoubleClick(object sender, EventArgs e)

@@ -15,7 +15,7 @@ namespace OWLManager.OWLControl
         /// "S" is not a standard numeric format for double, so double.ToString with it may throw a
         /// FormatException unless callers set ValueFormat first.
         /// </summary>
-        private string _ValueFormat = "S";
+        private string _ValueFormat = "G";
         public RangeBarSettingDialog()
         {
             InitializeComponent();

@@ -1,4 +1,5 @@
 using System;
+using OWLManager.UT;
 
 namespace OWLManager.OWLControl
 {
