@@ -46,7 +46,6 @@ namespace OWLManager
             this.menuSwitchWorkFolder = this.AddMenuItem(ResourceOWLNode.Menu_SwitchWorkFolder, (s, e) => this.SwitchWorkFolder());
             this.nodeMenu.Opening += this.NodeMenu_Opening;
             this.treeView.ContextMenuStrip = this.nodeMenu;
-            this.treeView.NodeMouseClick += (s, e) => this.treeView.SelectedNode = e.Node;
             this.treeView.NodeMouseDoubleClick += (s, e) =>
             {
                 if (e.Node is OWLChosaNode chosaNode)
@@ -75,6 +74,12 @@ namespace OWLManager
 
         void NodeMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // the menu works on the node under the mouse (a right click does not select by itself)
+            TreeNode hit = this.treeView.GetNodeAt(this.treeView.PointToClient(Control.MousePosition));
+            if (hit != null)
+            {
+                this.treeView.SelectedNode = hit;
+            }
             OWLNode node = this.SelectedNode;
             bool isChosa = node is OWLChosaNode;
             this.menuOpenSurveyData.Visible = isChosa;

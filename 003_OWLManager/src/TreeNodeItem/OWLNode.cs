@@ -55,7 +55,7 @@ namespace OWLManager.TreeNodeItem
 
         /// <summary>
         /// Builds the tree of a work folder: folders holding chosadata.xml become survey nodes,
-        /// other folders block or child nodes.
+        /// other folders block or child nodes; hidden folders are left out.
         /// </summary>
         public static OWLNode CreateTree(string workFolder)
         {
@@ -71,6 +71,10 @@ namespace OWLManager.TreeNodeItem
             System.Array.Sort(folders, System.StringComparer.OrdinalIgnoreCase);
             foreach (string folder in folders)
             {
+                if ((File.GetAttributes(folder) & FileAttributes.Hidden) != 0)
+                {
+                    continue;
+                }
                 OWLNode node;
                 if (File.Exists(Path.Combine(folder, Const.CHOSA_DATA_FILENAME)))
                 {
