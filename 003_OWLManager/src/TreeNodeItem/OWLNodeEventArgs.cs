@@ -2,37 +2,23 @@ using System;
 
 namespace OWLManager.TreeNodeItem
 {
-    // Event data of the survey tree's node events: the node the job starts from.
-
-    public class OWLChosaNodeDataOpenEventArgs : EventArgs
-    {
-        public OWLChosaNode CallerNode { get; set; }
-    }
-
-    public class OWLNodeCopyEventArgs : EventArgs
+    /// <summary>Event data of the survey tree's node events: the node the job starts from.</summary>
+    public class OWLNodeEventArgs : EventArgs
     {
         public OWLNode CallerNode { get; set; }
     }
 
-    public class OWLNodeCreateEventArgs : EventArgs
-    {
-        public OWLNode CallerNode { get; set; }
-    }
+    public class OWLChosaNodeDataOpenEventArgs : OWLNodeEventArgs { }
 
-    public class OWLNodeDeleteEventArgs : EventArgs
-    {
-        public OWLNode CallerNode { get; set; }
-    }
+    public class OWLNodeCopyEventArgs : OWLNodeEventArgs { }
 
-    public class OWLNodePropertyChangeEventArgs : EventArgs
-    {
-        public OWLNode CallerNode { get; set; }
-    }
+    public class OWLNodeCreateEventArgs : OWLNodeEventArgs { }
 
-    public class OWLOpenPCLViewerEventArgs : EventArgs
-    {
-        public OWLChosaNode CallerNode { get; set; }
-    }
+    public class OWLNodeDeleteEventArgs : OWLNodeEventArgs { }
+
+    public class OWLNodePropertyChangeEventArgs : OWLNodeEventArgs { }
+
+    public class OWLOpenPCLViewerEventArgs : OWLNodeEventArgs { }
 
     public class OWLWorkFolderChangeEventArgs : EventArgs
     {

@@ -97,12 +97,13 @@ namespace OWLManager.UT
         }
 
         /// <summary>
-        /// Starts the walk-through viewer on a survey folder; hideTreeId asks it to hide the tree numbers.
+        /// Starts the walk-through viewer on a survey folder (the viewer takes the folder as its
+        /// first argument and no option for hideTreeId).
         /// </summary>
         public static void WalkThroughViewer(string folderPath, bool hideTreeId)
         {
             string exe = Path.Combine(Application.StartupPath, WALKER_EXE_FILENAME);
-            string args = "\"" + folderPath + "\"" + (hideTreeId ? " /hideid" : string.Empty);
+            string args = "\"" + folderPath + "\"";
             ProcessStartInfo info = Type.GetType("Mono.Runtime") != null
                 ? new ProcessStartInfo("mono", "\"" + exe + "\" " + args)
                 : new ProcessStartInfo(exe, args);
