@@ -13,6 +13,7 @@ using Owl.Walker.Properties;
 using Owl.Walker.Role;
 using Owl.Walker.SideMenu;
 using OWLHeight.HosoriData;
+using BririNia;
 using OWLSerialization;
 using OWLTHETAViewer;
 using Keys = System.Windows.Forms.Keys;
@@ -52,8 +53,6 @@ namespace Owl.Walker
             var changeRyubokuStatusFlag = roleManager.RoleCheck(RoleManager.ROLE_ENABLE_CHANGE_RYUBOKU_STATUS);
             var treeOperationFlag = roleManager.RoleCheck(RoleManager.ROLE_ENABLE_TREE_OPERATION);
 
-            // The switch below still runs for Ctrl+Z, so the Z case also sets WALK_BACKWARD after
-            // ky().
             if (e.KeyCode == Keys.Z && e.Control)
             {
                 ky();
@@ -100,7 +99,7 @@ namespace Owl.Walker
                     }
                     break;
                 case Keys.Z:
-                    gz.KeyPressed = View3D.eKeyOpe.WALK_BACKWARD;
+                    if (!e.Control) gz.KeyPressed = View3D.eKeyOpe.WALK_BACKWARD;
                     break;
                 case Keys.A:
                     gz.KeyPressed = View3D.eKeyOpe.TURN_LEFT;
@@ -362,7 +361,7 @@ namespace Owl.Walker
             var isReadableVer2 = Settings.Default.IsReadableVer2ChosaData;
             if (isReadableVer2 == false)
             {
-	            var targetFolder = ka(fileFullPath);
+	            var targetFolder = fileFullPath;
 
 	            var decrypt_status = OWLSerializer.DECRYPT_STATUS.EVERY_ERROR;
 	            OWLSerializer.DecryptCurrentFolder(targetFolder, out decrypt_status);
@@ -478,7 +477,7 @@ namespace Owl.Walker
 
                 ComboSelectEventFlag = true;
             }
-            catch (Exception) { }
+            catch (Exception) { ComboSelectEventFlag = true; }
         }
 
         /// <summary>
@@ -643,7 +642,7 @@ namespace Owl.Walker
                 if (thetaImageViewingFlag && ha != null)
                 {
 	                ImageReadParameter imageReadParameter;
-	                ha.BeginReadParam(currentFolderPath, out imageReadParameter);
+	                ha.BeginReadParam(chousaDataFullPath, out imageReadParameter);
 	                ThetaImageReadParameter = imageReadParameter;
                 }
             }
@@ -869,8 +868,8 @@ namespace Owl.Walker
         {
             string tmp = gz.ScanPositions[index].PosName;
             // Drops the first and last character. Example: "A12B" gives "12". A 2-character name
-            // gives "", and a shorter one throws ArgumentOutOfRangeException.
-            return tmp.Substring(1, tmp.Length - 2);
+            // gives "", and a shorter one is shown as it is.
+            return tmp.Length < 2 ? tmp : tmp.Substring(1, tmp.Length - 2);
         }
 
         /// <summary>
@@ -910,6 +909,9 @@ namespace Owl.Walker
                         treeInfo.Height = height / 1000f;
                         treeInfo.Diameter = diameter / 1000f;
                         treeInfo.NumMarker = numMarker;
+                        // Optional columns: 9 tree number, 10 status flag (the manager's Ryuboku.Flag bits).
+                        treeInfo.Number = vals.Length > 9 ? vals[9].Trim() : string.Empty;
+                        treeInfo.StatusFlag = vals.Length > 10 && int.TryParse(vals[10].Trim(), out int statusFlag) ? statusFlag : 0;
                         // Names count from 1, so id 0 is shown as number 1.
                         treeInfo.Name = string.Format(StringTable.DecodeString360(), treeInfo.Id + 1);
                         treeInfos.Add(treeInfo);

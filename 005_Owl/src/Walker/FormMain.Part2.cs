@@ -1,0 +1,484 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.ServiceModel;
+using System.Windows.Forms;
+using System.Xml.Serialization;
+using Owl.Walker.Data;
+using Owl.Walker.Help;
+using Owl.Walker.Properties;
+using Owl.Walker.SideMenu;
+using Owl.Walker2;
+using OWLHeight.HosoriData;
+using OWLTHETAViewer;
+using OwlMessaging;
+
+namespace Owl.Walker
+{
+    /// <summary>
+    /// 読み込みエラーの対象ファイルの種類
+    /// </summary>
+    public enum eReadFileType
+    {
+        RYUBOKU_INFO,
+        GROUND_VTK
+    }
+
+    /// <summary>
+    /// メインフォーム: the 3D view, the side menu, the tree and scan-position combos, and the
+    /// IOwlWalker service the manager calls.
+    /// </summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple, UseSynchronizationContext = false)]
+    public partial class FormMain
+    {
+        #region 定数
+        /// <summary>立木情報一時ファイル (the walk-through tree file the manager writes)</summary>
+        public const string RYUBOKU_INFO_TEMP_FILENAME = "walkthrough_tmp.csv";
+        /// <summary>スキャン位置ファイルの検索パターン</summary>
+        public const string MES_POS_FILENAME = "MesPos*.csv";
+        /// <summary>断面線ファイル (as the manager writes it)</summary>
+        public const string HOSORI_FILENAME = "hosori.xml";
+        #endregion
+
+        public delegate void InvokeLogMessageDelegate(string message);
+
+        private View3D gz;
+        private SideMenuContainer gy;
+        private SideMenuContainer AnStlAnStl { get { return gy; } }
+        private MenuStrip menuStrip;
+        private ToolStrip toolStrip;
+        private ToolStripComboBox hw;
+        private ToolStripComboBox C9vIpC9vIp;
+        private ToolStripComboBox hu;
+        private ToolStripComboBox WaCAV0WaCAV0;
+        private StatusStrip statusStrip;
+        private ToolStripStatusLabel statusLabel;
+        /// <summary>THETA画像ビューア (stand-in; may be null)</summary>
+        private THETAViewer ha;
+        private ImageReadParameter ThetaImageReadParameter;
+        private ServiceHost serviceHost;
+
+        /// <summary>地面VTKファイル名</summary>
+        private string gx = "ground.vtk";
+        /// <summary>読み込み済みの地面VTKのパス</summary>
+        private string hd = "";
+        private bool ComboSelectEventFlag = true;
+
+        /// <summary>起動時に開く計測データフォルダ (command line)</summary>
+        public string StartupFolderPath { get; set; }
+
+        public FormMain()
+        {
+            InitializeComponent();
+            ha = new THETAViewer();
+        }
+
+        private void InitializeComponent()
+        {
+            gz = new View3D { Dock = DockStyle.Fill };
+            gy = new SideMenuContainer(gz) { Dock = DockStyle.Right, Width = 300 };
+            var formTreeOperation = gy.FormTreeOperation as FormTreeOperation;
+            gz.SetFormMainFunction(ReflectSelectedScanPosIndexToComboBox, null, AddTempTreeToComboBox, DeleteTempTreeFromComboBox,
+                formTreeOperation == null ? null : new Action<int, FormTreeOperation.eTreeChangeableParameter>(formTreeOperation.UpdateTreeWindowParameter));
+            gz.KeyDown += jt;
+            gz.KeyUp += b5eJI0;
+
+            hw = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            C9vIpC9vIp = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            WaCAV0WaCAV0 = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            WaCAV0WaCAV0.Items.AddRange(new RyubokuSelectComboBoxItems().TextArray);
+            hu = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            hw.SelectedIndexChanged += kd;
+            C9vIpC9vIp.SelectedIndexChanged += ke;
+            hu.SelectedIndexChanged += ScanPosComboBox_SelectedIndexChanged;
+            toolStrip = new ToolStrip();
+            toolStrip.Items.AddRange(new ToolStripItem[] {
+                new ToolStripLabel("Tree ID"), hw, new ToolStripLabel("No."), C9vIpC9vIp, WaCAV0WaCAV0,
+                new ToolStripSeparator(), new ToolStripLabel("Scan position"), hu });
+
+            var captureManager = new ScreenCaptureManager();
+            var captureMenu = new ToolStripMenuItem("&Capture");
+            captureMenu.DropDownItems.Add("To &file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, gz));
+            captureMenu.DropDownItems.Add("To &clipboard", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, gz));
+            var helpMenu = new ToolStripMenuItem("&Help");
+            helpMenu.DropDownItems.Add("&Help...", null, (sender, e) => new FormHelp().Show(this));
+            helpMenu.DropDownItems.Add("&Manual", null, (sender, e) => OpenManual());
+            menuStrip = new MenuStrip();
+            menuStrip.Items.AddRange(new ToolStripItem[] { captureMenu, helpMenu });
+
+            statusLabel = new ToolStripStatusLabel();
+            statusStrip = new StatusStrip();
+            statusStrip.Items.Add(statusLabel);
+
+            SuspendLayout();
+            Controls.Add(gz);
+            Controls.Add(gy);
+            Controls.Add(toolStrip);
+            Controls.Add(menuStrip);
+            Controls.Add(statusStrip);
+            MainMenuStrip = menuStrip;
+            ClientSize = new Size(1200, 800);
+            StartPosition = FormStartPosition.CenterScreen;
+            Text = ProcessConstants.OWL_WALKER_PROCESS_TITLE;
+            Load += FormMain_Load;
+            Shown += FormMain_Shown;
+            FormClosing += FormMain_FormClosing;
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        #region 起動・終了
+        private void FormMain_Load(object sender, EventArgs e)
+        {
+            // IOwlWalker service for the manager, at the address from the settings.
+            serviceHost = new ServiceHost(this);
+            serviceHost.AddServiceEndpoint(typeof(IOwlWalker), WalkerClient.CreateBinding(180), WalkerClient.ServiceAddress);
+            try
+            {
+                serviceHost.Open();
+            }
+            catch (Exception exception)
+            {
+                serviceHost.Abort();
+                serviceHost = null;
+                SetLogMessage(exception.Message);
+            }
+        }
+
+        private void FormMain_Shown(object sender, EventArgs e)
+        {
+            gz.Select();
+            if (!string.IsNullOrEmpty(StartupFolderPath))
+            {
+                OpenChosaData(StartupFolderPath);
+            }
+        }
+
+        private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            gz.MainformClose = true;
+            gy.FormViewSetting.SaveViewSettingParametersToFile();
+            if (serviceHost != null)
+            {
+                serviceHost.Abort();
+            }
+        }
+
+        /// <summary>
+        /// 計測データを開く: the version check (ju), then the open (jz). False when the data was
+        /// refused or an exception stopped the open.
+        /// </summary>
+        public bool OpenChosaData(string chousaDataFullPath)
+        {
+            try
+            {
+                if (!ju(chousaDataFullPath))
+                {
+                    return false;
+                }
+                jz(chousaDataFullPath);
+                gz.threadStart();
+                return true;
+            }
+            catch (Exception exception)
+            {
+                SetLogMessage(exception.Message);
+                return false;
+            }
+        }
+
+        private void OpenManual()
+        {
+            string manualPath = Path.Combine(Application.StartupPath, ResourceForForm.OWLWalkerManualFile);
+            if (File.Exists(manualPath))
+            {
+                Process.Start(manualPath);
+            }
+        }
+        #endregion
+
+        #region IOwlWalker
+        public bool AskOpenFile(string path)
+        {
+            return (bool)Invoke(new Func<string, bool>(OpenChosaData), path);
+        }
+
+        public void SetRyubokuStatus(int id, int flag)
+        {
+            Invoke(new Action<int, int>(kh), id, flag);
+        }
+
+        /// <summary>立木のステータスフラグ (Ryuboku.Flag bits) を設定し、その立木を描き直す</summary>
+        private void kh(int id, int flag)
+        {
+            List<TreeInfo> treeInfos = gz.TreeInfos;
+            if (treeInfos == null)
+            {
+                return;
+            }
+            for (int i = 0; i < treeInfos.Count; i++)
+            {
+                if (treeInfos[i].Id == id)
+                {
+                    treeInfos[i].StatusFlag = flag;
+                    gz.UpdateTreeOneTree(i);
+                }
+            }
+            if (!gz.Running)
+            {
+                gz.threadStart();
+            }
+        }
+        #endregion
+
+        #region 読み込み
+        /// <summary>
+        /// 立木情報を読み込んでビューにセットする; "" clears the trees.
+        /// </summary>
+        private bool jv(string ryubokuInfoPath)
+        {
+            if (string.IsNullOrEmpty(ryubokuInfoPath) || !File.Exists(ryubokuInfoPath))
+            {
+                gz.TreeInfos = new List<TreeInfo>();
+                return false;
+            }
+            try
+            {
+                gz.TreeInfos = kc(ryubokuInfoPath);
+                return true;
+            }
+            catch (Exception exception)
+            {
+                SetLogMessage(exception.Message);
+                gz.TreeInfos = new List<TreeInfo>();
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// スキャン位置ファイル: lines "id,name,x,y,z" in millimetres; lines whose first field is not
+        /// an integer (a header) are skipped. Null when the file cannot be read.
+        /// </summary>
+        private List<ScanPosition> d9wz90(string filePath)
+        {
+            try
+            {
+                var scanPositions = new List<ScanPosition>();
+                foreach (string line in File.ReadAllLines(filePath))
+                {
+                    string[] vals = line.Trim().Split(',');
+                    int id;
+                    float x, y, z;
+                    if (vals.Length >= 5 && int.TryParse(vals[0].Trim(), out id)
+                        && float.TryParse(vals[2].Trim(), out x) && float.TryParse(vals[3].Trim(), out y) && float.TryParse(vals[4].Trim(), out z))
+                    {
+                        scanPositions.Add(new ScanPosition { Id = id, PosName = vals[1].Trim(), X = x / 1000f, Y = y / 1000f, Z = z / 1000f });
+                    }
+                }
+                return scanPositions;
+            }
+            catch (Exception exception)
+            {
+                SetLogMessage(exception.Message);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// 断面線の読み込み: the survey folder's hosori.xml (written by the manager) as the original
+        /// cross-sections; null when there is none or it cannot be read.
+        /// </summary>
+        private object ThetaImageReadEvent(string chousaDataFullPath)
+        {
+            string hosoriPath = Path.Combine(chousaDataFullPath ?? string.Empty, HOSORI_FILENAME);
+            if (!File.Exists(hosoriPath))
+            {
+                return null;
+            }
+            try
+            {
+                using (var stream = File.OpenRead(hosoriPath))
+                {
+                    var hosoris = new Hosoris();
+                    hosoris.OriginalHosoris.Add((Hosori)new XmlSerializer(typeof(Hosori)).Deserialize(stream));
+                    return hosoris;
+                }
+            }
+            catch (Exception exception)
+            {
+                SetLogMessage(exception.Message);
+                return null;
+            }
+        }
+
+        /// <summary>元断面線 (the first one read; null when there is none)</summary>
+        private Hosori GroundWidthMin(Hosoris hosoris)
+        {
+            return hosoris != null && hosoris.OriginalHosoris.Count > 0 ? hosoris.OriginalHosoris[0] : null;
+        }
+
+        /// <summary>読み込みエラーを表示する</summary>
+        private static void WaitToCompleteSo(eReadFileType readFileType)
+        {
+            string message, title;
+            switch (readFileType)
+            {
+                case eReadFileType.RYUBOKU_INFO:
+                    message = ResourceForMessageBox.ReadErrorMessage_RyubokuInfo;
+                    title = ResourceForMessageBox.ReadErrorTitle_RyubokuInfo;
+                    break;
+                default:
+                    message = ResourceForMessageBox.ReadErrorMessage_GroundVTK;
+                    title = ResourceForMessageBox.ReadErrorTitle_GroundVTK;
+                    break;
+            }
+            MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        private void SetLogMessage(string message)
+        {
+            statusLabel.Text = message;
+        }
+        #endregion
+
+        #region コンボボックス
+        private static T RowValue<T>(object comboItem) where T : class
+        {
+            var row = comboItem as DataRowView;
+            return row == null ? null : row[StringTable.DecodeString358()] as T;
+        }
+
+        /// <summary>選択中の立木の10m以下コンボのインデックス (-1 when not listed)</summary>
+        private int kf()
+        {
+            List<TreeInfo> treeInfos = gz.TreeInfos;
+            int selectedTreeId = gz.SelectedTreeID;
+            if (treeInfos == null || selectedTreeId < 0 || selectedTreeId >= treeInfos.Count)
+            {
+                return -1;
+            }
+            for (int i = 0; i < C9vIpC9vIp.Items.Count; i++)
+            {
+                if (RowValue<TreeInfo>(C9vIpC9vIp.Items[i]) == treeInfos[selectedTreeId])
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>10m以下コンボで選ばれた立木の立木IDコンボのインデックス</summary>
+        private int SkptZ()
+        {
+            TreeInfo treeInfo = RowValue<TreeInfo>(C9vIpC9vIp.SelectedItem);
+            return treeInfo == null || gz.TreeInfos == null ? -1 : gz.TreeInfos.IndexOf(treeInfo);
+        }
+
+        /// <summary>スキャン位置のインデックスに当たるスキャン位置コンボのインデックス</summary>
+        private int js(int scanPosIndex)
+        {
+            ScanPosition scanPosition = gz.ScanPositions[scanPosIndex];
+            for (int i = 0; i < hu.Items.Count; i++)
+            {
+                if (RowValue<ScanPosition>(hu.Items[i]) == scanPosition)
+                {
+                    return i;
+                }
+            }
+            return -1;
+        }
+
+        /// <summary>ソート用の値: numbers padded so that "2" sorts before "10"</summary>
+        private string I0KNx(string number)
+        {
+            long value;
+            return long.TryParse(number, out value) ? value.ToString("D12", CultureInfo.InvariantCulture) : number;
+        }
+
+        private PointF jw(float width, float height, float scale)
+        {
+            return new PointF(width * scale, height * scale);
+        }
+
+        private void ScanPosComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (ComboSelectEventFlag == false || gz.ScanPositions == null)
+            {
+                return;
+            }
+            ScanPosition scanPosition = RowValue<ScanPosition>(hu.SelectedItem);
+            int index = gz.ScanPositions.IndexOf(scanPosition);
+            if (index < 0)
+            {
+                return;
+            }
+            gz.SelectedScanPositionIndex = index;
+            gz.KeyPressed = View3D.eKeyOpe.MOVE_SCANPOS;
+            if (!gz.Running)
+            {
+                gz.threadStart();
+            }
+        }
+
+        /// <summary>ビューの選択スキャン位置をコンボボックスに反映する</summary>
+        private void ReflectSelectedScanPosIndexToComboBox(bool comboSelectEventFlag)
+        {
+            if (gz.ScanPositions == null || gz.SelectedScanPositionIndex < 0 || gz.SelectedScanPositionIndex >= gz.ScanPositions.Count)
+            {
+                return;
+            }
+            ComboSelectEventFlag = comboSelectEventFlag;
+            FormFunction.SetComboBoxSelectedIndex(hu.ComboBox, js(gz.SelectedScanPositionIndex));
+            ComboSelectEventFlag = true;
+        }
+
+        private void ChangeRyubokuIDComboBoxSelectedIndex(int newTreeIDSelectedIndex, bool comboBoxSelectEventFlag)
+        {
+            ComboSelectEventFlag = comboBoxSelectEventFlag;
+            FormFunction.SetComboBoxSelectedIndex(hw.ComboBox, newTreeIDSelectedIndex);
+            ComboSelectEventFlag = true;
+        }
+
+        /// <summary>追加用仮立木: the view already holds it, so the combos are built again</summary>
+        private void AddTempTreeToComboBox(TreeInfo addTempTreeInfo)
+        {
+            jx();
+        }
+
+        private void DeleteTempTreeFromComboBox(int deleteTreeIndex)
+        {
+            jx();
+        }
+
+        /// <summary>立木IDを step だけ進める (F1/F2)</summary>
+        private void kg(int step)
+        {
+            int index = hw.SelectedIndex + step;
+            if (0 <= index && index < hw.Items.Count)
+            {
+                FormFunction.SetComboBoxSelectedIndex(hw.ComboBox, index);
+            }
+        }
+
+        /// <summary>10m以下コンボで立木を一つ進める (Shift+P; wraps to the first)</summary>
+        private void kp(int selectModeFlag)
+        {
+            int count = C9vIpC9vIp.Items.Count;
+            if (count > 0)
+            {
+                FormFunction.SetComboBoxSelectedIndex(C9vIpC9vIp.ComboBox, (C9vIpC9vIp.SelectedIndex + selectModeFlag + count) % count);
+            }
+        }
+
+        /// <summary>保存した視点へ戻る (Ctrl+Z)</summary>
+        private void ky()
+        {
+            gz.KeyPressed = View3D.eKeyOpe.POSITION_LOAD;
+        }
+        #endregion
+    }
+}
