@@ -42,7 +42,7 @@ namespace OWLManager
             this.menuImportChosaData = this.AddMenuItem(ResourceOWLNode.Menu_ImportChosaData, (s, e) => this.ImportChosaData(this.SelectedNode));
             this.menuOpenWalkThrough = this.AddMenuItem(ResourceOWLNode.Menu_OpenWalkThrough, (s, e) => Ut.WalkThroughViewer(this.SelectedNode.FolderPath, false));
             this.nodeMenu.Items.Add(new ToolStripSeparator());
-            this.menuOpenFolder = this.AddMenuItem(ResourceOWLNode.Menu_OpenFolder, (s, e) => Process.Start(this.SelectedNode.FolderPath));
+            this.menuOpenFolder = this.AddMenuItem(ResourceOWLNode.Menu_OpenFolder, (s, e) => this.OpenFolder(this.SelectedNode.FolderPath));
             this.menuSwitchWorkFolder = this.AddMenuItem(ResourceOWLNode.Menu_SwitchWorkFolder, (s, e) => this.SwitchWorkFolder());
             this.nodeMenu.Opening += this.NodeMenu_Opening;
             this.treeView.ContextMenuStrip = this.nodeMenu;
@@ -86,6 +86,19 @@ namespace OWLManager
             this.menuOpenWalkThrough.Visible = isChosa;
             this.menuImportChosaData.Visible = node != null && !isChosa;
             this.menuOpenFolder.Visible = node != null;
+        }
+
+        /// <summary>Shows a folder in the desktop's file manager.</summary>
+        void OpenFolder(string folderPath)
+        {
+            try
+            {
+                Process.Start(folderPath);
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                MessageBox.Show(ResourceOWLNode.Msg_UnexpectedCloseExplorerError, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>Lists the surveys of a work folder in the tree.</summary>
