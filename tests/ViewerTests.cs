@@ -46,26 +46,17 @@ namespace Tests
         /// <summary>Runs body on an STA thread with the view shown in a form, so it has a GL context.</summary>
         private static void WithShownView(View3D view, Action<Form> body)
         {
-            Exception failure = null;
-            var thread = new Thread(() =>
+            RunSta(() =>
             {
-                try
+                using (var form = new Form { Width = 640, Height = 480, StartPosition = FormStartPosition.Manual })
                 {
-                    using (var form = new Form { Width = 640, Height = 480, StartPosition = FormStartPosition.Manual })
-                    {
-                        view.Dock = DockStyle.Fill;
-                        form.Controls.Add(view);
-                        form.Show();
-                        Application.DoEvents();
-                        body(form);
-                    }
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+                    body(form);
                 }
-                catch (Exception e) { failure = e; }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (failure != null) throw new Exception("UI thread failed", failure);
         }
 
         /// <summary>Pixels of the frame on screen that differ from the background colour.</summary>
@@ -242,11 +233,7 @@ namespace Tests
         [Fact]
         public void SideMenuSettingsAreSavedAndReadBack()
         {
-            string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
-            try
-            {
-                RunSta(() =>
+            WithConfigFolder(() => RunSta(() =>
                 {
                     var view = new View3D();
                     using (var menu = new FormViewSetting())
@@ -272,12 +259,31 @@ namespace Tests
                     Assert.Equal(3, view2.SpeedIndex);
                     Assert.Equal(View3D.eWalkThroughType.ChosaAreaLine, view2.WalkThroughType);
                     Assert.True(view2.WalkThroughAlongGroundFlag);
-                });
-            }
-            finally
+                }));
+        }
+
+        [Fact]
+        public void UnreadableSettingsFileGivesTheDefaultsAndIsLeftAsItIs()
+        {
+            WithConfigFolder(() =>
             {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
-            }
+                ViewSettingParamXML.SetViewSettingParameters();
+                string file = Directory.GetFiles(folder, "SideParameters.xml", SearchOption.AllDirectories).Single();
+                File.WriteAllText(file, "<Parameters><ContourStep>x</ContourStep>");
+                ViewSettingParameters parameters = ViewSettingParamXML.SetViewSettingParameters();
+                Assert.Equal(0.3f, parameters.ContourStep);
+                Assert.Equal(1.5f, parameters.FarClip);
+                Assert.Equal("<Parameters><ContourStep>x</ContourStep>", File.ReadAllText(file));
+            });
+        }
+
+        /// <summary>Settings go to the application-data folder, here a folder of the test.</summary>
+        private void WithConfigFolder(Action body)
+        {
+            string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+            try { body(); }
+            finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome); }
         }
 
         private static void RunSta(Action body)
