@@ -150,7 +150,7 @@ namespace Owl.Walker
         public int SelectedMergeRouteIndex { get; set; }
         public int SelectedRouteScanPointIndex { get; set; }
         public bool MainformClose { get; set; }
-        public volatile bool m_Running;
+        private volatile bool m_Running;
         public bool Running { get { return m_Running; } set { m_Running = value; } }
         public eWalkThroughType WalkThroughType { get; set; }
         public bool ChangeWalkThroughType { get; set; }
@@ -564,7 +564,7 @@ namespace Owl.Walker
         }
 
         /// <summary>The one tree whose region (tree-region map) holds the point, or -1.</summary>
-        public int TreeAt(Vector3 point)
+        internal int TreeAt(Vector3 point)
         {
             List<TreeInfo> trees = m_TreeInfos;
             if (trees == null || trees.Count == 0) return -1;
