@@ -180,6 +180,31 @@ namespace Tests
             Assert.Equal(View3D.eCurrentPositionType.Tree, view.CurrentPositionType);
             TreeInfo tree = view.TreeInfos[3];
             Assert.Equal(new Vector3(tree.X, tree.Z + 1.2f, -tree.Y), Eye(view));
+            // the status key acts on the tree the camera stands at
+            view.SelectedTreeID = 0;
+            view.ChangeRyubokuStatus();
+            Assert.Equal(4, view.TreeInfos[3].StatusFlag);
+            Assert.Equal(0, view.TreeInfos[0].StatusFlag);
+        }
+
+        [Fact]
+        public void TemporaryTreeIsAddedAtTheGroundPointWhileItsKeyIsHeld()
+        {
+            View3D view = LoadedView();
+            var added = new List<TreeInfo>();
+            view.SetFormMainFunction(null, null, t => added.Add(t), null, null);
+            view.m_GroundPoint = new Vector3(5f, ViewerSurvey.GroundZ(5f, 6f), -6f);
+            view.PressTreeAddKey = true;
+            view.StartTreeAdd();
+            Assert.True(view.IsTreeAdding);
+            TreeInfo tree = Assert.Single(added);
+            Assert.Same(tree, view.TreeInfos.Last());
+            Assert.Equal(9, tree.Id);
+            Assert.Equal(new Vector3(5f, 6f, ViewerSurvey.GroundZ(5f, 6f)), new Vector3(tree.X, tree.Y, tree.Z));
+            view.PressTreeAddKey = false;
+            view.TreeOperationKeyUpEvent();
+            Assert.False(view.IsTreeOprating);
+            Assert.Equal(10, view.TreeInfos.Count);
         }
 
         [Fact]
