@@ -363,6 +363,25 @@ namespace Tests
             Assert.Equal(-1, view.SelectedTreeID);
         }
 
+        private class HelpProbe : Owl.Walker.Help.FormHelp
+        {
+            public bool Swallows(Keys keys) { return ProcessDialogKey(keys); }
+        }
+
+        [Fact]
+        public void HelpSwallowsOnlyAltTab()
+        {
+            RunSta(() =>
+            {
+                using (var help = new HelpProbe())
+                {
+                    Assert.True(help.Swallows(Keys.Alt | Keys.Tab));
+                    Assert.False(help.Swallows(Keys.I));
+                    Assert.False(help.Swallows(Keys.Alt | Keys.F));
+                }
+            });
+        }
+
         [Fact]
         public void CrossSectionsUseTheSceneAxesOfTheTrees()
         {
