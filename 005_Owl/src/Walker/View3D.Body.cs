@@ -636,11 +636,14 @@ namespace Owl.Walker
             RequestRender();
         }
 
+        /// <summary>Posts one frame at a time, so a slow frame never piles up requests.</summary>
         private void RequestRender()
         {
-            if (!m_RedrawSignal.Pending || !IsHandleCreated || IsDisposed) return;
-            try { BeginInvoke(new MethodInvoker(Render)); } catch (InvalidOperationException) { }
+            if (!m_RedrawSignal.Pending || m_RenderPosted || !IsHandleCreated || IsDisposed) return;
+            m_RenderPosted = true;
+            try { BeginInvoke(new MethodInvoker(Render)); } catch (InvalidOperationException) { m_RenderPosted = false; }
         }
+        private volatile bool m_RenderPosted;
         #endregion
 
         #region 樹木選択・樹木操作

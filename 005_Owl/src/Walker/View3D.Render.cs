@@ -127,6 +127,7 @@ namespace Owl.Walker
         public void Render()
         {
             m_RedrawSignal.Pending = false;
+            m_RenderPosted = false;
             if (!Running && KeyPressed == eKeyOpe.STOP) ViewOperations.UpdateNavigation(this);
             if (InvokeRequired)
             {
