@@ -76,7 +76,10 @@ namespace Owl.Walker
                 m_GroundData = null;
                 if (value != null && value.VtkFilePath != null)
                 {
-                    m_GroundData = new GroundData(value.VtkFilePath);
+                    // The height lookup reads the same file again; a mesh it cannot raster leaves
+                    // the view without ground heights.
+                    try { m_GroundData = new GroundData(value.VtkFilePath); }
+                    catch (ArgumentException) { m_GroundData = null; }
                 }
                 m_GroundBuffersDirty = true;
                 m_TreeBuffersDirty = true;
@@ -147,7 +150,7 @@ namespace Owl.Walker
         public int SelectedMergeRouteIndex { get; set; }
         public int SelectedRouteScanPointIndex { get; set; }
         public bool MainformClose { get; set; }
-        public volatile bool m_Running;
+        private volatile bool m_Running;
         public bool Running { get { return m_Running; } set { m_Running = value; } }
         public eWalkThroughType WalkThroughType { get; set; }
         public bool ChangeWalkThroughType { get; set; }
@@ -561,7 +564,7 @@ namespace Owl.Walker
         }
 
         /// <summary>The one tree whose region (tree-region map) holds the point, or -1.</summary>
-        public int TreeAt(Vector3 point)
+        internal int TreeAt(Vector3 point)
         {
             List<TreeInfo> trees = m_TreeInfos;
             if (trees == null || trees.Count == 0) return -1;
@@ -633,11 +636,14 @@ namespace Owl.Walker
             RequestRender();
         }
 
+        /// <summary>Posts one frame at a time, so a slow frame never piles up requests.</summary>
         private void RequestRender()
         {
-            if (!m_RedrawSignal.Pending || !IsHandleCreated || IsDisposed) return;
-            try { BeginInvoke(new MethodInvoker(Render)); } catch (InvalidOperationException) { }
+            if (!m_RedrawSignal.Pending || m_RenderPosted || !IsHandleCreated || IsDisposed) return;
+            m_RenderPosted = true;
+            try { BeginInvoke(new MethodInvoker(Render)); } catch (InvalidOperationException) { m_RenderPosted = false; }
         }
+        private volatile bool m_RenderPosted;
         #endregion
 
         #region 樹木選択・樹木操作
