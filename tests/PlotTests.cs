@@ -49,10 +49,10 @@ namespace OwlTests
 
         private static Point Px(float x, float y) => new Point((int)Math.Round(200 + (x - 5) * 32), (int)Math.Round(200 - (y - 5) * 32));
 
-        private void Mouse(string what, Point p, MouseButtons button = MouseButtons.Left, int delta = 0)
+        private void Mouse(string what, Point p, MouseButtons button = MouseButtons.Left, int delta = 0, Control target = null)
         {
             object args = what == "OnMouseEnter" ? (object)EventArgs.Empty : new MouseEventArgs(button, 1, p.X, p.Y, delta);
-            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new[] { args });
+            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target ?? plot, new[] { args });
         }
 
         private void Click(Point p)
@@ -61,12 +61,14 @@ namespace OwlTests
             Mouse("OnMouseUp", p);
         }
 
-        private void Drag(Point from, Point to)
+        private void Drag(Point from, Point to, Control target = null)
         {
-            Mouse("OnMouseDown", from);
-            Mouse("OnMouseMove", to);
-            Mouse("OnMouseUp", to);
+            Mouse("OnMouseDown", from, target: target);
+            Mouse("OnMouseMove", to, target: target);
+            Mouse("OnMouseUp", to, target: target);
         }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         private int SelectedCount() => ((RyubokuFeatureSelectEndEventArgs)selectEnds.Last()).RyubokuList.Count(r => r.IsSelected());
 
@@ -189,6 +191,36 @@ namespace OwlTests
             Drag(Px(1, 9), Px(9, 1));
             Assert.True(invalid);
             Assert.Empty(selectEnds);
+        }
+    
+        [Fact]
+        public void SurveyAreaDialogStoresTheRectangleChosenOnTheMap()
+        {
+            ChosaData cd = new ChosaData();
+            cd.RyubokuList.Add(new Ryuboku(0, 0, 20f) { RyubokuId = 1, JyushuId = 1 });
+            cd.RyubokuList.Add(new Ryuboku(10, 10, 20f) { RyubokuId = 2, JyushuId = 1 });
+            using (ChosaAreaDialog dialog = new ChosaAreaDialog())
+            {
+                dialog.Initialize(cd);
+                dialog.Show();
+                OWLRyubokuPlot map = Field<OWLRyubokuPlot>(dialog, "ryubokuPlot");
+                Field<RadioButton>(dialog, "radio_rectangle").Checked = true;
+                PointF w0 = map.GetPositionM(new PointF(0, 0));
+                float scale = 100 / (map.GetPositionM(new PointF(100, 0)).X - w0.X);
+                Func<float, float, Point> px = (x, y) => new Point((int)((x - w0.X) * scale), (int)((w0.Y - y) * scale));
+                Point from = px(-2, 12), to = px(12, -2);
+                PointF a = map.GetPositionM(from), b = map.GetPositionM(to);
+                Drag(from, to, map);
+                Assert.True(Field<Button>(dialog, "button_ok").Enabled);
+                Field<Button>(dialog, "button_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                List<VertexList> area = cd.getGeometryInfos();
+                Assert.Equal(4, area.Count);
+                Assert.Equal(a.X, area.Min(v => v.PosX), 3);
+                Assert.Equal(b.X, area.Max(v => v.PosX), 3);
+                Assert.Equal(b.Y, area.Min(v => v.PosY), 3);
+                Assert.Equal(a.Y, area.Max(v => v.PosY), 3);
+            }
         }
     }
 }

@@ -179,6 +179,19 @@ namespace OWLManager.Acquisition
 
         private void button_ok_Click(object sender, EventArgs e)
         {
+            // The chosen area (or the edited stored one) and the typed size go back to the survey.
+            Polygon area = this.ryubokuPlot.RyubokuSelectPolygon ?? this.ryubokuPlot.RyubokuSelectedPolygon;
+            if (area != null)
+            {
+                this._chosaAreaData.getGeometryInfos().Clear();
+                for (int i = 0; i < area.ExteriorRing.NumPoints - 1; i++)
+                    this._chosaAreaData.getGeometryInfos().Add(new VertexList((float)area.ExteriorRing.Coordinates[i].X, (float)area.ExteriorRing.Coordinates[i].Y));
+            }
+            this._chosaAreaData.IsInputArea = this.checkBox_inputArea.Checked;
+            float.TryParse(this.textBox_width.Text, out float width);
+            float.TryParse(this.textBox_depth.Text, out float depth);
+            this._chosaAreaData.InputAreaWidth = width;
+            this._chosaAreaData.InputAreaDepth = depth;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -307,6 +320,10 @@ namespace OWLManager.Acquisition
 
         private void checkBox_inputArea_CheckedChanged(object sender, EventArgs e)
         {
+            this.textBox_width.Enabled = this.checkBox_inputArea.Checked;
+            this.textBox_depth.Enabled = this.checkBox_inputArea.Checked;
+            this.updateArea();
+            this.updatePerHectareValues();
         }
 
         /// <summary>
@@ -1134,6 +1151,8 @@ namespace OWLManager.Acquisition
         private void ryubokuPlot_RyubokuFeatureSelectEnd(object sender, EventArgs e)
         {
             RyubokuFeatureSelectEndEventArgs args = e as RyubokuFeatureSelectEndEventArgs;
+            this._isEnableEdited = true;
+            this.RyubokuFeatureSelectEndHandler?.Invoke(this, e);
             // The view is centred on the selection only when the selection was completed.
             if (args.RyubokuSelectPolygon != null)
             {
