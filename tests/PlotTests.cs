@@ -180,6 +180,20 @@ namespace OwlTests
         }
 
         [Fact]
+        public void AltDragMovesTheTreeUnderTheCursor()
+        {
+            Open();
+            Ryuboku moved = null;
+            plot.RyubokuMoveEndHandler += (s, e) => moved = e.Ryuboku;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new object[] { new KeyEventArgs(Keys.Menu) });
+            Drag(Px(5, 5), Px(7, 8));
+            Assert.Equal(5, moved.RyubokuId);
+            Assert.Equal(7f, moved.PosX, 3);
+            Assert.Equal(8f, moved.PosY, 3);
+            Assert.False(moved.IsMoving());
+        }
+
+        [Fact]
         public void SelectionWithNoTreesReportsNothingSelected()
         {
             Open(false);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -257,6 +258,15 @@ namespace OWLManager.OWLControl
 
             if (keyMode == 1)
                 return;
+
+            // With Alt held (keyMode 2) a press on a tree starts moving it.
+            if (keyMode == 2)
+            {
+                List<int> hits = SearchRyubokuIndex(getPointDown, false, false);
+                if (hits.Count > 0)
+                    sentScaleInfo = new RyubokuMoveInfo(ryubokuList.First(r => r.RyubokuId == hits[0]));
+                return;
+            }
 
             GeometryFactory factory = GeometryFactory.Default;
 

@@ -17,6 +17,16 @@ namespace OWLManager.OWLControl
             this.getPointUp = this.GetPositionM(this.zahyoMovePointUp);
             // Selection and left-button handling is skipped only while keyMode is 2 with sentScaleInfo set. The
             // right-button handling below still runs.
+            if (this.keyMode == 2 && this.sentScaleInfo != null && e.Button == MouseButtons.Left)
+            {
+                // Releasing the moved tree puts it at the release point.
+                this.sentScaleInfo.SetNewPosition(this.getPointUp.X, this.getPointUp.Y);
+                RyubokuMoveEndEventArgs moveArgs = new RyubokuMoveEndEventArgs();
+                moveArgs.Ryuboku = this.sentScaleInfo.MoveRyuboku;
+                this.sentScaleInfo = null;
+                this.Invalidate();
+                this.RyubokuMoveEndHandler?.Invoke(this, moveArgs);
+            }
             if (this.keyMode != 2 || this.sentScaleInfo == null)
             {
                 if (this.SelectionOnly)
@@ -298,6 +308,13 @@ namespace OWLManager.OWLControl
                 OWLRyubokuPlot.VERTEX_EDIT_STATE state = this.verttxEditState;
                 if (this.CheckNotOnGeometryBorder() != state)
                     this.Invalidate();
+                return;
+            }
+            // Alt starts the tree move (keyMode 2) outside other sub-modes; releasing it ends the move.
+            if (e.KeyCode == Keys.Menu)
+            {
+                if (this.keyMode == 0)
+                    this.keyMode = 2;
                 return;
             }
             if (e.KeyCode == Keys.G)
