@@ -29,9 +29,10 @@ namespace OwlTests
 
         public void Dispose() => form.Dispose();
 
-        private void Open(bool withTrees = true)
+        private void Open(bool withTrees = true, Action<ChosaData> more = null)
         {
             ChosaData cd = new ChosaData();
+            more?.Invoke(cd);
             if (withTrees)
             {
                 int id = 1;
@@ -164,6 +165,25 @@ namespace OwlTests
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
             Click(Px(5, 5));
             Assert.Equal(new List<int> { 5 }, hits);
+        }
+
+        [Fact]
+        public void ClickOnAStakeOrAScanPositionRaisesItsHitTest()
+        {
+            Open(true, cd =>
+            {
+                cd.KuiList.Add(new Kui { KuiId = 7, PosX = 2.5f, PosY = 2.5f });
+                cd.PositionList.Add(new NetTopologySuite.Geometries.CoordinateZM(7.5, 7.5, 0, 0));
+            });
+            KuiHitTestEventArgs kui = null;
+            ScanPosHitTestEventArgs scan = null;
+            plot.KuiHitTestHandler += (s, e) => kui = (KuiHitTestEventArgs)e;
+            plot.ScanPosHitTestHandler += (s, e) => scan = (ScanPosHitTestEventArgs)e;
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
+            Click(Px(2.5f, 2.5f));
+            Assert.Equal(7, kui.Kui.KuiId);
+            Click(Px(7.5f, 7.5f));
+            Assert.Equal(new List<int> { 0 }, scan.SelectedScanPosList);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ namespace OWLManager.OWLControl
     {
         public List<int> Indices { get; set; } = new List<int>();
 
-        /// <summary>The first stake hit, once the handler has looked it up.</summary>
+        /// <summary>The first stake hit.</summary>
         public Kui Kui { get; set; }
     }
 }

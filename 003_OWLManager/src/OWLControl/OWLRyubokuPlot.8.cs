@@ -90,7 +90,16 @@ namespace OWLManager.OWLControl
                     {
                         KuiHitTestEventArgs kuiArgs = new KuiHitTestEventArgs();
                         kuiArgs.Indices = kuiHits;
+                        kuiArgs.Kui = this.kuiList.First(k => k.KuiId == kuiHits[0]);
                         this.KuiHitTestHandler?.Invoke(this, kuiArgs);
+                    }
+                    else if (this.keyMode == 0 && pointHits.Count > 0)
+                    {
+                        // A click on a scan position reports it (positions are list indices).
+                        ScanPosHitTestEventArgs scanArgs = new ScanPosHitTestEventArgs();
+                        scanArgs.SelectedScanPosList = pointHits;
+                        scanArgs.ChosaXYList = pointHits.ConvertAll(i => this.chokei_x_y[i]);
+                        this.ScanPosHitTestHandler?.Invoke(this, scanArgs);
                     }
                 }
                 else if (e.Button == MouseButtons.Left)
