@@ -275,14 +275,14 @@ namespace OWLManager.OWLControl {
                 this.kuiList = OWLManager.Acquisition.GetDataXml.GetKuiList(chosaData);
             if (OWLManager.Acquisition.GetDataXml.GetEdaList(chosaData) != null)
                 this.edaList = OWLManager.Acquisition.GetDataXml.GetEdaList(chosaData);                   
-            // Selection is built only when the coordinate list has at least one entry; with none,
-            // RyubokuSelectedPolygon, selectedFeatureArea and the ryuboku flags keep their
-            // previous values.
-            if (OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData) != null && OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData).Count > 0) {
-                // LatLonToDouble runs on the list before CreatePolygon reads it, so the polygon is
-                // built from whatever that call leaves in the list.
-                RemoveDuplicatePoints(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData));
-                this.RyubokuSelectedPolygon = GetRyubokuPointsPF(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData), false);
+            // The stored area is built only when the coordinate list has at least one entry; with
+            // none, a survey without an area (or one whose area was deleted) shows none.
+            this.RyubokuSelectedPolygon = null;
+            List<PointF> rinkoZahyoList = OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData);
+            if (rinkoZahyoList != null && rinkoZahyoList.Count > 0) {
+                // Repeated neighbouring vertices are dropped before the polygon is built.
+                RemoveDuplicatePoints(rinkoZahyoList);
+                this.RyubokuSelectedPolygon = GetRyubokuPointsPF(rinkoZahyoList, false);
                 // The area is taken in the polygon's own coordinate units and narrowed to float,
                 // so very large or very precise areas lose digits.
                 this.selectedFeatureArea = (float)this.RyubokuSelectedPolygon.Area;
@@ -293,8 +293,8 @@ namespace OWLManager.OWLControl {
             }
 
             // 頂点編集モードから呼ばれた場合
-            if (isVertexEditModeCall == true && OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData) != null && OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData).Count > 0) {
-                this.RyubokuSelectPolygon = GetRyubokuPointsPF(OWLManager.Acquisition.GetDataXml.GetRinkoZahyoList(chosaData), false);
+            if (isVertexEditModeCall == true && rinkoZahyoList != null && rinkoZahyoList.Count > 0) {
+                this.RyubokuSelectPolygon = GetRyubokuPointsPF(rinkoZahyoList, false);
                 // The mouse mode is switched first and then OperationMode is set again, so the
                 // property ends as SELECT_FEATURE whatever ChangeMouseMode leaves it as.
                 ChangeOperationMode(MouseMode.SELECT_FEATURE, false);
