@@ -258,3 +258,37 @@ namespace OwlTests
         }
     }
 }
+
+namespace OwlTests
+{
+    public class RangeBarTests
+    {
+        private static void Raise(Control c, string what, MouseButtons button, int x, int y)
+        {
+            object args = what == "OnMouseEnter" ? (object)EventArgs.Empty : new MouseEventArgs(button, 1, x, y, 0);
+            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new[] { args });
+        }
+
+        [Fact]
+        public void DraggingTheLowerThumbSetsItsValueAndReportsTheRelease()
+        {
+            // 356 px wide: a 300 px bar for 0..60, 5 px a value; the thumbs' row is at y 31..44.
+            RangeBar bar = new RangeBar { Size = new Size(356, 61) };
+            int changes = 0;
+            List<RangeBarThumbMouseUpEventArgs> ups = new List<RangeBarThumbMouseUpEventArgs>();
+            bar.RangeBarValueChanged += (s, e) => changes++;
+            bar.ThumbMouseUp += (s, e) => ups.Add(e);
+            Raise(bar, "OnMouseMove", MouseButtons.None, 28, 37);
+            Raise(bar, "OnMouseDown", MouseButtons.Left, 28, 37);
+            Raise(bar, "OnMouseMove", MouseButtons.Left, 78, 37);
+            Raise(bar, "OnMouseUp", MouseButtons.Left, 78, 37);
+            Assert.Equal(10, bar.MinValue);
+            Assert.Equal(1, changes);
+            Assert.Equal(RangeBarThumbMouseUpEventArgs.ThumbType.Min, ups.Single().Thumb);
+            Assert.Equal(10, ups.Single().Value);
+            // entering the bar with no thumb held reports no release
+            Raise(bar, "OnMouseEnter", MouseButtons.None, 0, 0);
+            Assert.Single(ups);
+        }
+    }
+}
