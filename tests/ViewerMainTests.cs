@@ -259,5 +259,40 @@ namespace Tests
                 Assert.Null(view.TreeInfos);
             });
         }
+
+        [Fact]
+        public void TreeOperationTabShowsAndChangesTheChosenTreeWhereTheRoleAllowsIt()
+        {
+            string survey = MakeSurvey();
+            var roleManager = Owl.Walker.Role.RoleManager.GetInstance();
+            roleManager.SetFeature((int)Owl.Walker.Role.RoleManager.FeatureValue.FeatureStandard);
+            try
+            {
+                WithMainForm((form, view) =>
+                {
+                    var treeOperation = (FormTreeOperation)Field<Owl.Walker.SideMenu.SideMenuContainer>(form, "gy").FormTreeOperation;
+                    Assert.True(form.OpenChosaData(survey));
+                    var hw = Field<ToolStripComboBox>(form, "hw");
+                    hw.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
+                    hw.SelectedIndex = 2;
+                    var fields = BindingFlags.Instance | BindingFlags.NonPublic;
+                    var textBoxHeight = (TextBox)typeof(FormTreeOperation).GetField("textBoxHeight", fields).GetValue(treeOperation);
+                    Assert.Equal(view.TreeInfos[2].Height.ToString("0.00"), textBoxHeight.Text);
+                    // the user turns to the tree-operation tab
+                    ((TabControl)treeOperation.Parent.Parent).SelectedTab = (TabPage)treeOperation.Parent;
+                    Application.DoEvents();
+                    textBoxHeight.Text = "21.5";
+                    ((Button)typeof(FormTreeOperation).GetField("buttonApply", fields).GetValue(treeOperation)).PerformClick();
+                    Assert.Equal(21.5f, view.TreeInfos[2].Height);
+                    // with the tree-operation tab shown, I no longer turns the camera up
+                    RaiseKey(view, "OnKeyDown", Keys.I);
+                    Assert.Equal(View3D.eKeyOpe.NONE, view.KeyPressed);
+                });
+            }
+            finally
+            {
+                roleManager.SetFeature((int)Owl.Walker.Role.RoleManager.FeatureValue.FeatureDemo);
+            }
+        }
     }
 }

@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using Owl.Walker.Data;
 using Owl.Walker.Help;
 using Owl.Walker.Properties;
+using Owl.Walker.Role;
 using Owl.Walker.SideMenu;
 using Owl.Walker2;
 using OWLHeight.HosoriData;
@@ -152,6 +153,10 @@ namespace Owl.Walker
         private void FormMain_Shown(object sender, EventArgs e)
         {
             gz.Select();
+            if (RoleManager.GetInstance().RoleCheck(RoleManager.ROLE_USE_DEMO_MODE_MANUAL))
+            {
+                OpenManual();
+            }
             if (!string.IsNullOrEmpty(StartupFolderPath))
             {
                 OpenChosaData(StartupFolderPath);
