@@ -102,12 +102,12 @@ namespace Owl.Walker
                 new ToolStripSeparator(), new ToolStripLabel("Scan position"), hu });
 
             var captureManager = new ScreenCaptureManager();
-            var captureMenu = new ToolStripMenuItem("&Capture");
-            captureMenu.DropDownItems.Add("To &file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, gz));
-            captureMenu.DropDownItems.Add("To &clipboard", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, gz));
-            var helpMenu = new ToolStripMenuItem("&Help");
-            helpMenu.DropDownItems.Add("&Help...", null, (sender, e) => new FormHelp().Show(this));
-            helpMenu.DropDownItems.Add("&Manual", null, (sender, e) => OpenManual());
+            var captureMenu = new ToolStripMenuItem("Capture");
+            captureMenu.DropDownItems.Add("To file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, gz));
+            captureMenu.DropDownItems.Add("To clipboard", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, gz));
+            var helpMenu = new ToolStripMenuItem("Help");
+            helpMenu.DropDownItems.Add("Help...", null, (sender, e) => new FormHelp().Show(this));
+            helpMenu.DropDownItems.Add("Manual", null, (sender, e) => OpenManual());
             menuStrip = new MenuStrip();
             menuStrip.Items.AddRange(new ToolStripItem[] { captureMenu, helpMenu });
 
