@@ -11,6 +11,7 @@ using System.Xml.Serialization;
 using Owl.Walker.Data;
 using Owl.Walker.Help;
 using Owl.Walker.Properties;
+using Owl.Walker.Role;
 using Owl.Walker.SideMenu;
 using Owl.Walker2;
 using OWLHeight.HosoriData;
@@ -101,12 +102,12 @@ namespace Owl.Walker
                 new ToolStripSeparator(), new ToolStripLabel("Scan position"), hu });
 
             var captureManager = new ScreenCaptureManager();
-            var captureMenu = new ToolStripMenuItem("&Capture");
-            captureMenu.DropDownItems.Add("To &file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, gz));
-            captureMenu.DropDownItems.Add("To &clipboard", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, gz));
-            var helpMenu = new ToolStripMenuItem("&Help");
-            helpMenu.DropDownItems.Add("&Help...", null, (sender, e) => new FormHelp().Show(this));
-            helpMenu.DropDownItems.Add("&Manual", null, (sender, e) => OpenManual());
+            var captureMenu = new ToolStripMenuItem("Capture");
+            captureMenu.DropDownItems.Add("To file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, gz));
+            captureMenu.DropDownItems.Add("To clipboard", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, gz));
+            var helpMenu = new ToolStripMenuItem("Help");
+            helpMenu.DropDownItems.Add("Help...", null, (sender, e) => new FormHelp().Show(this));
+            helpMenu.DropDownItems.Add("Manual", null, (sender, e) => OpenManual());
             menuStrip = new MenuStrip();
             menuStrip.Items.AddRange(new ToolStripItem[] { captureMenu, helpMenu });
 
@@ -152,6 +153,10 @@ namespace Owl.Walker
         private void FormMain_Shown(object sender, EventArgs e)
         {
             gz.Select();
+            if (RoleManager.GetInstance().RoleCheck(RoleManager.ROLE_USE_DEMO_MODE_MANUAL))
+            {
+                OpenManual();
+            }
             if (!string.IsNullOrEmpty(StartupFolderPath))
             {
                 OpenChosaData(StartupFolderPath);
