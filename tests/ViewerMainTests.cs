@@ -59,7 +59,7 @@ namespace Tests
             return (T)typeof(FormMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
-        private static void WithMainForm(Action<FormMain, View3D> body)
+        internal static void WithMainForm(Action<FormMain, View3D> body)
         {
             Exception failure = null;
             var thread = new Thread(() =>
@@ -83,7 +83,7 @@ namespace Tests
         }
 
         /// <summary>Pumps the UI thread until done() holds or the time runs out.</summary>
-        private static bool PumpUntil(Func<bool> done, int milliseconds = 10000)
+        internal static bool PumpUntil(Func<bool> done, int milliseconds = 10000)
         {
             var end = DateTime.Now.AddMilliseconds(milliseconds);
             while (!done() && DateTime.Now < end)
@@ -99,7 +99,7 @@ namespace Tests
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new KeyEventArgs(key) });
         }
 
-        private static int FreePort()
+        internal static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();

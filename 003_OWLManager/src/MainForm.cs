@@ -40,7 +40,7 @@ namespace OWLManager
 
             this.menuOpenSurveyData = this.AddMenuItem(ResourceOWLNode.Menu_OpenSurveyData, (s, e) => this.OpenChosa(this.SelectedNode as OWLChosaNode));
             this.menuImportChosaData = this.AddMenuItem(ResourceOWLNode.Menu_ImportChosaData, (s, e) => this.ImportChosaData(this.SelectedNode));
-            this.menuOpenWalkThrough = this.AddMenuItem(ResourceOWLNode.Menu_OpenWalkThrough, (s, e) => Ut.WalkThroughViewer(this.SelectedNode.FolderPath, false));
+            this.menuOpenWalkThrough = this.AddMenuItem(ResourceOWLNode.Menu_OpenWalkThrough, (s, e) => this.OpenWalkThrough((OWLChosaNode)this.SelectedNode));
             this.nodeMenu.Items.Add(new ToolStripSeparator());
             this.menuOpenFolder = this.AddMenuItem(ResourceOWLNode.Menu_OpenFolder, (s, e) => this.OpenFolder(this.SelectedNode.FolderPath));
             this.menuSwitchWorkFolder = this.AddMenuItem(ResourceOWLNode.Menu_SwitchWorkFolder, (s, e) => this.SwitchWorkFolder());
@@ -86,6 +86,13 @@ namespace OWLManager
             this.menuOpenWalkThrough.Visible = isChosa;
             this.menuImportChosaData.Visible = node != null && !isChosa;
             this.menuOpenFolder.Visible = node != null;
+        }
+
+        /// <summary>Writes the survey's temporary tree file and opens the survey in the walk-through viewer.</summary>
+        void OpenWalkThrough(OWLChosaNode node)
+        {
+            Ut.WriteWalkthroughFile(node.FolderPath, node.ChosaData);
+            Ut.OpenWalkThrough(node.FolderPath);
         }
 
         /// <summary>Shows a folder in the desktop's file manager.</summary>

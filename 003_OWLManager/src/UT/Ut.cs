@@ -90,10 +90,14 @@ namespace OWLManager.UT
         /// <summary>Key filter for the field-note tree number: a whole number.</summary>
         public static void YachouRyubokuNo_KeyPress(object sender, KeyPressEventArgs e) => IntegerTextBoxColumn_KeyPress(sender, e);
 
-        /// <summary>True while the walk-through viewer started from here runs.</summary>
+        /// <summary>
+        /// True while the walk-through viewer started from here runs, or another process of the
+        /// viewer's name does (under Mono a viewer started elsewhere runs as "mono" and is not seen).
+        /// </summary>
         public static bool IsWalkerAlive()
         {
-            return walkerProcess != null && !walkerProcess.HasExited;
+            return walkerProcess != null && !walkerProcess.HasExited
+                || Process.GetProcessesByName(Path.GetFileNameWithoutExtension(WALKER_EXE_FILENAME)).Length > 0;
         }
 
         /// <summary>
@@ -102,7 +106,7 @@ namespace OWLManager.UT
         /// </summary>
         public static void WalkThroughViewer(string folderPath, bool hideTreeId)
         {
-            string exe = Path.Combine(Application.StartupPath, WALKER_EXE_FILENAME);
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Ut).Assembly.Location), WALKER_EXE_FILENAME);
             string args = "\"" + folderPath + "\"";
             ProcessStartInfo info = Type.GetType("Mono.Runtime") != null
                 ? new ProcessStartInfo("mono", "\"" + exe + "\" " + args)

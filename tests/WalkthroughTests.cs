@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using OWLManager.Acquisition;
+using OWLManager.UT;
+using Owl.Walker;
+using Owl.Walker.Data;
+using Owl.Walker.Properties;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The manager's side of the walk-through viewer: the temporary tree file, opening a survey
+    /// in a running viewer (a FormMain hosting the service on 127.0.0.1 and a free port), a status
+    /// ticked in the chart, and starting the viewer when the running one does not answer.
+    /// </summary>
+    [Collection("Viewer")]
+    public class WalkthroughTests : IDisposable
+    {
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "WalkthroughTests_" + Guid.NewGuid().ToString("N"))).FullName;
+        private readonly string address = Settings.Default.WalkerServiceAddress;
+        private static readonly FieldInfo walkerProcess = typeof(Ut).GetField("walkerProcess", BindingFlags.Static | BindingFlags.NonPublic);
+
+        public WalkthroughTests()
+        {
+            Settings.Default.WalkerServiceAddress = "net.tcp://127.0.0.1:" + ViewerMainTests.FreePort() + "/OwlWalker";
+        }
+
+        public void Dispose()
+        {
+            Settings.Default.WalkerServiceAddress = address;
+            var started = (Process)walkerProcess.GetValue(null);
+            if (started != null && started.Id != Process.GetCurrentProcess().Id && !started.HasExited) started.Kill();
+            walkerProcess.SetValue(null, null);
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        /// <summary>Two trees as the analysis import leaves them (Y negated, metres, diameter in cm).</summary>
+        private static ChosaData Survey()
+        {
+            var data = new ChosaData();
+            data.RyubokuList.Add(new Ryuboku(1.5f, -2f, 20f) { RyubokuId = 1, Jyuko = 15f, GroundZ = 0.5f, MarkCount = 2 });
+            var tree = new Ryuboku(3.5f, -7.25f, 24f) { RyubokuId = 12, Jyuko = 18.5f, GroundZ = 1.2f, MarkCount = 3, YachoRyubokuNo = 5 };
+            tree.SetStatusFlag(Ryuboku.Flag.KANBATU, true);
+            tree.SetStatusFlag(Ryuboku.Flag.DELETE, true);
+            data.RyubokuList.Add(tree);
+            return data;
+        }
+
+        [Fact]
+        public void TemporaryTreeFileReadsBackThroughTheViewersReader()
+        {
+            string path = Ut.WriteWalkthroughFile(folder, Survey());
+            Assert.Equal(Path.Combine(folder, FormMain.RYUBOKU_INFO_TEMP_FILENAME), path);
+            var kc = typeof(FormMain).GetMethod("kc", BindingFlags.Instance | BindingFlags.NonPublic);
+            var trees = (List<TreeInfo>)kc.Invoke(FormatterServices.GetUninitializedObject(typeof(FormMain)), new object[] { path });
+
+            Assert.Equal(2, trees.Count);
+            Assert.Equal("", trees[0].Number);
+            TreeInfo t = trees[1];
+            Assert.Equal(new object[] { 12, 3.5f, 7.25f, 0.24f, 18.5f, 1.2f, 3, "5", 0x14 },
+                new object[] { t.Id, t.X, t.Y, (float)Math.Round(t.Diameter, 4), t.Height, (float)Math.Round(t.Z, 4), t.NumMarker, t.Number, t.StatusFlag });
+        }
+
+        [Fact]
+        public void OpeningASurveyAsksTheRunningViewer()
+        {
+            ChosaData survey = Survey();
+            survey.Save(Path.Combine(folder, "chosadata.xml"));
+            ViewerSurvey.WriteGroundVtk(folder);
+            Ut.WriteWalkthroughFile(folder, survey);
+            walkerProcess.SetValue(null, Process.GetCurrentProcess());
+            ViewerMainTests.WithMainForm((form, view) =>
+            {
+                var open = Task.Run(() => Ut.OpenWalkThrough(folder));
+                Assert.True(ViewerMainTests.PumpUntil(() => open.IsCompleted, 30000));
+                Assert.Null(open.Exception);
+                Assert.Equal(new[] { 1, 12 }, view.TreeInfos.ConvertAll(t => t.Id));
+                Assert.Equal(Process.GetCurrentProcess().Id, ((Process)walkerProcess.GetValue(null)).Id);
+            });
+        }
+
+        [Fact]
+        public void AViewerThatDoesNotAnswerIsStartedAgainOnTheSurvey()
+        {
+            walkerProcess.SetValue(null, Process.GetCurrentProcess());
+            Ut.OpenWalkThrough(folder);
+            var started = (Process)walkerProcess.GetValue(null);
+            Assert.NotEqual(Process.GetCurrentProcess().Id, started.Id);
+            Assert.Contains(Path.Combine(Path.GetDirectoryName(typeof(Ut).Assembly.Location), Ut.WALKER_EXE_FILENAME), started.StartInfo.Arguments);
+            Assert.Contains(folder, started.StartInfo.Arguments);
+            Assert.False(started.WaitForExit(3000));
+        }
+    }
+}
