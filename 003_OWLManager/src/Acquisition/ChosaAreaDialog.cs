@@ -4,6 +4,7 @@ using OWLManager.UT;
 using NetTopologySuite.Geometries;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace OWLManager.Acquisition
 {
@@ -179,6 +180,18 @@ namespace OWLManager.Acquisition
 
         private void button_ok_Click(object sender, EventArgs e)
         {
+            // The selection becomes the survey's area (its outline's vertices), with the typed size.
+            Polygon selected = this.ryubokuPlot.RyubokuSelectPolygon;
+            if (selected != null)
+            {
+                Coordinate[] ring = selected.ExteriorRing.Coordinates;
+                this._chosaAreaData.GeometryInfos = ring.Take(ring.Length - 1).Select(c => new VertexList((float)c.X, (float)c.Y)).ToList();
+            }
+            float width, depth;
+            this._chosaAreaData.IsInputArea = this.checkBox_inputArea.Checked;
+            if (float.TryParse(this.textBox_width.Text, out width)) this._chosaAreaData.InputAreaWidth = width;
+            if (float.TryParse(this.textBox_depth.Text, out depth)) this._chosaAreaData.InputAreaDepth = depth;
+            this._isEnableEdited = true;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }

@@ -256,6 +256,7 @@ namespace OWLManager.OWLControl
                 menu.Items.Add("地図の回転...", null, (s, e) => this.ShowMapRotateDialog());
                 menu.Items.Add(new ToolStripSeparator());
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_StakePoint, null, (s, e) => this.ConvertAllKuisToRyubokus(true));
+                menu.Items.Add("立木を杭に変換", null, (s, e) => this.ConvertSelectedRyubokuToKui());
                 menu.Items.Add("立木番号採番...", null, (s, e) => this.SetDataGridYachoRyubokuNo());
                 menu.Items.Add("断面データ...", null, (s, e) => this.ShowHosoriDataDialog());
             }
@@ -573,9 +574,124 @@ namespace OWLManager.OWLControl
             if (confirm && MessageBox.Show(ResourceOWLRyubokuChart.Msg_StakeChangeConfirme, ResourceOWLRyubokuChart.Msg_StakeChange,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            this.ConvertKuisToRyubokus(this.m_ChosaData.KuiList.ToList());
+            this.KuisToRyubokus(this.m_ChosaData.KuiList.ToList());
             this.IsEdited = true;
             this.DisplayChosaData();
+        }
+
+        /// <summary>
+        /// Each stake becomes a tree at its place (IDs go on from the highest, with the default
+        /// diameter and height of a new tree, flagged as added) and leaves the stake list.
+        /// </summary>
+        internal void KuisToRyubokus(List<Kui> kuis)
+        {
+            foreach (Kui kui in kuis)
+            {
+                int id = this.m_ChosaData.RyubokuList.Select(r => r.RyubokuId).DefaultIfEmpty(0).Max() + 1;
+                Ryuboku ryuboku = new Ryuboku(kui.PosX, kui.PosY, this.m_CurveArea, this.m_StraightArea);
+                ryuboku.RyubokuId = id;
+                ryuboku.GroundZ = kui.GroundZ;
+                ryuboku.SetStatusFlag(Ryuboku.Flag.ADDED, true);
+                this.m_ChosaData.KuiList.Remove(kui);
+                this.m_ChosaData.RyubokuList.Add(ryuboku);
+            }
+        }
+
+        /// <summary>立木→杭: the tree selected in the list becomes a stake at its place.</summary>
+        public void ConvertSelectedRyubokuToKui()
+        {
+            Ryuboku ryuboku = this.dataGridView.CurrentRow != null ? this.dataGridView.CurrentRow.Tag as Ryuboku : null;
+            if (ryuboku == null)
+            {
+                MessageBox.Show(ResourceOWLRyubokuChart.Msg_TreeSelectError, ResourceOWLRyubokuChart.Msg_TreeSelect, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            this.RyubokuToKui(ryuboku);
+            this.IsEdited = true;
+            this.DisplayChosaData();
+        }
+
+        internal void RyubokuToKui(Ryuboku ryuboku)
+        {
+            Kui kui = new Kui();
+            kui.KuiId = this.m_ChosaData.KuiList.Select(k => k.KuiId).DefaultIfEmpty(0).Max() + 1;
+            kui.PosX = ryuboku.PosX;
+            kui.PosY = ryuboku.PosY;
+            kui.GroundZ = ryuboku.GroundZ;
+            this.m_ChosaData.KuiList.Add(kui);
+            this.m_ChosaData.RyubokuList.Remove(ryuboku);
+        }
+
+        #endregion
+
+        #region map events
+
+        /// <summary>Wires the tool buttons, the quick-change panel and the plot's edit events.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            this.button1.Click += (s, e) => this.ShowButtonMenu(this.button1);
+            this.button4.Click += (s, e) => this.ShowButtonMenu(this.button4);
+            this.button8.Click += (s, e) => this.ShowButtonMenu(this.button8);
+            this.QuickChangePanel.RyubokuQuickChangeEventHandler += (s, e) => this.QuickChange(e.Type, true);
+            this.RyubokuPlot.RyubokuShokurinHandler += this.Plot_RyubokuShokurin;
+            this.RyubokuPlot.KuiHitTestHandler += this.Plot_KuiClick;
+            this.RyubokuPlot.ScanPosHitTestHandler += this.Plot_ScanPosHitTest;
+        }
+
+        /// <summary>A click on the map in add mode: a new tree there, numbered after the highest ID.</summary>
+        private void Plot_RyubokuShokurin(object sender, EventArgs e)
+        {
+            if (this.IsReadOnly)
+                return;
+            int newNo = this.m_ChosaData.RyubokuList.Select(r => r.RyubokuId).DefaultIfEmpty(0).Max() + 1;
+            using (RyubokuPropertyDialog dialog = new RyubokuPropertyDialog())
+            {
+                dialog.Initialize(newNo, ((RyubokuShokurinEventArgs)e).AddPos, this.m_InitList);
+                dialog.Text = this.m_ChosaData.ChosaName;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    this.AddRyuboku(dialog.RyubokuList[0]);
+            }
+        }
+
+        /// <summary>Adds a tree to the survey (flagged as added) and shows it.</summary>
+        public void AddRyuboku(Ryuboku ryuboku)
+        {
+            ryuboku.SetStatusFlag(Ryuboku.Flag.ADDED, true);
+            this.m_ChosaData.RyubokuList.Add(ryuboku);
+            this.IsEdited = true;
+            this.DisplayChosaData();
+        }
+
+        /// <summary>A stake clicked on the map is deleted after the confirmation.</summary>
+        private void Plot_KuiClick(object sender, EventArgs e)
+        {
+            Kui kui = ((KuiHitTestEventArgs)e).Kui;
+            if (this.IsReadOnly || kui == null)
+                return;
+            if (MessageBox.Show(ResourceOWLRyubokuChart.Menu_StakePos + " " + kui.KuiId, ResourceOWLRyubokuChart.Msg_StakeChange,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                this.RemoveKui(kui);
+        }
+
+        public void RemoveKui(Kui kui)
+        {
+            this.m_ChosaData.KuiList.Remove(kui);
+            this.IsEdited = true;
+            this.RyubokuPlot.Invalidate();
+        }
+
+        private void Plot_ScanPosHitTest(object sender, EventArgs e)
+        {
+            if (this.IsReadOnly)
+                return;
+            using (ScanPosProperty property = new ScanPosProperty())
+            {
+                if (!property.Initialize(this, (ScanPosHitTestEventArgs)e, this.m_ChosaData.ChosaName))
+                    return;
+                if (property.ShowDialog(this) == DialogResult.OK)
+                    this.RefreshListView();
+            }
         }
 
         #endregion
