@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -71,7 +72,7 @@ namespace OWLManager.OWLControl
 
         private void mi_PrintOutput_Click(object sender, EventArgs e)
         {
-            using (Bitmap map = this.GetRyubokuProtControlBitmap())
+            using (Bitmap map = CaptureImage(this.RyubokuPlot))
             using (PrintDocument document = new PrintDocument())
             using (PrintPreviewDialog preview = new PrintPreviewDialog())
             {
@@ -100,11 +101,11 @@ namespace OWLManager.OWLControl
         public void SaveImages(string folder)
         {
             string name = this.m_ChosaData.ChosaName;
-            using (Bitmap bitmap = this.GetRyubokuProtControlBitmap())
+            using (Bitmap bitmap = CaptureImage(this.RyubokuPlot))
                 bitmap.Save(Path.Combine(folder, name + "_" + ResourceOWLRyubokuChart.Menu_CaptureTreeMap + ".png"), ImageFormat.Png);
-            using (Bitmap bitmap = this.GetRyubokuDataGridViewControlBitmap())
+            using (Bitmap bitmap = CaptureImage(this.dataGridView))
                 bitmap.Save(Path.Combine(folder, name + "_" + ResourceOWLRyubokuChart.Menu_CatureTreeList + ".png"), ImageFormat.Png);
-            using (Bitmap bitmap = this.GetChosaInfoListViewControlBitmap())
+            using (Bitmap bitmap = CaptureImage(this.ListViewEquipment))
                 bitmap.Save(Path.Combine(folder, name + "_" + ResourceOWLRyubokuChart.Menu_CaptureSurveyStatusList + ".png"), ImageFormat.Png);
         }
 
@@ -230,14 +231,14 @@ namespace OWLManager.OWLControl
             ContextMenuStrip menu = new ContextMenuStrip();
             if (button == this.button1)
             {
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_Save, null, (s, e) => this.SaveChosaData());
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenFolder, null, (s, e) => this.btnMenuOpenChosaFloder_Click(s, e));
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenWalkThrough, null, (s, e) => this.btnMenuOpenWalkthrough_Click(s, e));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_Save, null, (s, e) => this.Save());
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenFolder, null, (s, e) => Process.Start(this.m_ParentChosaNode.FolderPath));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenWalkThrough, null, (s, e) => this.OutputWalkthrough(true));
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_OutputCSV, null, this.CSVOutputFunctionListOnClick);
                 menu.Items.Add(new ToolStripSeparator());
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CaptureTreeMap, null, (s, e) => this.CopyImage(this.GetRyubokuProtControlBitmap()));
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CatureTreeList, null, (s, e) => this.CopyImage(this.GetRyubokuDataGridViewControlBitmap()));
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CaptureSurveyStatusList, null, (s, e) => this.CopyImage(this.GetChosaInfoListViewControlBitmap()));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CaptureTreeMap, null, (s, e) => this.CopyImage(CaptureImage(this.RyubokuPlot)));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CatureTreeList, null, (s, e) => this.CopyImage(CaptureImage(this.dataGridView)));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CaptureSurveyStatusList, null, (s, e) => this.CopyImage(CaptureImage(this.ListViewEquipment)));
             }
             else if (button == this.button4)
             {
@@ -263,17 +264,38 @@ namespace OWLManager.OWLControl
             return menu;
         }
 
+        /// <summary>A picture of a control as it is shown (the caller disposes it).</summary>
+        private static Bitmap CaptureImage(Control control)
+        {
+            Bitmap bitmap = new Bitmap(Math.Max(1, control.Width), Math.Max(1, control.Height));
+            control.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            return bitmap;
+        }
+
+        /// <summary>
+        /// ウォークスルー出力: the survey as it stands goes to the walkthrough file of the survey
+        /// folder; with isOpen the walk-through viewer starts on the survey.
+        /// </summary>
+        public void OutputWalkthrough(bool isOpen)
+        {
+            this.m_ChosaData.Save(Path.Combine(this.m_ParentChosaNode.PhysicalPath, "Walkthrough", WALKTHROUGH_TMP_FILENAME));
+            if (isOpen)
+                Ut.WalkThroughViewer(this.m_ParentChosaNode.FolderPath, false);
+        }
+
+        /// <summary>立木番号採番 from the numbering dialog; the list follows.</summary>
+        public void SetDataGridYachoRyubokuNo()
+        {
+            if (!this.AssignYachoRyubokuNo())
+                return;
+            this.IsEdited = true;
+            this.DisplayChosaData();
+        }
+
         private void CopyImage(Bitmap image)
         {
             Clipboard.SetImage(image);
             image.Dispose();
-        }
-
-        /// <summary>Writes the survey to its chosadata.xml.</summary>
-        public void SaveChosaData()
-        {
-            SaveChosaData(Path.Combine(this.m_ParentChosaNode.FolderPath, Const.CHOSA_DATA_FILENAME), this.m_ChosaData);
-            this.IsEdited = false;
         }
 
         #endregion
