@@ -659,6 +659,35 @@ namespace OWLManager.OWLControl
             this.RyubokuPlot.RyubokuShokurinHandler += this.Plot_RyubokuShokurin;
             this.RyubokuPlot.KuiHitTestHandler += this.Plot_KuiClick;
             this.RyubokuPlot.ScanPosHitTestHandler += this.Plot_ScanPosHitTest;
+            this.rangeBar1.RangeBarDoubleClick += this.RangeBar_DoubleClick;
+            this.rangeBar2.RangeBarDoubleClick += this.RangeBar_DoubleClick;
+            this.rangeBar3.RangeBarDoubleClick += this.RangeBar_DoubleClick;
+        }
+
+        /// <summary>A double click on a range bar opens its settings: limits, range and colour.</summary>
+        private void RangeBar_DoubleClick(object sender, MouseEventArgs e)
+        {
+            RangeBar bar = (RangeBar)sender;
+            using (RangeBarSettingDialog dialog = new RangeBarSettingDialog())
+            {
+                dialog.Text = bar == this.rangeBar1 ? ResourceOWLRyubokuChart.Title_DBHFilterAreaSetting
+                    : bar == this.rangeBar2 ? ResourceOWLRyubokuChart.Title_HeightFilterAreaSetting : ResourceOWLRyubokuChart.Title_CamberFilterAreaSetting;
+                dialog.RangeBarInsedeColor = bar.InsideColor;
+                dialog.MinValue = bar.MinValue;
+                dialog.MaxValue = bar.MaxValue;
+                dialog.Minimum = bar.Minimum;
+                dialog.Maximum = bar.Maximum;
+                dialog.Inilialize();
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                bar.Minimum = (int)dialog.Minimum;
+                bar.Maximum = (int)dialog.Maximum;
+                bar.MinValue = (int)dialog.MinValue;
+                bar.MaxValue = (int)dialog.MaxValue;
+                bar.InsideColor = dialog.RangeBarInsedeColor;
+                bar.Refresh();
+                this.FilterRyuboku();
+            }
         }
 
         /// <summary>A click on the map in add mode: a new tree there, numbered after the highest ID.</summary>
