@@ -203,9 +203,17 @@ namespace OWLManager.OWLControl
         private void OWLRyubokuPlot_SizeChanged(object sender, EventArgs e)
         {
             PointF origin = new PointF(-transform.OffsetX / mapScale, -transform.OffsetY / mapScale);
+            if (Width == 0 || Height == 0)
+                return;
             if (!lastSize.IsEmpty)
                 SetOrigin(origin.X + GetScaleX(lastSize.Width / 2f), origin.Y + GetScaleY(lastSize.Height / 2f), true);
             lastSize = Size;
+            // The first real size: the data is fitted now, as a fit before layout has no room.
+            if (!fitted)
+                SetExtent();
+        }
+
+        private bool fitted;
         }
 
         private void ContextMenuStrip_Opening(object sender, CancelEventArgs e)

@@ -15,6 +15,10 @@ namespace OWLManager.OWLControl
         #region Extent and zoom
         public void SetExtent(float xMin, float xMax, float yMin, float yMax)
         {
+            // Before layout there is no room to fit into; the first resize fits the data.
+            if (Width == 0 || Height == 0)
+                return;
+            fitted = true;
             // Normalise the bounds so that min <= max even when the caller passes them reversed;
             // the width and height below rely on this.
             float xLow = Math.Min(xMin, xMax);

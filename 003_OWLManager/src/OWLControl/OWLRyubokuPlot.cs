@@ -321,8 +321,9 @@ namespace OWLManager.OWLControl {
             this.PreviewKeyDown += _ps_focus;
 
             // The Matrix constructor taking a Rectangle needs exactly three points; the fourth
-            // corner is implied as a parallelogram.
-            transform = new System.Drawing.Drawing2D.Matrix(bounds, destinationPts);
+            // corner is implied as a parallelogram. GDI+ refuses an empty rectangle (a control not
+            // laid out yet), where the mapping is the identity anyway.
+            transform = bounds.IsEmpty ? new System.Drawing.Drawing2D.Matrix() : new System.Drawing.Drawing2D.Matrix(bounds, destinationPts);
 
             // One-shot 3000 ms timer (AutoReset false): each Start fires OnPointsResetTimed once.
             // System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread.
