@@ -214,7 +214,6 @@ namespace OWLManager.OWLControl
         }
 
         private bool fitted;
-        }
 
         private void ContextMenuStrip_Opening(object sender, CancelEventArgs e)
         {
