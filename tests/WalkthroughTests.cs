@@ -2,11 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using OWLManager;
 using OWLManager.Acquisition;
+using OWLManager.OWLControl;
+using OWLManager.TreeNodeItem;
 using OWLManager.UT;
 using Owl.Walker;
 using Owl.Walker.Data;
@@ -68,21 +72,72 @@ namespace Tests
                 new object[] { t.Id, t.X, t.Y, (float)Math.Round(t.Diameter, 4), t.Height, (float)Math.Round(t.Z, 4), t.NumMarker, t.Number, t.StatusFlag });
         }
 
-        [Fact]
-        public void OpeningASurveyAsksTheRunningViewer()
+        /// <summary>
+        /// Runs the manager (its main window on the survey's work folder) on a worker thread while
+        /// a viewer hosts the service on this test's UI thread, as two programs would.
+        /// </summary>
+        private void WithManagerAndViewer(Action<MainForm, View3D> manager)
         {
-            ChosaData survey = Survey();
-            survey.Save(Path.Combine(folder, "chosadata.xml"));
-            ViewerSurvey.WriteGroundVtk(folder);
-            Ut.WriteWalkthroughFile(folder, survey);
+            string survey = Directory.CreateDirectory(Path.Combine(folder, "BlockA", "Plot1")).FullName;
+            Survey().Save(Path.Combine(survey, Const.CHOSA_DATA_FILENAME));
+            ViewerSurvey.WriteGroundVtk(survey);
+            OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = folder };
             walkerProcess.SetValue(null, Process.GetCurrentProcess());
-            ViewerMainTests.WithMainForm((form, view) =>
+            ViewerMainTests.WithMainForm((viewerForm, view) =>
             {
-                var open = Task.Run(() => Ut.OpenWalkThrough(folder));
-                Assert.True(ViewerMainTests.PumpUntil(() => open.IsCompleted, 30000));
-                Assert.Null(open.Exception);
-                Assert.Equal(new[] { 1, 12 }, view.TreeInfos.ConvertAll(t => t.Id));
+                var run = Task.Run(() =>
+                {
+                    using (var form = new MainForm())
+                    {
+                        manager(form, view);
+                    }
+                });
+                Assert.True(ViewerMainTests.PumpUntil(() => run.IsCompleted, 60000));
+                run.GetAwaiter().GetResult();
                 Assert.Equal(Process.GetCurrentProcess().Id, ((Process)walkerProcess.GetValue(null)).Id);
+            });
+        }
+
+        private static OWLChosaNode SurveyNode(MainForm form) => (OWLChosaNode)form.SurveyTreeView.Nodes[0].Nodes[0].Nodes[0];
+
+        [Fact]
+        public void NodeMenuOpensTheSurveyInTheRunningViewer()
+        {
+            WithManagerAndViewer((form, view) =>
+            {
+                form.SurveyTreeView.SelectedNode = SurveyNode(form);
+                var item = (ToolStripMenuItem)typeof(MainForm).GetField("menuOpenWalkThrough", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                item.PerformClick();
+                Assert.Equal(new[] { 1, 12 }, view.TreeInfos.ConvertAll(t => t.Id));
+            });
+        }
+
+        [Fact]
+        public void AStatusTickedInTheChartReachesTheViewer()
+        {
+            WithManagerAndViewer((form, view) =>
+            {
+                form.OpenChosa(SurveyNode(form));
+                var chart = (OWLRyubokuChart)form.ChosaTabControl.TabPages[0].Controls[0];
+                typeof(OWLRyubokuChart).GetMethod("subMenuWalkThroughDeploy_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { null, EventArgs.Empty });
+                Assert.Equal(new[] { 0, 0x14 }, view.TreeInfos.ConvertAll(t => t.StatusFlag));
+
+                form.Show();
+                var grid = (DataGridView)typeof(OWLRyubokuChart).GetField("dataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
+                Action<int, string> tick = (id, column) =>
+                {
+                    int row = grid.Rows.Cast<DataGridViewRow>().First(r => ((Ryuboku)r.Tag).RyubokuId == id).Index;
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+                    var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+                    foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    {
+                        typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
+                    }
+                };
+                tick(1, Const.DATAGRID_COLUMN_PENDING);
+                // the second tick reopens the survey in the viewer: the first one must stay
+                tick(12, Const.DATAGRID_COLUMN_KYOKAI);
+                Assert.Equal(new[] { (int)Ryuboku.Flag.PENDING, 0x54 }, view.TreeInfos.ConvertAll(t => t.StatusFlag));
             });
         }
 

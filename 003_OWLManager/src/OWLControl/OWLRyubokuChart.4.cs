@@ -88,7 +88,7 @@ namespace OWLManager.OWLControl
 		}
 		private void btnMenuOpenWalkthrough_Click(Object sender, EventArgs e)
 		{
-			var walkThroughOpenPath = Path.Combine(this.elc.PhysicalPath, "Walkthrough", OWLRyubokuChart.WALKTHROUGH_TMP_FILENAME);
+			var walkThroughOpenPath = Path.Combine(this.elc.PhysicalPath, OWLRyubokuChart.WALKTHROUGH_TMP_FILENAME);
 
 			// An existing temporary file is deleted so that OutputWalkthrough writes a new one.
 			if (File.Exists(walkThroughOpenPath))

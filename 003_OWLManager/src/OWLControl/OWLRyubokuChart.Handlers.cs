@@ -12,7 +12,7 @@ namespace OWLManager.OWLControl
     public partial class OWLRyubokuChart
     {
         private void ChosaContextMenuStrip_Opening(ToolStripMenuItem kokeisuItem, ToolStripMenuItem kizyuntenItem, ToolStripMenuItem measureItem, CancelEventArgs e) { }
-        private void subMenuWalkThroughDeploy_Click(object sender, EventArgs e) { }
+        private void subMenuWalkThroughDeploy_Click(object sender, EventArgs e) { this.OutputWalkthrough(true); }
         private void CSVOutputFunctionListOnClick(object sender, EventArgs e) { }
         private void mi_PrintOutput_Click(object sender, EventArgs e) { }
         private void mi_DataOutput_Click(object sender, EventArgs e) { }

@@ -272,17 +272,6 @@ namespace OWLManager.OWLControl
             return bitmap;
         }
 
-        /// <summary>
-        /// ウォークスルー出力: the survey as it stands goes to the walkthrough file of the survey
-        /// folder; with isOpen the walk-through viewer starts on the survey.
-        /// </summary>
-        public void OutputWalkthrough(bool isOpen)
-        {
-            this.m_ChosaData.Save(Path.Combine(this.m_ParentChosaNode.PhysicalPath, "Walkthrough", WALKTHROUGH_TMP_FILENAME));
-            if (isOpen)
-                Ut.WalkThroughViewer(this.m_ParentChosaNode.FolderPath, false);
-        }
-
         /// <summary>立木番号採番 from the numbering dialog; the list follows.</summary>
         public void SetDataGridYachoRyubokuNo()
         {

@@ -198,9 +198,9 @@ namespace OWLManager.OWLControl
             // project info files.
             OWLInfoUtil.GetInfoTypes(ref chosaInfoType, ref projectInfoType);
             this.m_ChosaData = chosaNode.LoadChosaData(Path.Combine(chosaNode.FolderPath, "chosadata.xml")).ChosaData;
-            // Any walkthrough temp file left in the survey's XML folder is removed each time the
+            // Any walkthrough temp file left in the survey's folder is removed each time the
             // screen opens, so output starts without a stale file.
-            str = Path.Combine(this.m_ParentChosaNode.PhysicalPath, "Walkthrough", WALKTHROUGH_TMP_FILENAME);
+            str = Path.Combine(this.m_ParentChosaNode.PhysicalPath, WALKTHROUGH_TMP_FILENAME);
             if (System.IO.File.Exists(str))
             {
                 System.IO.File.Delete(str);

@@ -319,7 +319,9 @@ namespace OWLManager.OWLControl {
                 }
                 if (Ut.IsWalkerAlive()) {
                     // The viewer is asked to open the current file first, and is restarted with it
-                    // if it does not answer OK, before the new status is sent.
+                    // if it does not answer OK, before the new status is sent. The file is written
+                    // again first: the viewer reads the flags of earlier ticks from it.
+                    aqx.OutputWalkthrough(false);
                     if (WalkerClient.AskOpenFile(aqx.GetPhysicalPath(), 180) != WalkerClient.ansKind.OK) {
                         Ut.WalkThroughViewer(aqx.GetPhysicalPath(), false);
                     }
