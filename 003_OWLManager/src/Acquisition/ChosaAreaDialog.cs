@@ -4,6 +4,7 @@ using OWLManager.UT;
 using NetTopologySuite.Geometries;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace OWLManager.Acquisition
 {
@@ -179,19 +180,18 @@ namespace OWLManager.Acquisition
 
         private void button_ok_Click(object sender, EventArgs e)
         {
-            // The chosen area (or the edited stored one) and the typed size go back to the survey.
-            Polygon area = this.ryubokuPlot.RyubokuSelectPolygon ?? this.ryubokuPlot.RyubokuSelectedPolygon;
-            if (area != null)
+            // The selection becomes the survey's area (its outline's vertices), with the typed size.
+            Polygon selected = this.ryubokuPlot.RyubokuSelectPolygon;
+            if (selected != null)
             {
-                this._chosaAreaData.getGeometryInfos().Clear();
-                for (int i = 0; i < area.ExteriorRing.NumPoints - 1; i++)
-                    this._chosaAreaData.getGeometryInfos().Add(new VertexList((float)area.ExteriorRing.Coordinates[i].X, (float)area.ExteriorRing.Coordinates[i].Y));
+                Coordinate[] ring = selected.ExteriorRing.Coordinates;
+                this._chosaAreaData.GeometryInfos = ring.Take(ring.Length - 1).Select(c => new VertexList((float)c.X, (float)c.Y)).ToList();
             }
+            float width, depth;
             this._chosaAreaData.IsInputArea = this.checkBox_inputArea.Checked;
-            float.TryParse(this.textBox_width.Text, out float width);
-            float.TryParse(this.textBox_depth.Text, out float depth);
-            this._chosaAreaData.InputAreaWidth = width;
-            this._chosaAreaData.InputAreaDepth = depth;
+            if (float.TryParse(this.textBox_width.Text, out width)) this._chosaAreaData.InputAreaWidth = width;
+            if (float.TryParse(this.textBox_depth.Text, out depth)) this._chosaAreaData.InputAreaDepth = depth;
+            this._isEnableEdited = true;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -320,10 +320,6 @@ namespace OWLManager.Acquisition
 
         private void checkBox_inputArea_CheckedChanged(object sender, EventArgs e)
         {
-            this.textBox_width.Enabled = this.checkBox_inputArea.Checked;
-            this.textBox_depth.Enabled = this.checkBox_inputArea.Checked;
-            this.updateArea();
-            this.updatePerHectareValues();
         }
 
         /// <summary>
@@ -1151,8 +1147,6 @@ namespace OWLManager.Acquisition
         private void ryubokuPlot_RyubokuFeatureSelectEnd(object sender, EventArgs e)
         {
             RyubokuFeatureSelectEndEventArgs args = e as RyubokuFeatureSelectEndEventArgs;
-            this._isEnableEdited = true;
-            this.RyubokuFeatureSelectEndHandler?.Invoke(this, e);
             // The view is centred on the selection only when the selection was completed.
             if (args.RyubokuSelectPolygon != null)
             {

@@ -25,6 +25,13 @@ namespace OWLManager.OWLControl
         private OWLSetting owlSetting;
         #endregion
 
+        /// <summary>出力対象のチェック状態 (立木, 調査エリア, スキャン地点, 杭, 高さ・直径)</summary>
+        public bool IsRyubokuChecked { get { return this.RyubokuCheckBox.Checked; } }
+        public bool IsChosaAreaChecked { get { return this.ChosaAreaCheckBox.Checked; } }
+        public bool IsScanPosChecked { get { return this.ScanPosCheckBox.Checked; } }
+        public bool IsKuiChecked { get { return this.KuiCheckBox.Checked; } }
+        public bool IsTakasaChokeiChecked { get { return this.TakasaChokeiCheckBox.Checked; } }
+
         #region コンストラクタ
 
         /// <summary>
