@@ -29,9 +29,10 @@ namespace OwlTests
 
         public void Dispose() => form.Dispose();
 
-        private void Open(bool withTrees = true)
+        private void Open(bool withTrees = true, Action<ChosaData> more = null)
         {
             ChosaData cd = new ChosaData();
+            more?.Invoke(cd);
             if (withTrees)
             {
                 int id = 1;
@@ -49,10 +50,10 @@ namespace OwlTests
 
         private static Point Px(float x, float y) => new Point((int)Math.Round(200 + (x - 5) * 32), (int)Math.Round(200 - (y - 5) * 32));
 
-        private void Mouse(string what, Point p, MouseButtons button = MouseButtons.Left, int delta = 0)
+        private void Mouse(string what, Point p, MouseButtons button = MouseButtons.Left, int delta = 0, Control target = null)
         {
             object args = what == "OnMouseEnter" ? (object)EventArgs.Empty : new MouseEventArgs(button, 1, p.X, p.Y, delta);
-            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new[] { args });
+            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target ?? plot, new[] { args });
         }
 
         private void Click(Point p)
@@ -61,12 +62,14 @@ namespace OwlTests
             Mouse("OnMouseUp", p);
         }
 
-        private void Drag(Point from, Point to)
+        private void Drag(Point from, Point to, Control target = null)
         {
-            Mouse("OnMouseDown", from);
-            Mouse("OnMouseMove", to);
-            Mouse("OnMouseUp", to);
+            Mouse("OnMouseDown", from, target: target);
+            Mouse("OnMouseMove", to, target: target);
+            Mouse("OnMouseUp", to, target: target);
         }
+
+        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
         private int SelectedCount() => ((RyubokuFeatureSelectEndEventArgs)selectEnds.Last()).RyubokuList.Count(r => r.IsSelected());
 
@@ -165,6 +168,25 @@ namespace OwlTests
         }
 
         [Fact]
+        public void ClickOnAStakeOrAScanPositionRaisesItsHitTest()
+        {
+            Open(true, cd =>
+            {
+                cd.KuiList.Add(new Kui { KuiId = 7, PosX = 2.5f, PosY = 2.5f });
+                cd.PositionList.Add(new NetTopologySuite.Geometries.CoordinateZM(7.5, 7.5, 0, 0));
+            });
+            KuiHitTestEventArgs kui = null;
+            ScanPosHitTestEventArgs scan = null;
+            plot.KuiHitTestHandler += (s, e) => kui = (KuiHitTestEventArgs)e;
+            plot.ScanPosHitTestHandler += (s, e) => scan = (ScanPosHitTestEventArgs)e;
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
+            Click(Px(2.5f, 2.5f));
+            Assert.Equal(7, kui.Kui.KuiId);
+            Click(Px(7.5f, 7.5f));
+            Assert.Equal(new List<int> { 0 }, scan.SelectedScanPosList);
+        }
+
+        [Fact]
         public void MeasureGivesTheDistanceBetweenTwoTrees()
         {
             Open();
@@ -175,6 +197,20 @@ namespace OwlTests
             Measure2PointDistance m = plot.Measure2PointDistanceList.Single();
             Assert.True(m.IsCompleted);
             Assert.Equal(Math.Sqrt(125), m.HorizontalDistance, 3);
+        }
+
+        [Fact]
+        public void AltDragMovesTheTreeUnderTheCursor()
+        {
+            Open();
+            Ryuboku moved = null;
+            plot.RyubokuMoveEndHandler += (s, e) => moved = e.Ryuboku;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new object[] { new KeyEventArgs(Keys.Menu) });
+            Drag(Px(5, 5), Px(7, 8));
+            Assert.Equal(5, moved.RyubokuId);
+            Assert.Equal(7f, moved.PosX, 3);
+            Assert.Equal(8f, moved.PosY, 3);
+            Assert.False(moved.IsMoving());
         }
 
         [Fact]
@@ -189,6 +225,70 @@ namespace OwlTests
             Drag(Px(1, 9), Px(9, 1));
             Assert.True(invalid);
             Assert.Empty(selectEnds);
+        }
+    
+        [Fact]
+        public void SurveyAreaDialogStoresTheRectangleChosenOnTheMap()
+        {
+            ChosaData cd = new ChosaData();
+            cd.RyubokuList.Add(new Ryuboku(0, 0, 20f) { RyubokuId = 1, JyushuId = 1 });
+            cd.RyubokuList.Add(new Ryuboku(10, 10, 20f) { RyubokuId = 2, JyushuId = 1 });
+            using (ChosaAreaDialog dialog = new ChosaAreaDialog())
+            {
+                dialog.Initialize(cd);
+                dialog.Show();
+                OWLRyubokuPlot map = Field<OWLRyubokuPlot>(dialog, "ryubokuPlot");
+                Field<RadioButton>(dialog, "radio_rectangle").Checked = true;
+                PointF w0 = map.GetPositionM(new PointF(0, 0));
+                float scale = 100 / (map.GetPositionM(new PointF(100, 0)).X - w0.X);
+                Func<float, float, Point> px = (x, y) => new Point((int)((x - w0.X) * scale), (int)((w0.Y - y) * scale));
+                Point from = px(-2, 12), to = px(12, -2);
+                PointF a = map.GetPositionM(from), b = map.GetPositionM(to);
+                Drag(from, to, map);
+                Assert.True(Field<Button>(dialog, "button_ok").Enabled);
+                Field<Button>(dialog, "button_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                List<VertexList> area = cd.getGeometryInfos();
+                Assert.Equal(4, area.Count);
+                Assert.Equal(a.X, area.Min(v => v.PosX), 3);
+                Assert.Equal(b.X, area.Max(v => v.PosX), 3);
+                Assert.Equal(b.Y, area.Min(v => v.PosY), 3);
+                Assert.Equal(a.Y, area.Max(v => v.PosY), 3);
+            }
+        }
+    }
+}
+
+namespace OwlTests
+{
+    public class RangeBarTests
+    {
+        private static void Raise(Control c, string what, MouseButtons button, int x, int y)
+        {
+            object args = what == "OnMouseEnter" ? (object)EventArgs.Empty : new MouseEventArgs(button, 1, x, y, 0);
+            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new[] { args });
+        }
+
+        [Fact]
+        public void DraggingTheLowerThumbSetsItsValueAndReportsTheRelease()
+        {
+            // 356 px wide: a 300 px bar for 0..60, 5 px a value; the thumbs' row is at y 31..44.
+            RangeBar bar = new RangeBar { Size = new Size(356, 61) };
+            int changes = 0;
+            List<RangeBarThumbMouseUpEventArgs> ups = new List<RangeBarThumbMouseUpEventArgs>();
+            bar.RangeBarValueChanged += (s, e) => changes++;
+            bar.ThumbMouseUp += (s, e) => ups.Add(e);
+            Raise(bar, "OnMouseMove", MouseButtons.None, 28, 37);
+            Raise(bar, "OnMouseDown", MouseButtons.Left, 28, 37);
+            Raise(bar, "OnMouseMove", MouseButtons.Left, 78, 37);
+            Raise(bar, "OnMouseUp", MouseButtons.Left, 78, 37);
+            Assert.Equal(10, bar.MinValue);
+            Assert.Equal(1, changes);
+            Assert.Equal(RangeBarThumbMouseUpEventArgs.ThumbType.Min, ups.Single().Thumb);
+            Assert.Equal(10, ups.Single().Value);
+            // entering the bar with no thumb held reports no release
+            Raise(bar, "OnMouseEnter", MouseButtons.None, 0, 0);
+            Assert.Single(ups);
         }
     }
 }

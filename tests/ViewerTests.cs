@@ -46,26 +46,17 @@ namespace Tests
         /// <summary>Runs body on an STA thread with the view shown in a form, so it has a GL context.</summary>
         private static void WithShownView(View3D view, Action<Form> body)
         {
-            Exception failure = null;
-            var thread = new Thread(() =>
+            RunSta(() =>
             {
-                try
+                using (var form = new Form { Width = 640, Height = 480, StartPosition = FormStartPosition.Manual })
                 {
-                    using (var form = new Form { Width = 640, Height = 480, StartPosition = FormStartPosition.Manual })
-                    {
-                        view.Dock = DockStyle.Fill;
-                        form.Controls.Add(view);
-                        form.Show();
-                        Application.DoEvents();
-                        body(form);
-                    }
+                    view.Dock = DockStyle.Fill;
+                    form.Controls.Add(view);
+                    form.Show();
+                    Application.DoEvents();
+                    body(form);
                 }
-                catch (Exception e) { failure = e; }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (failure != null) throw new Exception("UI thread failed", failure);
         }
 
         /// <summary>Pixels of the frame on screen that differ from the background colour.</summary>
@@ -189,6 +180,31 @@ namespace Tests
             Assert.Equal(View3D.eCurrentPositionType.Tree, view.CurrentPositionType);
             TreeInfo tree = view.TreeInfos[3];
             Assert.Equal(new Vector3(tree.X, tree.Z + 1.2f, -tree.Y), Eye(view));
+            // the status key acts on the tree the camera stands at
+            view.SelectedTreeID = 0;
+            view.ChangeRyubokuStatus();
+            Assert.Equal(4, view.TreeInfos[3].StatusFlag);
+            Assert.Equal(0, view.TreeInfos[0].StatusFlag);
+        }
+
+        [Fact]
+        public void TemporaryTreeIsAddedAtTheGroundPointWhileItsKeyIsHeld()
+        {
+            View3D view = LoadedView();
+            var added = new List<TreeInfo>();
+            view.SetFormMainFunction(null, null, t => added.Add(t), null, null);
+            view.m_GroundPoint = new Vector3(5f, ViewerSurvey.GroundZ(5f, 6f), -6f);
+            view.PressTreeAddKey = true;
+            view.StartTreeAdd();
+            Assert.True(view.IsTreeAdding);
+            TreeInfo tree = Assert.Single(added);
+            Assert.Same(tree, view.TreeInfos.Last());
+            Assert.Equal(9, tree.Id);
+            Assert.Equal(new Vector3(5f, 6f, ViewerSurvey.GroundZ(5f, 6f)), new Vector3(tree.X, tree.Y, tree.Z));
+            view.PressTreeAddKey = false;
+            view.TreeOperationKeyUpEvent();
+            Assert.False(view.IsTreeOprating);
+            Assert.Equal(10, view.TreeInfos.Count);
         }
 
         [Fact]
@@ -242,11 +258,7 @@ namespace Tests
         [Fact]
         public void SideMenuSettingsAreSavedAndReadBack()
         {
-            string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
-            try
-            {
-                RunSta(() =>
+            WithConfigFolder(() => RunSta(() =>
                 {
                     var view = new View3D();
                     using (var menu = new FormViewSetting())
@@ -272,12 +284,31 @@ namespace Tests
                     Assert.Equal(3, view2.SpeedIndex);
                     Assert.Equal(View3D.eWalkThroughType.ChosaAreaLine, view2.WalkThroughType);
                     Assert.True(view2.WalkThroughAlongGroundFlag);
-                });
-            }
-            finally
+                }));
+        }
+
+        [Fact]
+        public void UnreadableSettingsFileGivesTheDefaultsAndIsLeftAsItIs()
+        {
+            WithConfigFolder(() =>
             {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
-            }
+                ViewSettingParamXML.SetViewSettingParameters();
+                string file = Directory.GetFiles(folder, "SideParameters.xml", SearchOption.AllDirectories).Single();
+                File.WriteAllText(file, "<Parameters><ContourStep>x</ContourStep>");
+                ViewSettingParameters parameters = ViewSettingParamXML.SetViewSettingParameters();
+                Assert.Equal(0.3f, parameters.ContourStep);
+                Assert.Equal(1.5f, parameters.FarClip);
+                Assert.Equal("<Parameters><ContourStep>x</ContourStep>", File.ReadAllText(file));
+            });
+        }
+
+        /// <summary>Settings go to the application-data folder, here a folder of the test.</summary>
+        private void WithConfigFolder(Action body)
+        {
+            string configHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+            try { body(); }
+            finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome); }
         }
 
         private static void RunSta(Action body)
@@ -330,6 +361,25 @@ namespace Tests
             Assert.Equal(4, view.SelectedTreeID);
             View3D.ViewOperations.RemoveTreeAt(view, 4);
             Assert.Equal(-1, view.SelectedTreeID);
+        }
+
+        private class HelpProbe : Owl.Walker.Help.FormHelp
+        {
+            public bool Swallows(Keys keys) { return ProcessDialogKey(keys); }
+        }
+
+        [Fact]
+        public void HelpSwallowsOnlyAltTab()
+        {
+            RunSta(() =>
+            {
+                using (var help = new HelpProbe())
+                {
+                    Assert.True(help.Swallows(Keys.Alt | Keys.Tab));
+                    Assert.False(help.Swallows(Keys.I));
+                    Assert.False(help.Swallows(Keys.Alt | Keys.F));
+                }
+            });
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -71,7 +72,7 @@ namespace OWLManager.OWLControl
 
         private void mi_PrintOutput_Click(object sender, EventArgs e)
         {
-            using (Bitmap map = this.GetRyubokuProtControlBitmap())
+            using (Bitmap map = CaptureImage(this.RyubokuPlot))
             using (PrintDocument document = new PrintDocument())
             using (PrintPreviewDialog preview = new PrintPreviewDialog())
             {
@@ -100,11 +101,11 @@ namespace OWLManager.OWLControl
         public void SaveImages(string folder)
         {
             string name = this.m_ChosaData.ChosaName;
-            using (Bitmap bitmap = this.GetRyubokuProtControlBitmap())
+            using (Bitmap bitmap = CaptureImage(this.RyubokuPlot))
                 bitmap.Save(Path.Combine(folder, name + "_" + ResourceOWLRyubokuChart.Menu_CaptureTreeMap + ".png"), ImageFormat.Png);
-            using (Bitmap bitmap = this.GetRyubokuDataGridViewControlBitmap())
+            using (Bitmap bitmap = CaptureImage(this.dataGridView))
                 bitmap.Save(Path.Combine(folder, name + "_" + ResourceOWLRyubokuChart.Menu_CatureTreeList + ".png"), ImageFormat.Png);
-            using (Bitmap bitmap = this.GetChosaInfoListViewControlBitmap())
+            using (Bitmap bitmap = CaptureImage(this.ListViewEquipment))
                 bitmap.Save(Path.Combine(folder, name + "_" + ResourceOWLRyubokuChart.Menu_CaptureSurveyStatusList + ".png"), ImageFormat.Png);
         }
 
@@ -230,14 +231,14 @@ namespace OWLManager.OWLControl
             ContextMenuStrip menu = new ContextMenuStrip();
             if (button == this.button1)
             {
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_Save, null, (s, e) => this.SaveChosaData());
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenFolder, null, (s, e) => this.btnMenuOpenChosaFloder_Click(s, e));
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenWalkThrough, null, (s, e) => this.btnMenuOpenWalkthrough_Click(s, e));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_Save, null, (s, e) => this.Save());
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenFolder, null, (s, e) => Process.Start(this.m_ParentChosaNode.FolderPath));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenWalkThrough, null, (s, e) => this.OutputWalkthrough(true));
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_OutputCSV, null, this.CSVOutputFunctionListOnClick);
                 menu.Items.Add(new ToolStripSeparator());
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CaptureTreeMap, null, (s, e) => this.CopyImage(this.GetRyubokuProtControlBitmap()));
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CatureTreeList, null, (s, e) => this.CopyImage(this.GetRyubokuDataGridViewControlBitmap()));
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CaptureSurveyStatusList, null, (s, e) => this.CopyImage(this.GetChosaInfoListViewControlBitmap()));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CaptureTreeMap, null, (s, e) => this.CopyImage(CaptureImage(this.RyubokuPlot)));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CatureTreeList, null, (s, e) => this.CopyImage(CaptureImage(this.dataGridView)));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_CaptureSurveyStatusList, null, (s, e) => this.CopyImage(CaptureImage(this.ListViewEquipment)));
             }
             else if (button == this.button4)
             {
@@ -256,23 +257,34 @@ namespace OWLManager.OWLControl
                 menu.Items.Add("地図の回転...", null, (s, e) => this.ShowMapRotateDialog());
                 menu.Items.Add(new ToolStripSeparator());
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_StakePoint, null, (s, e) => this.ConvertAllKuisToRyubokus(true));
+                menu.Items.Add("立木を杭に変換", null, (s, e) => this.ConvertSelectedRyubokuToKui());
                 menu.Items.Add("立木番号採番...", null, (s, e) => this.SetDataGridYachoRyubokuNo());
                 menu.Items.Add("断面データ...", null, (s, e) => this.ShowHosoriDataDialog());
             }
             return menu;
         }
 
+        /// <summary>A picture of a control as it is shown (the caller disposes it).</summary>
+        private static Bitmap CaptureImage(Control control)
+        {
+            Bitmap bitmap = new Bitmap(Math.Max(1, control.Width), Math.Max(1, control.Height));
+            control.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            return bitmap;
+        }
+
+        /// <summary>立木番号採番 from the numbering dialog; the list follows.</summary>
+        public void SetDataGridYachoRyubokuNo()
+        {
+            if (!this.AssignYachoRyubokuNo())
+                return;
+            this.IsEdited = true;
+            this.DisplayChosaData();
+        }
+
         private void CopyImage(Bitmap image)
         {
             Clipboard.SetImage(image);
             image.Dispose();
-        }
-
-        /// <summary>Writes the survey to its chosadata.xml.</summary>
-        public void SaveChosaData()
-        {
-            SaveChosaData(Path.Combine(this.m_ParentChosaNode.FolderPath, Const.CHOSA_DATA_FILENAME), this.m_ChosaData);
-            this.IsEdited = false;
         }
 
         #endregion
@@ -573,9 +585,153 @@ namespace OWLManager.OWLControl
             if (confirm && MessageBox.Show(ResourceOWLRyubokuChart.Msg_StakeChangeConfirme, ResourceOWLRyubokuChart.Msg_StakeChange,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
-            this.ConvertKuisToRyubokus(this.m_ChosaData.KuiList.ToList());
+            this.KuisToRyubokus(this.m_ChosaData.KuiList.ToList());
             this.IsEdited = true;
             this.DisplayChosaData();
+        }
+
+        /// <summary>
+        /// Each stake becomes a tree at its place (IDs go on from the highest, with the default
+        /// diameter and height of a new tree, flagged as added) and leaves the stake list.
+        /// </summary>
+        internal void KuisToRyubokus(List<Kui> kuis)
+        {
+            foreach (Kui kui in kuis)
+            {
+                int id = this.m_ChosaData.RyubokuList.Select(r => r.RyubokuId).DefaultIfEmpty(0).Max() + 1;
+                Ryuboku ryuboku = new Ryuboku(kui.PosX, kui.PosY, this.m_CurveArea, this.m_StraightArea);
+                ryuboku.RyubokuId = id;
+                ryuboku.GroundZ = kui.GroundZ;
+                ryuboku.SetStatusFlag(Ryuboku.Flag.ADDED, true);
+                this.m_ChosaData.KuiList.Remove(kui);
+                this.m_ChosaData.RyubokuList.Add(ryuboku);
+            }
+        }
+
+        /// <summary>立木→杭: the tree selected in the list becomes a stake at its place.</summary>
+        public void ConvertSelectedRyubokuToKui()
+        {
+            Ryuboku ryuboku = this.dataGridView.CurrentRow != null ? this.dataGridView.CurrentRow.Tag as Ryuboku : null;
+            if (ryuboku == null)
+            {
+                MessageBox.Show(ResourceOWLRyubokuChart.Msg_TreeSelectError, ResourceOWLRyubokuChart.Msg_TreeSelect, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            this.RyubokuToKui(ryuboku);
+            this.IsEdited = true;
+            this.DisplayChosaData();
+        }
+
+        internal void RyubokuToKui(Ryuboku ryuboku)
+        {
+            Kui kui = new Kui();
+            kui.KuiId = this.m_ChosaData.KuiList.Select(k => k.KuiId).DefaultIfEmpty(0).Max() + 1;
+            kui.PosX = ryuboku.PosX;
+            kui.PosY = ryuboku.PosY;
+            kui.GroundZ = ryuboku.GroundZ;
+            this.m_ChosaData.KuiList.Add(kui);
+            this.m_ChosaData.RyubokuList.Remove(ryuboku);
+        }
+
+        #endregion
+
+        #region map events
+
+        /// <summary>Wires the tool buttons, the quick-change panel and the plot's edit events.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            this.button1.Click += (s, e) => this.ShowButtonMenu(this.button1);
+            this.button4.Click += (s, e) => this.ShowButtonMenu(this.button4);
+            this.button8.Click += (s, e) => this.ShowButtonMenu(this.button8);
+            this.QuickChangePanel.RyubokuQuickChangeEventHandler += (s, e) => this.QuickChange(e.Type, true);
+            this.RyubokuPlot.RyubokuShokurinHandler += this.Plot_RyubokuShokurin;
+            this.RyubokuPlot.KuiHitTestHandler += this.Plot_KuiClick;
+            this.RyubokuPlot.ScanPosHitTestHandler += this.Plot_ScanPosHitTest;
+            this.rangeBar1.RangeBarDoubleClick += this.RangeBar_DoubleClick;
+            this.rangeBar2.RangeBarDoubleClick += this.RangeBar_DoubleClick;
+            this.rangeBar3.RangeBarDoubleClick += this.RangeBar_DoubleClick;
+        }
+
+        /// <summary>A double click on a range bar opens its settings: limits, range and colour.</summary>
+        private void RangeBar_DoubleClick(object sender, MouseEventArgs e)
+        {
+            RangeBar bar = (RangeBar)sender;
+            using (RangeBarSettingDialog dialog = new RangeBarSettingDialog())
+            {
+                dialog.Text = bar == this.rangeBar1 ? ResourceOWLRyubokuChart.Title_DBHFilterAreaSetting
+                    : bar == this.rangeBar2 ? ResourceOWLRyubokuChart.Title_HeightFilterAreaSetting : ResourceOWLRyubokuChart.Title_CamberFilterAreaSetting;
+                dialog.RangeBarInsedeColor = bar.InsideColor;
+                dialog.MinValue = bar.MinValue;
+                dialog.MaxValue = bar.MaxValue;
+                dialog.Minimum = bar.Minimum;
+                dialog.Maximum = bar.Maximum;
+                dialog.Inilialize();
+                if (dialog.ShowDialog(this) != DialogResult.OK)
+                    return;
+                bar.Minimum = (int)dialog.Minimum;
+                bar.Maximum = (int)dialog.Maximum;
+                bar.MinValue = (int)dialog.MinValue;
+                bar.MaxValue = (int)dialog.MaxValue;
+                bar.InsideColor = dialog.RangeBarInsedeColor;
+                bar.Refresh();
+                this.FilterRyuboku();
+            }
+        }
+
+        /// <summary>A click on the map in add mode: a new tree there, numbered after the highest ID.</summary>
+        private void Plot_RyubokuShokurin(object sender, EventArgs e)
+        {
+            if (this.IsReadOnly)
+                return;
+            int newNo = this.m_ChosaData.RyubokuList.Select(r => r.RyubokuId).DefaultIfEmpty(0).Max() + 1;
+            using (RyubokuPropertyDialog dialog = new RyubokuPropertyDialog())
+            {
+                dialog.Initialize(newNo, ((RyubokuShokurinEventArgs)e).AddPos, this.m_InitList);
+                dialog.Text = this.m_ChosaData.ChosaName;
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                    this.AddRyuboku(dialog.RyubokuList[0]);
+            }
+        }
+
+        /// <summary>Adds a tree to the survey (flagged as added) and shows it.</summary>
+        public void AddRyuboku(Ryuboku ryuboku)
+        {
+            ryuboku.SetStatusFlag(Ryuboku.Flag.ADDED, true);
+            this.m_ChosaData.RyubokuList.Add(ryuboku);
+            this.IsEdited = true;
+            this.DisplayChosaData();
+        }
+
+        /// <summary>A stake clicked on the map is deleted after the confirmation.</summary>
+        private void Plot_KuiClick(object sender, EventArgs e)
+        {
+            Kui kui = ((KuiHitTestEventArgs)e).Kui;
+            if (this.IsReadOnly || kui == null)
+                return;
+            if (MessageBox.Show(ResourceOWLRyubokuChart.Menu_StakePos + " " + kui.KuiId, ResourceOWLRyubokuChart.Msg_StakeChange,
+                    MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                this.RemoveKui(kui);
+        }
+
+        public void RemoveKui(Kui kui)
+        {
+            this.m_ChosaData.KuiList.Remove(kui);
+            this.IsEdited = true;
+            this.RyubokuPlot.Invalidate();
+        }
+
+        private void Plot_ScanPosHitTest(object sender, EventArgs e)
+        {
+            if (this.IsReadOnly)
+                return;
+            using (ScanPosProperty property = new ScanPosProperty())
+            {
+                if (!property.Initialize(this, (ScanPosHitTestEventArgs)e, this.m_ChosaData.ChosaName))
+                    return;
+                if (property.ShowDialog(this) == DialogResult.OK)
+                    this.RefreshListView();
+            }
         }
 
         #endregion

@@ -90,19 +90,24 @@ namespace OWLManager.UT
         /// <summary>Key filter for the field-note tree number: a whole number.</summary>
         public static void YachouRyubokuNo_KeyPress(object sender, KeyPressEventArgs e) => IntegerTextBoxColumn_KeyPress(sender, e);
 
-        /// <summary>True while the walk-through viewer started from here runs.</summary>
+        /// <summary>
+        /// True while the walk-through viewer started from here runs, or another process of the
+        /// viewer's name does (under Mono a viewer started elsewhere runs as "mono" and is not seen).
+        /// </summary>
         public static bool IsWalkerAlive()
         {
-            return walkerProcess != null && !walkerProcess.HasExited;
+            return walkerProcess != null && !walkerProcess.HasExited
+                || Process.GetProcessesByName(Path.GetFileNameWithoutExtension(WALKER_EXE_FILENAME)).Length > 0;
         }
 
         /// <summary>
-        /// Starts the walk-through viewer on a survey folder; hideTreeId asks it to hide the tree numbers.
+        /// Starts the walk-through viewer on a survey folder (the viewer takes the folder as its
+        /// first argument and no option for hideTreeId).
         /// </summary>
         public static void WalkThroughViewer(string folderPath, bool hideTreeId)
         {
-            string exe = Path.Combine(Application.StartupPath, WALKER_EXE_FILENAME);
-            string args = "\"" + folderPath + "\"" + (hideTreeId ? " /hideid" : string.Empty);
+            string exe = Path.Combine(Path.GetDirectoryName(typeof(Ut).Assembly.Location), WALKER_EXE_FILENAME);
+            string args = "\"" + folderPath + "\"";
             ProcessStartInfo info = Type.GetType("Mono.Runtime") != null
                 ? new ProcessStartInfo("mono", "\"" + exe + "\" " + args)
                 : new ProcessStartInfo(exe, args);
