@@ -29,7 +29,7 @@ namespace OwlTests
             data.OptionData[Const.OPTION_DATA_KEY_JYUSHU] = "スギ";
             data.RyubokuList.Add(new Ryuboku(1f, 2f, 20f, 15f) { RyubokuId = 1, JyushuId = 1 });
             data.RyubokuList.Add(new Ryuboku(5f, 6f, 31f, 22f) { RyubokuId = 2, JyushuId = 2 });
-            data.RyubokuList.Add(new Ryuboku(9f, 3f, 12f, 9f) { RyubokuId = 3, JyushuId = 1 });
+            data.RyubokuList.Add(new Ryuboku(9f, 3f, 9f, 9f) { RyubokuId = 3, JyushuId = 1 });
             data.Save(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
             OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
             this.form = new MainForm();
@@ -151,6 +151,21 @@ namespace OwlTests
             ChosaData saved = ChosaData.LoadFile(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
             Assert.Equal(14f, saved.RyubokuList[2].Chokei);
             Assert.True(saved.RyubokuList[2].Zaiseki > 0f);
+        }
+
+        [Fact]
+        public void RecalculationRules()
+        {
+            // a field-note number that does not parse stays undefined (-1)
+            this.grid[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, 0].Value = "x";
+            Assert.Equal(-1, Tree(0).YachoRyubokuNo);
+            // an unknown species has no volume or biomass
+            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 1].Value = "30.0";
+            Assert.True(Tree(1).Zaiseki > 0f);
+            this.grid[Const.DATAGRID_COLUMN_JYUSHU, 1].Value = Const.RYUBOKU_JYUSHU_FUMEI;
+            Assert.Equal(0f, Tree(1).Zaiseki);
+            Assert.Equal(0f, Tree(1).Biomass);
+            Assert.Equal(string.Empty, Tree(1).JyushuName);
         }
 
         [Fact]
