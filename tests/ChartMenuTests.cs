@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using NetTopologySuite.Geometries;
+using OWLHeight.HosoriData;
+using OWLManager;
+using OWLManager.Acquisition;
+using OWLManager.OWLControl;
+using OWLManager.TreeNodeItem;
+using OWLManager.UT;
+using OWLSerialization;
+using Xunit;
+
+namespace OwlTests
+{
+    /// <summary>
+    /// The survey chart's menu jobs, on a chart opened from the main window: a survey of three
+    /// trees (10,0), (0,10), (30,30), two stakes and two scan positions.
+    /// </summary>
+    public class ChartMenuTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "menutest_" + Guid.NewGuid().ToString("N"));
+        readonly MainForm form;
+        readonly OWLRyubokuChart chart;
+        readonly string surveyFolder;
+
+        public ChartMenuTests()
+        {
+            ChosaData data = new ChosaData { ChosaName = "Plot1" };
+            data.RyubokuList.Add(new Ryuboku(10f, 0f, 24.3f, 18f) { RyubokuId = 1, JyushuName = "スギ" });
+            data.RyubokuList.Add(new Ryuboku(0f, 10f, 31f, 21.5f) { RyubokuId = 2 });
+            data.RyubokuList.Add(new Ryuboku(30f, 30f, 12f, 9f) { RyubokuId = 5 });
+            data.KuiList.Add(new Kui { KuiId = 1, PosX = 5f, PosY = 5f, GroundZ = 1.5f });
+            data.KuiList.Add(new Kui { KuiId = 2, PosX = -5f, PosY = 2f });
+            data.gpsDataList.Add(new GpsData(139.7, 35.6));
+            data.gpsDataList.Add(new GpsData(139.8, 35.7));
+            this.surveyFolder = Path.Combine(this.dir, "Block", "Plot1");
+            data.Save(Path.Combine(this.surveyFolder, Const.CHOSA_DATA_FILENAME));
+            OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
+            this.form = new MainForm();
+            this.form.Show();
+            OWLChosaNode node = Nodes(this.form.SurveyTreeView.Nodes).OfType<OWLChosaNode>().Single();
+            this.form.OpenChosa(node);
+            this.chart = this.form.ChosaTabControl.SelectedTab.Controls.OfType<OWLRyubokuChart>().Single();
+        }
+
+        public void Dispose()
+        {
+            this.form.Dispose();
+            Directory.Delete(this.dir, true);
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                yield return node;
+                foreach (TreeNode child in Nodes(node.Nodes))
+                    yield return child;
+            }
+        }
+
+        static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>Runs open; the first idle turn with a modal dialog of type T open hands it to drive.</summary>
+        static void WithDialog<T>(Action<T> drive, Action open) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().LastOrDefault(f => f.Visible && f.Modal);
+                if (dialog == null)
+                    return;
+                Application.Idle -= idle;
+                drive(dialog);
+            };
+            Application.Idle += idle;
+            try { open(); }
+            finally { Application.Idle -= idle; }
+        }
+
+        void SetArea(float x0, float y0, float x1, float y1)
+        {
+            WithDialog<ChosaAreaDialog>(dialog =>
+            {
+                OWLRyubokuPlot plot = Field<OWLRyubokuPlot>(dialog, "ryubokuPlot");
+                plot.RyubokuSelectPolygon = new GeometryFactory().CreatePolygon(new[]
+                {
+                    new Coordinate(x0, y0), new Coordinate(x1, y0), new Coordinate(x1, y1), new Coordinate(x0, y1), new Coordinate(x0, y0),
+                });
+                Field<Button>(dialog, "button_ok").Enabled = true;
+                Field<Button>(dialog, "button_ok").PerformClick();
+            }, () => this.chart.SetChosaArea());
+        }
+
+        [Fact]
+        public void CsvOutputWritesEachKindWithHeaderAndOneRowPerItem()
+        {
+            string output = Path.Combine(this.dir, "csv");
+            this.chart.OutputCSV(output, true, true, true, true, true);
+
+            string[] trees = File.ReadAllLines(Path.Combine(output, "TreeList.csv"));
+            Assert.Equal(4, trees.Length);
+            Assert.StartsWith("ID,野帳立木No,X(m),Y(m)", trees[0]);
+            Assert.StartsWith("1,", trees[1]);
+            Assert.Contains(",スギ,24.3,", trees[1]);
+            Assert.Equal(new[] { "ID,樹高(m),胸高直径(cm)", "1,18.0,24.3", "2,21.5,31.0", "5,9.0,12.0" },
+                File.ReadAllLines(Path.Combine(output, "HeightDiameter.csv")));
+            string[] kuis = File.ReadAllLines(Path.Combine(output, "StakePos.csv"));
+            Assert.Equal(3, kuis.Length);
+            Assert.StartsWith("1,5.00,5.00,1.50,", kuis[1]);
+            string[] scans = File.ReadAllLines(Path.Combine(output, "ScanPos.csv"));
+            Assert.Equal(3, scans.Length);
+            Assert.StartsWith("2,139.80000000,35.70000000,", scans[2]);
+            Assert.Equal("項目,値", File.ReadAllLines(Path.Combine(output, "SurveyStatus.csv"))[0]);
+        }
+
+        [Fact]
+        public void CsvOutputWritesOnlyTheChosenKinds()
+        {
+            string output = Path.Combine(this.dir, "csv");
+            this.chart.OutputCSV(output, false, false, false, true, false);
+            Assert.Equal(new[] { "StakePos.csv" }, Directory.GetFiles(output).Select(Path.GetFileName));
+        }
+
+        [Fact]
+        public void SurveyAreaIsSetThroughTheDialogAndDeleted()
+        {
+            this.SetArea(-1f, -1f, 15f, 15f);
+
+            Assert.Equal(4, this.chart.ChosaData.GeometryInfos.Count);
+            Assert.True(this.chart.IsEdited);
+            string output = Path.Combine(this.dir, "csv");
+            this.chart.OutputCSV(output, true, false, false, false, false);
+            // 調査範囲 column: the first two trees are inside, the third outside.
+            int column = File.ReadAllLines(Path.Combine(output, "TreeList.csv"))[0].Split(',').ToList().IndexOf("調査範囲");
+            Assert.Equal(new[] { "1", "1", "0" }, File.ReadAllLines(Path.Combine(output, "TreeList.csv")).Skip(1).Select(l => l.Split(',')[column]));
+
+            this.chart.DeleteChosaArea(false);
+            Assert.Empty(this.chart.ChosaData.GeometryInfos);
+            Assert.Null(this.chart.GetChosaAreaPolygon());
+        }
+
+        [Fact]
+        public void RotationTurnsTheMapAndKeepsTheNorthAngle()
+        {
+            Ryuboku tree = this.chart.ChosaData.RyubokuList[0];
+            WithDialog<MapRotateDialog>(d =>
+            {
+                Field<TrackBar>(d, "trackBar1").Value = 90;
+                Field<Button>(d, "buttonOK").PerformClick();
+            }, () => this.chart.ShowMapRotateDialog());
+            Assert.Equal(0f, tree.PosX, 3);
+            Assert.Equal(-10f, tree.PosY, 3);
+            Assert.Equal(5f, this.chart.ChosaData.KuiList[0].PosX, 3);
+            Assert.Equal(-5f, this.chart.ChosaData.KuiList[0].PosY, 3);
+            Assert.Equal(90.0, this.chart.ChosaData.NorthAngle);
+
+            // Cancel turns the map back to where the dialog started.
+            WithDialog<MapRotateDialog>(d =>
+            {
+                Field<TrackBar>(d, "trackBar1").Value = 180;
+                Assert.Equal(-10f, tree.PosX, 3);
+                Assert.Equal(0f, tree.PosY, 3);
+                Field<Button>(d, "buttonCancel").PerformClick();
+            }, () => this.chart.ShowMapRotateDialog());
+            Assert.Equal(90.0, this.chart.ChosaData.NorthAngle);
+            Assert.Equal(-10f, tree.PosY, 3);
+        }
+
+        [Fact]
+        public void QuickChangeSetsTheFlagsOfTheTreesInTheSurveyArea()
+        {
+            this.SetArea(-1f, -1f, 15f, 15f);
+            RyubokuQuickChangePanel panel = Field<RyubokuQuickChangePanel>(this.chart, "QuickChangePanel");
+            Field<RadioButton>(panel, "notAllocatedRadioButton").Checked = true;
+            Field<CheckBox>(panel, "enableOnlySomeSensorsCheckBox").Checked = true;
+
+            Assert.True(this.chart.QuickChange(RyubokuQuickChangeType.INSIDE_CHOSA_AREA, false));
+
+            Assert.Equal(new[] { true, true, false }, this.chart.ChosaData.RyubokuList.Select(r => r.IsKanbatu()));
+            Assert.True(this.chart.QuickChange(RyubokuQuickChangeType.OUTSIDE_CHOSA_AREA, false));
+            Assert.True(this.chart.ChosaData.RyubokuList[2].IsKanbatu());
+        }
+
+        [Fact]
+        public void QuickChangeWithoutASurveyAreaOrModeChangesNothing()
+        {
+            RyubokuQuickChangePanel panel = Field<RyubokuQuickChangePanel>(this.chart, "QuickChangePanel");
+            Assert.False(this.chart.QuickChange(RyubokuQuickChangeType.ALL, false));
+            Field<RadioButton>(panel, "notAllocatedRadioButton").Checked = true;
+            Field<CheckBox>(panel, "onlyUsingTheBackSensorsCheckBox").Checked = true;
+            WithDialog<Form>(d => d.Close(),
+                () => Assert.False(this.chart.QuickChange(RyubokuQuickChangeType.INSIDE_CHOSA_AREA, false)));
+            Assert.True(this.chart.QuickChange(RyubokuQuickChangeType.ALL, false));
+            Assert.All(this.chart.ChosaData.RyubokuList, r => Assert.True(r.IsDeleted()));
+        }
+
+        [Fact]
+        public void StakesBecomeTreesAndATreeAStake()
+        {
+            this.chart.ConvertAllKuisToRyubokus(false);
+
+            Assert.Empty(this.chart.ChosaData.KuiList);
+            Ryuboku fromStake = this.chart.ChosaData.RyubokuList.Single(r => r.RyubokuId == 6);
+            Assert.Equal(5f, fromStake.PosX);
+            Assert.Equal(1.5f, fromStake.GroundZ);
+            Assert.True(fromStake.IsAdded());
+            Assert.Equal(7, this.chart.ChosaData.RyubokuList.Max(r => r.RyubokuId));
+
+            this.chart.Save();
+            Assert.Equal(5, ChosaData.Load(this.surveyFolder).RyubokuList.Count);
+
+            DataGridView grid = Field<DataGridView>(this.chart, "dataGridView");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Tag == fromStake).Cells[0];
+            this.chart.ConvertSelectedRyubokuToKui();
+            Assert.Equal(5f, this.chart.ChosaData.KuiList.Single().PosX);
+            Assert.DoesNotContain(fromStake, this.chart.ChosaData.RyubokuList);
+        }
+
+        [Fact]
+        public void NumberingFollowsTheDialogsOptions()
+        {
+            List<Ryuboku> trees = this.chart.ChosaData.RyubokuList;
+            trees[1].SetStatusFlag(Ryuboku.Flag.DELETE, true);
+            WithDialog<RyubokuNumberingDialog>(d =>
+            {
+                Field<RadioButton>(d, "DefaultNumberingRadioButton").Checked = true;
+                Field<RadioButton>(d, "Digit4RadioButton").Checked = true;
+                Field<TextBox>(d, "NumberTextBox").Text = "7";
+                Field<Button>(d, "NumberingExcuteButton").PerformClick();
+            }, () => this.chart.SetDataGridYachoRyubokuNo());
+            Assert.Equal(new[] { 70001, -1, 70002 }, trees.Select(r => r.YachoRyubokuNo));
+
+            WithDialog<RyubokuNumberingDialog>(d =>
+            {
+                Field<RadioButton>(d, "CreateFromOneNoRadioButton").Checked = true;
+                Field<Button>(d, "NumberingExcuteButton").PerformClick();
+            }, () => this.chart.SetDataGridYachoRyubokuNo());
+            Assert.Equal(new[] { 1, -1, 5 }, trees.Select(r => r.YachoRyubokuNo));
+        }
+
+        [Fact]
+        public void HistogramCountsTheUndeletedTreesPerDiameterClass()
+        {
+            this.chart.ChosaData.RyubokuList[2].SetStatusFlag(Ryuboku.Flag.DELETE, true);
+            ChokeiHistgramDialog dialog = this.chart.ShowChokeiHistgram();
+            Assert.Equal(new Dictionary<int, int> { { 24, 1 }, { 31, 1 } }, dialog.Histgram);
+            dialog.Close();
+        }
+
+        [Fact]
+        public void EditLocksStopEdits()
+        {
+            DataGridView grid = Field<DataGridView>(this.chart, "dataGridView");
+            this.chart.SetEditLock(true);
+            Assert.True(grid.ReadOnly);
+            this.chart.SetKizyuntenLock(true);
+            Assert.True(this.chart.IsReadOnly);
+            typeof(OWLRyubokuChart).GetMethod("Plot_KuiClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(this.chart, new object[] { null, new KuiHitTestEventArgs { Kui = this.chart.ChosaData.KuiList[0] } });
+            Assert.Equal(2, this.chart.ChosaData.KuiList.Count);
+        }
+
+        [Fact]
+        public void MapAndListsAreSavedAsImages()
+        {
+            string output = Path.Combine(this.dir, "img");
+            Directory.CreateDirectory(output);
+            this.chart.SaveImages(output);
+            Assert.Equal(3, Directory.GetFiles(output, "Plot1_*.png").Length);
+        }
+
+        [Fact]
+        public void CrossSectionDialogSavesTheEditedDiameters()
+        {
+            Hosori hosori = new Hosori();
+            HosoriItem item = new HosoriItem(2);
+            item.TakasaChokeis.Add(new TakasaChokei(8f, 120f, 3f, 0f, 0f, 0f));
+            hosori.HosoriItems.Add(item);
+            string path = Path.Combine(this.surveyFolder, OWLRyubokuChart.HOSORI_FILENAME);
+            Serializer.Save(path, typeof(Hosori), hosori, "");
+            DataGridView grid = Field<DataGridView>(this.chart, "dataGridView");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((Ryuboku)r.Tag).RyubokuId == 2).Cells[0];
+
+            WithDialog<HosoriDataDialog>(d =>
+            {
+                DataGridView rows = Field<DataGridView>(d, "dataGridViewChosaData");
+                Assert.Equal("30", rows[1, 0].Value);
+                rows[2, 0].Value = "25";
+                Field<Button>(d, "buttonUpdate").PerformClick();
+                d.Close();
+            }, () => this.chart.ShowHosoriDataDialog());
+
+            Hosori saved = (Hosori)Serializer.Deserialize(path, typeof(Hosori));
+            Assert.Equal(100f, saved.HosoriItems[0].TakasaChokeis[0].JissokuChokei);
+        }
+    }
+}
