@@ -57,6 +57,7 @@ namespace OwlTests
             Assert.Equal(3, this.grid.Rows.Count);
             Assert.Equal("31.0", this.grid[Const.DATAGRID_COLUMN_CHOKEI, 1].Value);
             Assert.Same(this.chart.ChosaData.RyubokuList[2], Tree(2));
+            Assert.Equal("ヒノキ", this.grid[Const.DATAGRID_COLUMN_JYUSHU, 1].FormattedValue);
         }
 
         [Fact]

@@ -62,12 +62,7 @@ namespace OWLManager.OWLControl
                 case Const.DATAGRID_COLUMN_KYOKAI:
                     return new DataGridViewCheckBoxColumn();
                 case Const.DATAGRID_COLUMN_JYUSHU:
-                    List<KeyValuePair<int, string>> jyushuItems = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>(Const.RYUBOKU_JYUSHU_FUMEI, string.Empty) };
-                    for (int i = 0; this.m_InitList != null && i < this.m_InitList.Count; i++)
-                    {
-                        jyushuItems.Add(new KeyValuePair<int, string>(i + 1, this.m_InitList[i].ToString()));
-                    }
-                    return new DataGridViewComboBoxColumn { ValueType = typeof(int), DataSource = jyushuItems, DisplayMember = "Value", ValueMember = "Key" };
+                    return new DataGridViewComboBoxColumn { ValueType = typeof(int), DataSource = this.JyushuItems(), DisplayMember = "Value", ValueMember = "Key" };
                 case Const.DATAGRID_COLUMN_STATUS:
                     List<KeyValuePair<int, string>> statusItems = StatusNames.Select((name, i) => new KeyValuePair<int, string>(i, name)).ToList();
                     return new DataGridViewComboBoxColumn { ValueType = typeof(int), DataSource = statusItems, DisplayMember = "Value", ValueMember = "Key" };
@@ -88,6 +83,17 @@ namespace OWLManager.OWLControl
             }
         }
 
+        /// <summary>Species choices: 0 = unknown, then the species list (id = index + 1).</summary>
+        private List<KeyValuePair<int, string>> JyushuItems()
+        {
+            List<KeyValuePair<int, string>> items = new List<KeyValuePair<int, string>> { new KeyValuePair<int, string>(Const.RYUBOKU_JYUSHU_FUMEI, string.Empty) };
+            for (int i = 0; this.m_InitList != null && i < this.m_InitList.Count; i++)
+            {
+                items.Add(new KeyValuePair<int, string>(i + 1, this.m_InitList[i].ToString()));
+            }
+            return items;
+        }
+
         /// <summary>Species and status cells hold ids; they show the names.</summary>
         private void ComboColumn_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
@@ -103,6 +109,8 @@ namespace OWLManager.OWLControl
         private void DisplayChosaData()
         {
             this.cellChangeEnabled = false;
+            // the species list is known only now (the columns are made before it is read)
+            ((DataGridViewComboBoxColumn)this.dataGridView.Columns[Const.DATAGRID_COLUMN_JYUSHU]).DataSource = this.JyushuItems();
             this.RyubokuPlot.Initialize(this.m_ChosaData, OWLRyubokuPlot.ControlMode.Normal, this.m_InitList);
             this.UpdateRyubokuDataGridView(false);
             this.SetupRangeBars();
