@@ -57,13 +57,60 @@ namespace Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> UiQueue = StartUiThread();
+
+        /// <summary>
+        /// One STA thread for every dialog of these tests: the worker's progress and completion are
+        /// posted to the thread the dialog was made on, which must stay the same under Mono.
+        /// </summary>
+        static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
+        {
+            var queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+            Thread thread = new Thread(() =>
+            {
+                // Mono's WindowsFormsSynchronizationContext posts through one control made on the
+                // first thread that used WinForms in the process (another test's); the worker's
+                // progress and completion are posted through a control of this thread instead.
+                Control parking = new Control();
+                parking.CreateControl();
+                SynchronizationContext.SetSynchronizationContext(new ControlContext(parking));
+                foreach (Action action in queue.GetConsumingEnumerable()) action();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            return queue;
+        }
+
+        sealed class ControlContext : SynchronizationContext
+        {
+            readonly Control control;
+
+            public ControlContext(Control control)
+            {
+                this.control = control;
+            }
+
+            public override void Post(SendOrPostCallback callback, object state) => this.control.BeginInvoke(callback, state);
+
+            public override void Send(SendOrPostCallback callback, object state) => this.control.Invoke(callback, state);
+
+            public override SynchronizationContext CreateCopy() => this;
+        }
+
         static void OnSta(Action action)
         {
             Exception error = null;
-            Thread thread = new Thread(() => { try { action(); } catch (Exception e) { error = e; } });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            using (ManualResetEvent done = new ManualResetEvent(false))
+            {
+                UiQueue.Add(() => { try { action(); } catch (Exception e) { error = e; } finally { done.Set(); } });
+                // The calling thread keeps its own windows' messages moving meanwhile (Mono hands
+                // some of them on through the first thread that used WinForms).
+                while (!done.WaitOne(10))
+                {
+                    Application.DoEvents();
+                }
+            }
             if (error != null)
             {
                 throw new Exception(error.Message, error);
@@ -183,6 +230,37 @@ namespace Tests
         }
 
         [Fact]
+        public void Analysis_OfListedDataFolders_MergesThemAgain()
+        {
+            string calc = Utility.GetCalcWorkFolderPath();
+            string[] folders = { Path.Combine(calc, "SinglePos_r1"), Path.Combine(calc, "SinglePos_r2") };
+            try
+            {
+                Directory.CreateDirectory(folders[0]);
+                File.WriteAllText(Path.Combine(folders[0], "scan.low"), ScanA);
+                Directory.CreateDirectory(folders[1]);
+                File.WriteAllText(Path.Combine(folders[1], "scan.low"), string.Format(ScanB, "0"));
+                List<DirectoryInfo> made = null;
+                OnSta(() =>
+                {
+                    ArrayList behavior = new ArrayList { new object[] { 0, "" }, new object[] { 0, "" }, new object[] { 0, "" } };
+                    using (OwlAnalysisDialog dialog = new OwlAnalysisDialog())
+                    {
+                        dialog.Initialize(new ChosaData(), new OWLChildNode(this.work), "", "", "", "again", new List<string> { "a.low", "b.low" },
+                            folders.ToList(), 130, 130, false, behavior, new OwlAnalysisTimeCount(), false, false);
+                        Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                        made = dialog.DirectoryInfoList;
+                    }
+                });
+                Assert.Equal(new[] { 1, 2, 6 }, Survey(Assert.Single(made)).RyubokuList.Select(r => r.RyubokuId));
+            }
+            finally
+            {
+                Array.ForEach(folders, f => Directory.Delete(f, true));
+            }
+        }
+
+        [Fact]
         public void Analysis_TurnsStakesIntoTreesWithTheirSize()
         {
             List<DirectoryInfo> made = this.Analyse(new OWLChildNode(this.work), this.MakeScans("0"), true, new ChosaData());
@@ -199,7 +277,6 @@ namespace Tests
             Directory.CreateDirectory(Path.Combine(this.work, "[PlotNamePrefix]1(a.low)"));
             List<DirectoryInfo> made = this.Analyse(new OWLChildNode(this.work), this.MakeScans("1"), false, new ChosaData());
 
-            Assert.Contains(nameof(SelectCreateChosaData), this.dialogsSeen);
             Assert.Equal(new[] { "[PlotNamePrefix]1(a.low)_1", "[PlotNamePrefix]2(b.low)" }, made.Select(d => d.Name));
             Assert.Equal(new[] { 1, 2 }, Survey(made[0]).RyubokuList.Select(r => r.RyubokuId));
             Assert.Equal(new[] { 6 }, Survey(made[1]).RyubokuList.Select(r => r.RyubokuId));

@@ -406,9 +406,9 @@ namespace OWLManager.Acquisition
                 this.dgvDataList.DragLeave += this.DgvDataList_DragLeave;
             }
 
-            OptionsModel optionsModel = OptionsModelManager.GetInstance().GetOptionsModel(Const.OPTION_DATA_MODEL_CHOSA_DATA);
+            OptionsModel optionsModel = OptionManager.GetInstance().GetOptionsModel(Const.OPTION_DATA_MODEL_CHOSA_DATA);
             OptionItemsModel optionItemsModel = optionsModel.GetOptionItemsModel(Const.OPTION_DATA_ITEM_MODEL_DEFAULT_ITEM_LIST);
-            List<OptionItemModel> optionItemModellist = optionItemsModel.OptionItemList;
+            List<OptionItemModel> optionItemModellist = optionItemsModel.OptionItemModels;
             ListView.ListViewItemCollection listItems = this.lvOptionItems.Items;
 
             for (int i = 0; i < optionItemModellist.Count; i++)
@@ -420,16 +420,16 @@ namespace OWLManager.Acquisition
                     continue;
                 }
 
-                var item = new ListViewItem(new[] { optionItemModellist[i].columnmei, string.Empty });
+                var item = new ListViewItem(new[] { optionItemModellist[i].DisplayName, string.Empty });
                 item.Tag = optionItemModellist[i];
                 listItems.Add(item);
                 if (this.isImportMode)
                 {
                     // In import mode each listed key starts empty in the model.
-                    this.chosaData.commonOptionModel[optionItemModellist[i].itemkey] = string.Empty;
+                    this.chosaData.commonOptionModel[optionItemModellist[i].Key] = string.Empty;
                     // A species value inherited from the block info fills the species item ahead
                     // of any edit.
-                    if (optionItemModellist[i].itemkey == Const.OPTION_DATA_KEY_JYUSHU && !string.IsNullOrEmpty(this.mCurrentJyushu))
+                    if (optionItemModellist[i].Key == Const.OPTION_DATA_KEY_JYUSHU && !string.IsNullOrEmpty(this.mCurrentJyushu))
                     {
                         item.SubItems[1].Text = this.mCurrentJyushu;
                         this.chosaData.commonOptionModel[Const.OPTION_DATA_KEY_JYUSHU] = this.mCurrentJyushu;
@@ -440,9 +440,9 @@ namespace OWLManager.Acquisition
 
                 // In view mode, values come only from the loaded survey data; keys it lacks show
                 // blank.
-                if (this.chosaData.commonOptionModel.ContainsKey(optionItemModellist[i].itemkey))
+                if (this.chosaData.commonOptionModel.ContainsKey(optionItemModellist[i].Key))
                 {
-                    item.SubItems[1].Text = this.chosaData.commonOptionModel[optionItemModellist[i].itemkey];
+                    item.SubItems[1].Text = this.chosaData.commonOptionModel[optionItemModellist[i].Key];
                 }
             }
 
@@ -836,7 +836,7 @@ namespace OWLManager.Acquisition
             OptionItemModel optionItem = (OptionItemModel)selectedItem.Tag;
             bool isReadOnly = false;
             bool.TryParse(optionItem.readonlyflag, out isReadOnly);
-            if (!this.isImportMode && optionItem.itemkey == Const.OPTION_DATA_KEY_JYUSHU)
+            if (!this.isImportMode && optionItem.Key == Const.OPTION_DATA_KEY_JYUSHU)
             {
                 isReadOnly = true;
             }
@@ -862,7 +862,7 @@ namespace OWLManager.Acquisition
                 ArrayList jyushuList;
                 // Only the species item gets choices. Any other combo box starts empty, and
                 // mCurrentJyushu is cleared.
-                if (optionItem.itemkey == Const.OPTION_DATA_KEY_JYUSHU)
+                if (optionItem.Key == Const.OPTION_DATA_KEY_JYUSHU)
                 {
                     jyushuList = zaisekiCalcManager.GetJyushuList(this.mJyushuListKey, this.mJyushuListSubKey);
                     this.mCurrentJyushu = selectedItem.SubItems[1].Text;
@@ -923,7 +923,7 @@ namespace OWLManager.Acquisition
                 dateTimePicker.ValueChanged += (o, ev) => this.ApplyEditingValue();
             }
 
-            this.lblItemName.Text = optionItem.columnmei + (isReadOnly ? "" : "");
+            this.lblItemName.Text = optionItem.DisplayName + (isReadOnly ? "" : "");
         }
 
         /// <summary>
@@ -943,8 +943,8 @@ namespace OWLManager.Acquisition
                 return;
             }
 
-            this.chosaData.commonOptionModel[optionItem.itemkey] = value;
-            if (optionItem.itemkey == Const.OPTION_DATA_KEY_JYUSHU)
+            this.chosaData.commonOptionModel[optionItem.Key] = value;
+            if (optionItem.Key == Const.OPTION_DATA_KEY_JYUSHU)
             {
                 this.mCurrentJyushu = value;
             }

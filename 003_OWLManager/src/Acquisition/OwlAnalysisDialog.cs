@@ -12,6 +12,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
+using OWLHeight.HosoriData;
 using OWLManager.Acquisition;
 using OWLManager.OWLControl;
 using OWLManager.TreeNodeItem;
