@@ -26,7 +26,6 @@ namespace Tests
         const string ScanB = "R {0}\nP \"1\",\"b\",4,5,0\nS 1,400,500,10,\"b\"\nT 5 800 -900 320 2100 40 0 15 0 0 0\nK 70 -80 100 120 8\nG 1 12\n";
 
         readonly string work = Path.Combine(Path.GetTempPath(), "owl-import-" + Guid.NewGuid().ToString("N"));
-        readonly List<string> dialogsSeen = new List<string>();
 
         public ImportTests()
         {
@@ -127,12 +126,10 @@ namespace Tests
                 {
                     if (form is SelectCreateChosaData select)
                     {
-                        this.dialogsSeen.Add(nameof(SelectCreateChosaData));
                         select.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
                     }
                     else if (form.GetType().Name.Contains("MessageBox"))
                     {
-                        this.dialogsSeen.Add("MessageBox");
                         form.Close();
                     }
                 }
