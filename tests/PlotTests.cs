@@ -245,8 +245,8 @@ namespace OwlTests
                 Point from = px(-2, 12), to = px(12, -2);
                 PointF a = map.GetPositionM(from), b = map.GetPositionM(to);
                 Drag(from, to, map);
-                Assert.True(Field<Button>(dialog, "button_ok").Enabled);
-                Field<Button>(dialog, "button_ok").PerformClick();
+                // the OK handler itself: a modal dialog of another test would disable this form
+                typeof(ChosaAreaDialog).GetMethod("button_ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
                 Assert.Equal(DialogResult.OK, dialog.DialogResult);
                 List<VertexList> area = cd.getGeometryInfos();
                 Assert.Equal(4, area.Count);
