@@ -76,15 +76,18 @@ namespace OwlTests
         [Fact]
         public void TreesAreDrawnAtTheirScreenPlaces()
         {
-            Open();
+            Open(true, cd => cd.RyubokuList.Add(new Ryuboku(7.5f, 7.5f, 20f) { RyubokuId = 10, JyushuId = 1 }));
+            // a tree outside the chart's range filter is not drawn
             plot.RyubokuViewState = OWLRyubokuPlot.RyubokuView.Mark;
+            ((List<Ryuboku>)typeof(OWLRyubokuPlot).GetField("ryubokuList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plot))
+                .Single(r => r.RyubokuId == 10).SetStatusFlag(Ryuboku.Flag.FILTER_DBH, true);
             using (Bitmap bmp = new Bitmap(400, 400))
             {
                 plot.DrawToBitmap(bmp, new Rectangle(0, 0, 400, 400));
                 foreach (Point p in new[] { Px(0, 0), Px(10, 0), Px(5, 5), Px(0, 10) })
                     Assert.Equal(Color.ForestGreen.ToArgb(), bmp.GetPixel(p.X, p.Y).ToArgb());
-                Point between = Px(2.5f, 2.5f);
-                Assert.Equal(plot.BackColor.ToArgb(), bmp.GetPixel(between.X, between.Y).ToArgb());
+                foreach (Point p in new[] { Px(2.5f, 2.5f), Px(7.5f, 7.5f) })
+                    Assert.Equal(plot.BackColor.ToArgb(), bmp.GetPixel(p.X, p.Y).ToArgb());
             }
         }
 
@@ -165,6 +168,12 @@ namespace OwlTests
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
             Click(Px(5, 5));
             Assert.Equal(new List<int> { 5 }, hits);
+
+            // a double click where no tree stands asks to plant one there
+            PointF? planted = null;
+            plot.RyubokuShokurinHandler += (s, e) => planted = ((RyubokuShokurinEventArgs)e).AddPos;
+            Mouse("OnMouseDoubleClick", Px(7.5f, 2.5f));
+            Assert.Equal(new PointF(7.5f, 2.5f), planted);
         }
 
         [Fact]

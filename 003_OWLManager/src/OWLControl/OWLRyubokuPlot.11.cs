@@ -43,8 +43,9 @@ namespace OWLManager.OWLControl
         public RyubokuColorMode ColorMode { get; set; }
         public bool IsVerifyMode { get; set; }
         public bool IsShowVolume { get; set; }
-        public bool IsRyubokuSizeByMenseki { get; set; }
-        public bool IsRyubokuSizeDouble { get; set; }
+        /// <summary>Markers sized by diameter (直径画像), doubled with the second switch.</summary>
+        public bool IsRyubokuSizeByMenseki => showChokeiImage || showChokei2Image;
+        public bool IsRyubokuSizeDouble => showChokei2Image;
         public bool IsShowRyuboku { get; set; } = true;
         public bool IsShowRyubokuLabel { get; set; } = true;
         public bool IsShowScale { get; set; }

@@ -13,9 +13,9 @@ namespace OWLManager.OWLControl
         /// <summary>流木を描画する</summary>
         private void drawRyuboku(Graphics g, Ryuboku r, bool ghost = false)
         {
-            // Ignored items are skipped unless showDeleteRyuboku is set. When showDeleteRyuboku is set they are still drawn,
+            // Ignored items (deleted, pending or outside the chart's range filters) are skipped unless showDeleteRyuboku is set. When showDeleteRyuboku is set they are still drawn,
             // but with no number dot and no label.
-            if (r.IsDeleted() && !showDeleteRyuboku) { return; }
+            if (r.IsFilter() && !showDeleteRyuboku) { return; }
 
             Owl.Walker.Role.RoleManager role = Owl.Walker.Role.RoleManager.GetInstance();
 
@@ -113,7 +113,7 @@ namespace OWLManager.OWLControl
             }
 
             bool correction = r.IsMoving();
-            bool ignored = r.IsDeleted();
+            bool ignored = r.IsFilter();
             int alpha = ghost ? Const.RYUBOKU_GHOST_ALPHA : Const.RYUBOKU_ALPHA;
 
             // Suidou and dam items are always drawn as squares in their own colour, ignoring the

@@ -291,6 +291,11 @@ namespace OWLManager.OWLControl
                         hitArgs.IsShiftKeyDown = this.IsShiftKeyDown(false);
                         this.RyubokuHitTestHandler?.Invoke(this, hitArgs);
                     }
+                    else
+                    {
+                        // A double click where no tree stands asks to plant (add) one there.
+                        this.RyubokuShokurinHandler?.Invoke(this, new RyubokuShokurinEventArgs(worldPoint));
+                    }
                 }
                 return;
             }
