@@ -49,7 +49,7 @@ namespace OWLManager.OWLControl
         public bool IsShowRyuboku { get; set; } = true;
         public bool IsShowRyubokuLabel { get; set; } = true;
         public bool IsShowScale { get; set; }
-        public bool IsEditable { get; set; }
+        public bool IsEditable { get => controlMode == ControlMode.Edit; set => controlMode = value ? ControlMode.Edit : ControlMode.Normal; }
         public bool IsContinuousSelect { get; set; }
         public Polygon AreaGeometry { get => ryubokuSelectedPolygon; set => ryubokuSelectedPolygon = value; }
 
