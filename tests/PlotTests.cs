@@ -124,6 +124,17 @@ namespace OwlTests
         }
 
         [Fact]
+        public void CircleSelectionCountsTheTreesInTheEllipse()
+        {
+            Open();
+            plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Circle, true);
+            Drag(Px(-1, 11), Px(11, -1));
+            // radius 6 about (5,5): the middle cross of five trees, not the corners (7.07 m away)
+            Assert.Equal(5, SelectedCount());
+            Assert.Equal(Math.PI * 36, plot.RyubokuSelectPolygon.Area, 0);
+        }
+
+        [Fact]
         public void PolygonSelectionClosesOnTheFirstVertexAndCounts()
         {
             Open();
