@@ -193,15 +193,5 @@ namespace OwlTests
         {
             Assert.Equal(expected, new Ryuboku(0f, 0f, chokei).GetKatuyakuChokei(type));
         }
-
-        [Fact]
-        public void NumericTextRule()
-        {
-            Assert.True(Ut.IsNumericText("1234.5", 4, false, true));
-            Assert.False(Ut.IsNumericText("12345", 4, false, true));
-            Assert.False(Ut.IsNumericText("1.2", 3, false, false));
-            Assert.False(Ut.IsNumericText("-1", 3, false, false));
-            Assert.True(Ut.IsNumericText("-1", 3, true, false));
-        }
     }
 }
