@@ -8,10 +8,14 @@ using Xunit;
 
 namespace OwlTests
 {
-    public class LibraryTests
+    public class LibraryTests : IDisposable
     {
+        private readonly System.Collections.Generic.List<string> files = new System.Collections.Generic.List<string>();
+
+        public void Dispose() { files.ForEach(File.Delete); }
+
         // A legacy ASCII VTK file; points are (x, y, z) in file units, which the reader divides by 1000.
-        private static string WriteVtk(Func<int, int, float> height, int cells, float cellSize)
+        private string WriteVtk(Func<int, int, float> height, int cells, float cellSize)
         {
             var text = new StringBuilder("# vtk DataFile Version 3.0\ng\nASCII\nDATASET POLYDATA\n");
             int n = cells + 1;
@@ -30,9 +34,10 @@ namespace OwlTests
             return WriteFile(text.ToString());
         }
 
-        private static string WriteFile(string text)
+        private string WriteFile(string text)
         {
             string path = Path.GetTempFileName();
+            files.Add(path);
             File.WriteAllText(path, text);
             return path;
         }
