@@ -210,8 +210,8 @@ namespace OWLManager.OWLControl
         {
             this.m_IsShowMeasure = !this.m_IsShowMeasure && this.MasterMeasureChosaData != null;
             ChosaData shown = this.m_IsShowMeasure ? this.MasterMeasureChosaData : this.m_ChosaData;
-            this.RyubokuPlot.Initialize(shown, OWLRyubokuPlot.ControlMode.Chosa, this.m_InitList);
-            this.RyubokuPlot.Invalidate();
+            this.RyubokuPlot.Initialize(shown, OWLRyubokuPlot.ControlMode.Normal, this.m_InitList);
+            this.RyubokuPlot.SetExtent();
         }
 
         #endregion
@@ -249,6 +249,7 @@ namespace OWLManager.OWLControl
                 menu.Items.Add(new ToolStripMenuItem(ResourceOWLRyubokuChart.Menu_TreeNumberDisplay, null,
                     (s, e) => { this.RyubokuPlot.IsShowYachoRyubokuNo = !this.RyubokuPlot.IsShowYachoRyubokuNo; this.RyubokuPlot.Invalidate(); }) { Checked = this.RyubokuPlot.IsShowYachoRyubokuNo });
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_DBHDistributionMaps, null, (s, e) => this.ShowChokeiHistgram());
+                menu.Items.Add(ResourceOWLRyubokuChart.Msg_QuickChange, null, (s, e) => { this.QuickChangePanel.Show(); this.QuickChangePanel.BringToFront(); });
             }
             else if (button == this.button8)
             {
@@ -466,9 +467,8 @@ namespace OWLManager.OWLControl
 
         private void OnChosaAreaChanged()
         {
-            this.RyubokuPlot.Initialize(this.m_ChosaData, OWLRyubokuPlot.ControlMode.Chosa, this.m_InitList, this.m_ChosaData.getGeometryInfos().Count > 0);
-            this.RyubokuPlot.Invalidate();
             this.IsEdited = true;
+            this.DisplayChosaData();
         }
 
         #endregion
@@ -641,6 +641,24 @@ namespace OWLManager.OWLControl
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            // The tool buttons sit in a row above the map, the quick-change panel below it (hidden
+            // until its menu item), when the layout has no place for them yet.
+            if (this.button1.Parent == null)
+            {
+                FlowLayoutPanel tools = new FlowLayoutPanel() { Dock = DockStyle.Top, Height = 30 };
+                this.button1.Text = "データ";
+                this.button4.Text = "表示";
+                this.button8.Text = "地図";
+                tools.Controls.AddRange(new Control[] { this.button1, this.button4, this.button8 });
+                this.splitContainer2.Panel1.Controls.Add(tools);
+            }
+            if (this.QuickChangePanel.Parent == null)
+            {
+                this.QuickChangePanel.Dock = DockStyle.Bottom;
+                this.QuickChangePanel.Visible = false;
+                this.splitContainer2.Panel1.Controls.Add(this.QuickChangePanel);
+            }
+            this.QuickChangePanel.Initialize(0, this.m_InitList ?? new System.Collections.ArrayList());
             this.button1.Click += (s, e) => this.ShowButtonMenu(this.button1);
             this.button4.Click += (s, e) => this.ShowButtonMenu(this.button4);
             this.button8.Click += (s, e) => this.ShowButtonMenu(this.button8);
