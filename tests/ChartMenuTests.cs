@@ -224,6 +224,42 @@ namespace OwlTests
             Assert.DoesNotContain(fromStake, this.chart.ChosaData.RyubokuList);
         }
 
+        static void Answer(Form box, DialogResult result)
+        {
+            // Mono's message box: buttons named by their text.
+            box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == result.ToString()).PerformClick();
+        }
+
+        void Raise(string handler, EventArgs args)
+        {
+            typeof(OWLRyubokuChart).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.chart, new object[] { null, args });
+        }
+
+        [Fact]
+        public void ATreeIsAddedWhereTheMapWasClickedAndAStakeDeleted()
+        {
+            WithDialog<RyubokuPropertyDialog>(d =>
+            {
+                TextBox[] boxes = d.Controls[0].Controls.OfType<TextBox>().ToArray();
+                boxes[0].Text = "22.5";
+                boxes[1].Text = "17";
+                d.AcceptButton.PerformClick();
+            }, () => this.Raise("Plot_RyubokuShokurin", new RyubokuShokurinEventArgs(new System.Drawing.PointF(3f, 4f))));
+            Ryuboku added = this.chart.ChosaData.RyubokuList.Last();
+            Assert.Equal(6, added.RyubokuId);
+            Assert.Equal(3f, added.PosX);
+            Assert.Equal(22.5f, added.Chokei);
+            Assert.True(added.IsAdded());
+
+            Kui kui = this.chart.ChosaData.KuiList[0];
+            WithDialog<Form>(box => Answer(box, DialogResult.No), () => this.Raise("Plot_KuiClick", new KuiHitTestEventArgs { Kui = kui }));
+            Assert.Contains(kui, this.chart.ChosaData.KuiList);
+            WithDialog<Form>(box => Answer(box, DialogResult.Yes), () => this.Raise("Plot_KuiClick", new KuiHitTestEventArgs { Kui = kui }));
+            Assert.DoesNotContain(kui, this.chart.ChosaData.KuiList);
+            this.chart.Save();
+            Assert.Equal(1, ChosaData.Load(this.surveyFolder).KuiList.Count);
+        }
+
         [Fact]
         public void NumberingFollowsTheDialogsOptions()
         {
@@ -263,8 +299,7 @@ namespace OwlTests
             Assert.True(grid.ReadOnly);
             this.chart.SetKizyuntenLock(true);
             Assert.True(this.chart.IsReadOnly);
-            typeof(OWLRyubokuChart).GetMethod("Plot_KuiClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(this.chart, new object[] { null, new KuiHitTestEventArgs { Kui = this.chart.ChosaData.KuiList[0] } });
+            this.Raise("Plot_KuiClick", new KuiHitTestEventArgs { Kui = this.chart.ChosaData.KuiList[0] });
             Assert.Equal(2, this.chart.ChosaData.KuiList.Count);
         }
 
