@@ -24,7 +24,6 @@ namespace OWLManager.OWLControl
     public partial class OWLRyubokuChart
     {
         private bool m_IsKizyuntenLocked;
-        private bool m_IsEditLocked;
         private bool m_IsShowMeasure;
         /// <summary>A survey's cross-section file, in the survey folder.</summary>
         public const string HOSORI_FILENAME = "hosori.xml";
@@ -176,7 +175,6 @@ namespace OWLManager.OWLControl
         /// <summary>編集中は修正不可: the tree list can't be edited.</summary>
         public void SetEditLock(bool isLocked)
         {
-            this.m_IsEditLocked = isLocked;
             this.dataGridView.ReadOnly = isLocked;
         }
 
