@@ -316,6 +316,7 @@ namespace OWLManager.Acquisition
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AcceptButton = this.NumberingExcuteButton;
             this.CancelButton = this.CansellButton;
             this.ClientSize = new System.Drawing.Size(229, 230);
             this.Controls.Add(this.NumberTextBox);
