@@ -261,6 +261,25 @@ namespace OwlTests
         }
 
         [Fact]
+        public void AScanPositionsPropertiesAreEditedAndAnUnknownOneRefused()
+        {
+            WithDialog<ScanPosProperty>(d =>
+            {
+                TextBox[] boxes = d.Controls[0].Controls.OfType<TextBox>().ToArray();
+                Assert.Equal("139.8", boxes[0].Text);
+                boxes[4].Text = "北の杭";
+                d.AcceptButton.PerformClick();
+            }, () => this.Raise("Plot_ScanPosHitTest", new ScanPosHitTestEventArgs { SelectedScanPosList = new List<int> { 1 } }));
+            Assert.Equal("北の杭", this.chart.ChosaData.gpsDataList[1].Comment);
+            Assert.True(this.chart.IsEdited);
+
+            bool refused = false;
+            WithDialog<Form>(box => { refused = !(box is ScanPosProperty); box.Close(); },
+                () => this.Raise("Plot_ScanPosHitTest", new ScanPosHitTestEventArgs { SelectedScanPosList = new List<int> { 5 } }));
+            Assert.True(refused);
+        }
+
+        [Fact]
         public void NumberingFollowsTheDialogsOptions()
         {
             List<Ryuboku> trees = this.chart.ChosaData.RyubokuList;

@@ -25,28 +25,9 @@ namespace OWLManager.Acquisition
 
         public RyubokuPropertyDialog()
         {
-            TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Fill, ColumnCount = 2 };
-            string[] labels = { "No.", "樹種", "胸高直径(cm)", "樹高(m)", "コメント" };
-            Control[] fields = { this.noLabel, this.jyushuComboBox, this.chokeiTextBox, this.jyukoTextBox, this.commentTextBox };
-            for (int i = 0; i < labels.Length; i++)
-            {
-                table.Controls.Add(new Label() { Text = labels[i], AutoSize = true, Anchor = AnchorStyles.Left }, 0, i);
-                table.Controls.Add(fields[i], 1, i);
-            }
-            Button ok = new Button() { Text = "OK" };
-            ok.Click += new EventHandler(this.OkButton_Click);
-            Button cancel = new Button() { Text = "キャンセル", DialogResult = DialogResult.Cancel };
-            table.Controls.Add(ok, 0, labels.Length);
-            table.Controls.Add(cancel, 1, labels.Length);
-            this.Controls.Add(table);
-            this.AcceptButton = ok;
-            this.CancelButton = cancel;
-            this.ClientSize = new Size(300, 180);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            OWLManager.OWLControl.PropertyForm.Layout(this, new[] { "No.", "樹種", "胸高直径(cm)", "樹高(m)", "コメント" },
+                new Control[] { this.noLabel, this.jyushuComboBox, this.chokeiTextBox, this.jyukoTextBox, this.commentTextBox },
+                this.OkButton_Click, new Size(300, 180));
         }
 
         /// <summary>New tree number, its map position (m) and the species names (1-based ids).</summary>

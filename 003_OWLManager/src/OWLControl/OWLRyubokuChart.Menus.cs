@@ -744,7 +744,10 @@ namespace OWLManager.OWLControl
             using (ScanPosProperty property = new ScanPosProperty())
             {
                 if (!property.Initialize(this, (ScanPosHitTestEventArgs)e, this.m_ChosaData.ChosaName))
+                {
+                    MessageBox.Show(ResourceScanPosProperty.Msg_InvalidScanPosInfo, ResourceScanPosProperty.Msg_Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
+                }
                 if (property.ShowDialog(this) == DialogResult.OK)
                     this.RefreshListView();
             }

@@ -17,30 +17,10 @@ namespace OWLManager.OWLControl
 
         public ScanPosProperty()
         {
-            string[] labels = { "経度(WGS84)", "緯度(WGS84)", "メルカトルX", "メルカトルY", "コメント" };
-            TableLayoutPanel table = new TableLayoutPanel();
-            table.Dock = DockStyle.Fill;
-            table.ColumnCount = 2;
-            for (int i = 0; i < labels.Length; i++)
-            {
-                table.Controls.Add(new Label() { Text = labels[i], AutoSize = true, Anchor = AnchorStyles.Left }, 0, i);
+            for (int i = 0; i < this.boxes.Length; i++)
                 this.boxes[i] = new TextBox() { Width = 200 };
-                table.Controls.Add(this.boxes[i], 1, i);
-            }
-            Button ok = new Button() { Text = "OK" };
-            ok.Click += new EventHandler(this.OkButton_Click);
-            Button cancel = new Button() { Text = "キャンセル", DialogResult = DialogResult.Cancel };
-            table.Controls.Add(ok, 0, labels.Length);
-            table.Controls.Add(cancel, 1, labels.Length);
-            this.Controls.Add(table);
-            this.AcceptButton = ok;
-            this.CancelButton = cancel;
-            this.ClientSize = new Size(320, 180);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.ShowIcon = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            PropertyForm.Layout(this, new[] { "経度(WGS84)", "緯度(WGS84)", "メルカトルX", "メルカトルY", "コメント" },
+                this.boxes, this.OkButton_Click, new Size(320, 180));
         }
 
         /// <summary>
@@ -85,6 +65,34 @@ namespace OWLManager.OWLControl
             this.chart.IsEdited = true;
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+    }
+
+    /// <summary>The plain layout of the small property dialogs: labels and fields in rows, OK and Cancel.</summary>
+    internal static class PropertyForm
+    {
+        internal static void Layout(Form form, string[] labels, Control[] fields, EventHandler onOk, Size size)
+        {
+            TableLayoutPanel table = new TableLayoutPanel() { Dock = DockStyle.Fill, ColumnCount = 2 };
+            for (int i = 0; i < labels.Length; i++)
+            {
+                table.Controls.Add(new Label() { Text = labels[i], AutoSize = true, Anchor = AnchorStyles.Left }, 0, i);
+                table.Controls.Add(fields[i], 1, i);
+            }
+            Button ok = new Button() { Text = "OK" };
+            ok.Click += onOk;
+            Button cancel = new Button() { Text = "キャンセル", DialogResult = DialogResult.Cancel };
+            table.Controls.Add(ok, 0, labels.Length);
+            table.Controls.Add(cancel, 1, labels.Length);
+            form.Controls.Add(table);
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
+            form.ClientSize = size;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.ShowIcon = false;
+            form.StartPosition = FormStartPosition.CenterParent;
         }
     }
 }
