@@ -664,9 +664,42 @@ namespace OWLManager.OWLControl
             this.RyubokuPlot.RyubokuShokurinHandler += this.Plot_RyubokuShokurin;
             this.RyubokuPlot.KuiHitTestHandler += this.Plot_KuiClick;
             this.RyubokuPlot.ScanPosHitTestHandler += this.Plot_ScanPosHitTest;
+            foreach (CheckBox box in new[] { this.DisplayLengthCheckBox, this.DisplayDiameterCheckBox, this.DisplayTreeOnlyCheckBox })
+                box.CheckedChanged += (s, e) => this.ApplyDisplayToggles();
+            this.ApplyDisplayToggles();
             this.rangeBar1.RangeBarDoubleClick += this.RangeBar_DoubleClick;
             this.rangeBar2.RangeBarDoubleClick += this.RangeBar_DoubleClick;
             this.rangeBar3.RangeBarDoubleClick += this.RangeBar_DoubleClick;
+        }
+
+        /// <summary>
+        /// The display check boxes (and their menu items): 周囲長 and 胸高直径 show their list columns
+        /// (胸高直径 also the diameters on the map); 立木のみ hides the stakes on the map and the deleted
+        /// trees' rows.
+        /// </summary>
+        internal void ApplyDisplayToggles()
+        {
+            foreach (CheckBox box in new[] { this.DisplayLengthCheckBox, this.DisplayDiameterCheckBox, this.DisplayTreeOnlyCheckBox })
+            {
+                if (box.Tag is ToolStripMenuItem item)
+                    item.Checked = box.Checked;
+            }
+            DataGridViewColumn length = this.dataGridView.Columns[Const.DATAGRID_COLUMN_MIKISYU];
+            DataGridViewColumn chokei = this.dataGridView.Columns[Const.DATAGRID_COLUMN_CHOKEI];
+            if (length != null)
+                length.Visible = this.DisplayLengthCheckBox.Checked;
+            if (chokei != null)
+                chokei.Visible = this.DisplayDiameterCheckBox.Checked;
+            bool treeOnly = this.DisplayTreeOnlyCheckBox.Checked;
+            this.RyubokuPlot.ShowChokeiImage = this.DisplayDiameterCheckBox.Checked;
+            this.RyubokuPlot.ShowKui = !treeOnly;
+            if (treeOnly)
+                this.dataGridView.CurrentCell = null;
+            foreach (DataGridViewRow row in this.dataGridView.Rows)
+            {
+                if (row.Tag is Ryuboku ryuboku && ryuboku.IsDeleted() && !row.IsNewRow)
+                    row.Visible = !treeOnly;
+            }
         }
 
         /// <summary>A double click on a range bar opens its settings: limits, range and colour.</summary>
