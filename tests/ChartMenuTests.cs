@@ -311,20 +311,20 @@ namespace OwlTests
         }
 
         [Fact]
-        public void DisplayTogglesChangeTheListAndMap()
+        public void DisplayTogglesChangeTheMapAndList()
         {
             DataGridView grid = Field<DataGridView>(this.chart, "dataGridView");
             OWLRyubokuPlot plot = Field<OWLRyubokuPlot>(this.chart, "RyubokuPlot");
             this.chart.ChosaData.RyubokuList[1].SetStatusFlag(Ryuboku.Flag.DELETE, true);
             ContextMenuStrip menu = plot.ContextMenuStrip;
             ToolStripMenuItem length = (ToolStripMenuItem)menu.Items[6], treeOnly = (ToolStripMenuItem)menu.Items[8];
-            Assert.True(grid.Columns[Const.DATAGRID_COLUMN_MIKISYU].Visible);
+            Assert.True(plot.ShowChokei2Image);
 
             length.PerformClick();
             treeOnly.PerformClick();
 
             Assert.False(length.Checked);
-            Assert.False(grid.Columns[Const.DATAGRID_COLUMN_MIKISYU].Visible);
+            Assert.False(plot.ShowChokei2Image);
             Assert.True(treeOnly.Checked);
             Assert.False(plot.ShowKui);
             Assert.False(grid.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == this.chart.ChosaData.RyubokuList[1]).Visible);

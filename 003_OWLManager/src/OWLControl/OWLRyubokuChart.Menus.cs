@@ -673,9 +673,8 @@ namespace OWLManager.OWLControl
         }
 
         /// <summary>
-        /// The display check boxes (and their menu items): 周囲長 and 胸高直径 show their list columns
-        /// (胸高直径 also the diameters on the map); 立木のみ hides the stakes on the map and the deleted
-        /// trees' rows.
+        /// The display check boxes (and their menu items): 周囲長 and 胸高直径 switch the map's
+        /// perimeter and diameter pictures; 立木のみ hides the stakes on the map and the deleted trees' rows.
         /// </summary>
         internal void ApplyDisplayToggles()
         {
@@ -684,13 +683,8 @@ namespace OWLManager.OWLControl
                 if (box.Tag is ToolStripMenuItem item)
                     item.Checked = box.Checked;
             }
-            DataGridViewColumn length = this.dataGridView.Columns[Const.DATAGRID_COLUMN_MIKISYU];
-            DataGridViewColumn chokei = this.dataGridView.Columns[Const.DATAGRID_COLUMN_CHOKEI];
-            if (length != null)
-                length.Visible = this.DisplayLengthCheckBox.Checked;
-            if (chokei != null)
-                chokei.Visible = this.DisplayDiameterCheckBox.Checked;
             bool treeOnly = this.DisplayTreeOnlyCheckBox.Checked;
+            this.RyubokuPlot.ShowChokei2Image = this.DisplayLengthCheckBox.Checked;
             this.RyubokuPlot.ShowChokeiImage = this.DisplayDiameterCheckBox.Checked;
             this.RyubokuPlot.ShowKui = !treeOnly;
             if (treeOnly)
