@@ -224,6 +224,61 @@ namespace OwlTests
             Assert.DoesNotContain(fromStake, this.chart.ChosaData.RyubokuList);
         }
 
+        static void Answer(Form box, DialogResult result)
+        {
+            // Mono's message box: buttons named by their text.
+            box.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == result.ToString()).PerformClick();
+        }
+
+        void Raise(string handler, EventArgs args)
+        {
+            typeof(OWLRyubokuChart).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.chart, new object[] { null, args });
+        }
+
+        [Fact]
+        public void ATreeIsAddedWhereTheMapWasClickedAndAStakeDeleted()
+        {
+            WithDialog<RyubokuPropertyDialog>(d =>
+            {
+                TextBox[] boxes = d.Controls[0].Controls.OfType<TextBox>().ToArray();
+                boxes[0].Text = "22.5";
+                boxes[1].Text = "17";
+                d.AcceptButton.PerformClick();
+            }, () => this.Raise("Plot_RyubokuShokurin", new RyubokuShokurinEventArgs(new System.Drawing.PointF(3f, 4f))));
+            Ryuboku added = this.chart.ChosaData.RyubokuList.Last();
+            Assert.Equal(6, added.RyubokuId);
+            Assert.Equal(3f, added.PosX);
+            Assert.Equal(22.5f, added.Chokei);
+            Assert.True(added.IsAdded());
+
+            Kui kui = this.chart.ChosaData.KuiList[0];
+            WithDialog<Form>(box => Answer(box, DialogResult.No), () => this.Raise("Plot_KuiClick", new KuiHitTestEventArgs { Kui = kui }));
+            Assert.Contains(kui, this.chart.ChosaData.KuiList);
+            WithDialog<Form>(box => Answer(box, DialogResult.Yes), () => this.Raise("Plot_KuiClick", new KuiHitTestEventArgs { Kui = kui }));
+            Assert.DoesNotContain(kui, this.chart.ChosaData.KuiList);
+            this.chart.Save();
+            Assert.Equal(1, ChosaData.Load(this.surveyFolder).KuiList.Count);
+        }
+
+        [Fact]
+        public void AScanPositionsPropertiesAreEditedAndAnUnknownOneRefused()
+        {
+            WithDialog<ScanPosProperty>(d =>
+            {
+                TextBox[] boxes = d.Controls[0].Controls.OfType<TextBox>().ToArray();
+                Assert.Equal("139.8", boxes[0].Text);
+                boxes[4].Text = "北の杭";
+                d.AcceptButton.PerformClick();
+            }, () => this.Raise("Plot_ScanPosHitTest", new ScanPosHitTestEventArgs { SelectedScanPosList = new List<int> { 1 } }));
+            Assert.Equal("北の杭", this.chart.ChosaData.gpsDataList[1].Comment);
+            Assert.True(this.chart.IsEdited);
+
+            bool refused = false;
+            WithDialog<Form>(box => { refused = !(box is ScanPosProperty); box.Close(); },
+                () => this.Raise("Plot_ScanPosHitTest", new ScanPosHitTestEventArgs { SelectedScanPosList = new List<int> { 5 } }));
+            Assert.True(refused);
+        }
+
         [Fact]
         public void NumberingFollowsTheDialogsOptions()
         {
@@ -256,6 +311,26 @@ namespace OwlTests
         }
 
         [Fact]
+        public void DisplayTogglesChangeTheMapAndList()
+        {
+            DataGridView grid = Field<DataGridView>(this.chart, "dataGridView");
+            OWLRyubokuPlot plot = Field<OWLRyubokuPlot>(this.chart, "RyubokuPlot");
+            this.chart.ChosaData.RyubokuList[1].SetStatusFlag(Ryuboku.Flag.DELETE, true);
+            ContextMenuStrip menu = plot.ContextMenuStrip;
+            ToolStripMenuItem length = (ToolStripMenuItem)menu.Items[6], treeOnly = (ToolStripMenuItem)menu.Items[8];
+            Assert.True(plot.ShowChokei2Image);
+
+            length.PerformClick();
+            treeOnly.PerformClick();
+
+            Assert.False(length.Checked);
+            Assert.False(plot.ShowChokei2Image);
+            Assert.True(treeOnly.Checked);
+            Assert.False(plot.ShowKui);
+            Assert.False(grid.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == this.chart.ChosaData.RyubokuList[1]).Visible);
+        }
+
+        [Fact]
         public void EditLocksStopEdits()
         {
             DataGridView grid = Field<DataGridView>(this.chart, "dataGridView");
@@ -263,8 +338,7 @@ namespace OwlTests
             Assert.True(grid.ReadOnly);
             this.chart.SetKizyuntenLock(true);
             Assert.True(this.chart.IsReadOnly);
-            typeof(OWLRyubokuChart).GetMethod("Plot_KuiClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(this.chart, new object[] { null, new KuiHitTestEventArgs { Kui = this.chart.ChosaData.KuiList[0] } });
+            this.Raise("Plot_KuiClick", new KuiHitTestEventArgs { Kui = this.chart.ChosaData.KuiList[0] });
             Assert.Equal(2, this.chart.ChosaData.KuiList.Count);
         }
 

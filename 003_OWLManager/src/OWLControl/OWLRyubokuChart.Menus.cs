@@ -24,7 +24,6 @@ namespace OWLManager.OWLControl
     public partial class OWLRyubokuChart
     {
         private bool m_IsKizyuntenLocked;
-        private bool m_IsEditLocked;
         private bool m_IsShowMeasure;
         /// <summary>A survey's cross-section file, in the survey folder.</summary>
         public const string HOSORI_FILENAME = "hosori.xml";
@@ -176,7 +175,6 @@ namespace OWLManager.OWLControl
         /// <summary>編集中は修正不可: the tree list can't be edited.</summary>
         public void SetEditLock(bool isLocked)
         {
-            this.m_IsEditLocked = isLocked;
             this.dataGridView.ReadOnly = isLocked;
         }
 
@@ -210,8 +208,8 @@ namespace OWLManager.OWLControl
         {
             this.m_IsShowMeasure = !this.m_IsShowMeasure && this.MasterMeasureChosaData != null;
             ChosaData shown = this.m_IsShowMeasure ? this.MasterMeasureChosaData : this.m_ChosaData;
-            this.RyubokuPlot.Initialize(shown, OWLRyubokuPlot.ControlMode.Chosa, this.m_InitList);
-            this.RyubokuPlot.Invalidate();
+            this.RyubokuPlot.Initialize(shown, OWLRyubokuPlot.ControlMode.Normal, this.m_InitList);
+            this.RyubokuPlot.SetExtent();
         }
 
         #endregion
@@ -249,6 +247,7 @@ namespace OWLManager.OWLControl
                 menu.Items.Add(new ToolStripMenuItem(ResourceOWLRyubokuChart.Menu_TreeNumberDisplay, null,
                     (s, e) => { this.RyubokuPlot.IsShowYachoRyubokuNo = !this.RyubokuPlot.IsShowYachoRyubokuNo; this.RyubokuPlot.Invalidate(); }) { Checked = this.RyubokuPlot.IsShowYachoRyubokuNo });
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_DBHDistributionMaps, null, (s, e) => this.ShowChokeiHistgram());
+                menu.Items.Add(ResourceOWLRyubokuChart.Msg_QuickChange, null, (s, e) => { this.QuickChangePanel.Show(); this.QuickChangePanel.BringToFront(); });
             }
             else if (button == this.button8)
             {
@@ -466,9 +465,8 @@ namespace OWLManager.OWLControl
 
         private void OnChosaAreaChanged()
         {
-            this.RyubokuPlot.Initialize(this.m_ChosaData, OWLRyubokuPlot.ControlMode.Chosa, this.m_InitList, this.m_ChosaData.getGeometryInfos().Count > 0);
-            this.RyubokuPlot.Invalidate();
             this.IsEdited = true;
+            this.DisplayChosaData();
         }
 
         #endregion
@@ -641,6 +639,24 @@ namespace OWLManager.OWLControl
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
+            // The tool buttons sit in a row above the map, the quick-change panel below it (hidden
+            // until its menu item), when the layout has no place for them yet.
+            if (this.button1.Parent == null)
+            {
+                FlowLayoutPanel tools = new FlowLayoutPanel() { Dock = DockStyle.Top, Height = 30 };
+                this.button1.Text = "データ";
+                this.button4.Text = "表示";
+                this.button8.Text = "地図";
+                tools.Controls.AddRange(new Control[] { this.button1, this.button4, this.button8 });
+                this.splitContainer2.Panel1.Controls.Add(tools);
+            }
+            if (this.QuickChangePanel.Parent == null)
+            {
+                this.QuickChangePanel.Dock = DockStyle.Bottom;
+                this.QuickChangePanel.Visible = false;
+                this.splitContainer2.Panel1.Controls.Add(this.QuickChangePanel);
+            }
+            this.QuickChangePanel.Initialize(0, this.m_InitList ?? new System.Collections.ArrayList());
             this.button1.Click += (s, e) => this.ShowButtonMenu(this.button1);
             this.button4.Click += (s, e) => this.ShowButtonMenu(this.button4);
             this.button8.Click += (s, e) => this.ShowButtonMenu(this.button8);
@@ -648,9 +664,36 @@ namespace OWLManager.OWLControl
             this.RyubokuPlot.RyubokuShokurinHandler += this.Plot_RyubokuShokurin;
             this.RyubokuPlot.KuiHitTestHandler += this.Plot_KuiClick;
             this.RyubokuPlot.ScanPosHitTestHandler += this.Plot_ScanPosHitTest;
+            foreach (CheckBox box in new[] { this.DisplayLengthCheckBox, this.DisplayDiameterCheckBox, this.DisplayTreeOnlyCheckBox })
+                box.CheckedChanged += (s, e) => this.ApplyDisplayToggles();
+            this.ApplyDisplayToggles();
             this.rangeBar1.RangeBarDoubleClick += this.RangeBar_DoubleClick;
             this.rangeBar2.RangeBarDoubleClick += this.RangeBar_DoubleClick;
             this.rangeBar3.RangeBarDoubleClick += this.RangeBar_DoubleClick;
+        }
+
+        /// <summary>
+        /// The display check boxes (and their menu items): 周囲長 and 胸高直径 switch the map's
+        /// perimeter and diameter pictures; 立木のみ hides the stakes on the map and the deleted trees' rows.
+        /// </summary>
+        internal void ApplyDisplayToggles()
+        {
+            foreach (CheckBox box in new[] { this.DisplayLengthCheckBox, this.DisplayDiameterCheckBox, this.DisplayTreeOnlyCheckBox })
+            {
+                if (box.Tag is ToolStripMenuItem item)
+                    item.Checked = box.Checked;
+            }
+            bool treeOnly = this.DisplayTreeOnlyCheckBox.Checked;
+            this.RyubokuPlot.ShowChokei2Image = this.DisplayLengthCheckBox.Checked;
+            this.RyubokuPlot.ShowChokeiImage = this.DisplayDiameterCheckBox.Checked;
+            this.RyubokuPlot.ShowKui = !treeOnly;
+            if (treeOnly)
+                this.dataGridView.CurrentCell = null;
+            foreach (DataGridViewRow row in this.dataGridView.Rows)
+            {
+                if (row.Tag is Ryuboku ryuboku && ryuboku.IsDeleted() && !row.IsNewRow)
+                    row.Visible = !treeOnly;
+            }
         }
 
         /// <summary>A double click on a range bar opens its settings: limits, range and colour.</summary>
@@ -728,7 +771,10 @@ namespace OWLManager.OWLControl
             using (ScanPosProperty property = new ScanPosProperty())
             {
                 if (!property.Initialize(this, (ScanPosHitTestEventArgs)e, this.m_ChosaData.ChosaName))
+                {
+                    MessageBox.Show(ResourceScanPosProperty.Msg_InvalidScanPosInfo, ResourceScanPosProperty.Msg_Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
+                }
                 if (property.ShowDialog(this) == DialogResult.OK)
                     this.RefreshListView();
             }
