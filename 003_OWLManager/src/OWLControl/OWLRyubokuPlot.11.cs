@@ -43,12 +43,13 @@ namespace OWLManager.OWLControl
         public RyubokuColorMode ColorMode { get; set; }
         public bool IsVerifyMode { get; set; }
         public bool IsShowVolume { get; set; }
-        public bool IsRyubokuSizeByMenseki { get; set; }
-        public bool IsRyubokuSizeDouble { get; set; }
+        /// <summary>Markers sized by diameter (直径画像), doubled with the second switch.</summary>
+        public bool IsRyubokuSizeByMenseki => showChokeiImage || showChokei2Image;
+        public bool IsRyubokuSizeDouble => showChokei2Image;
         public bool IsShowRyuboku { get; set; } = true;
         public bool IsShowRyubokuLabel { get; set; } = true;
         public bool IsShowScale { get; set; }
-        public bool IsEditable { get; set; }
+        public bool IsEditable { get => controlMode == ControlMode.Edit; set => controlMode = value ? ControlMode.Edit : ControlMode.Normal; }
         public bool IsContinuousSelect { get; set; }
         public Polygon AreaGeometry { get => ryubokuSelectedPolygon; set => ryubokuSelectedPolygon = value; }
 
