@@ -40,6 +40,16 @@ namespace Tests
         public void Dispose()
         {
             Directory.Delete(this.work, true);
+            // what the analysis leaves in the program folder
+            string calc = Utility.GetCalcWorkFolderPath();
+            foreach (string folder in Directory.GetDirectories(calc, Const.CALC_SINGLEPOS_FOLDERNAME).Concat(new[] { Path.Combine(calc, Const.CALC_SCANMATCHTREES_FOLDERNAME) }).Where(Directory.Exists))
+            {
+                Directory.Delete(folder, true);
+            }
+            foreach (string log in new[] { Const.CALC_SINGLEPOS_LOG_FILENAME, Const.CALC_SCANMATCHTREES_LOG_FILENAME, Const.CALC_NUMBERING_FILENAME })
+            {
+                File.Delete(Path.Combine(calc, log));
+            }
         }
 
         /// <summary>Two made-up scans in a scan folder; region of the second one given.</summary>
