@@ -72,6 +72,21 @@ namespace Tests
         /// One STA thread for every dialog of these tests: the worker's progress and completion are
         /// posted to the thread the dialog was made on, which must stay the same under Mono.
         /// </summary>
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts every callback (the worker's progress and completion
+        /// among them) through one control made on the first thread of the process that creates a control; the
+        /// other tests' threads end with their test. The test run starts this thread first, so that control is
+        /// made here, where the dialogs that wait for those posts pump.
+        /// </summary>
+        internal static void StartUiThreadFirst()
+        {
+            using (ManualResetEvent ready = new ManualResetEvent(false))
+            {
+                UiQueue.Add(() => ready.Set());
+                ready.WaitOne();
+            }
+        }
+
         static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
         {
             var queue = new System.Collections.Concurrent.BlockingCollection<Action>();

@@ -24,6 +24,8 @@ namespace OwlTests
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
+            // The import tests' UI thread makes the process's first control (see ImportTests.StartUiThread).
+            Tests.ImportTests.StartUiThreadFirst();
         }
     }
 }
