@@ -6,7 +6,7 @@ namespace OWLHeight.HosoriData
     /// <summary>
     /// ほ掘りエリア格納クラス
     /// </summary>
-    public partial class Hosori
+    public class Hosori
     {
         /// <summary>
         /// Starts as an empty list from the constructor, so callers can add items without a null
@@ -27,7 +27,7 @@ namespace OWLHeight.HosoriData
 	/// <summary>
 	/// ほ掘りエリア詳細格納クラス
 	/// </summary>
-	public partial class HosoriItem
+	public class HosoriItem
 	{
 		public int RyubokuId;
 		public List<TakasaChokei> TakasaChokeis;

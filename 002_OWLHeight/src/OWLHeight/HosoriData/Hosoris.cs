@@ -5,7 +5,7 @@ namespace OWLHeight.HosoriData
     /// <summary>
     /// 一つの計測データの断面線一式 (元断面線と補正断面線)
     /// </summary>
-    public partial class Hosoris
+    public class Hosoris
     {
         /// <summary>元断面線 (one per ground width; the viewer shows the narrowest)</summary>
         public List<Hosori> OriginalHosoris = new List<Hosori>();

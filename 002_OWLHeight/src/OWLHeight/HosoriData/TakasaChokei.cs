@@ -5,7 +5,7 @@ namespace OWLHeight.HosoriData
 	/// <summary>
 	/// 高さごとの長径を格納するクラス
 	/// </summary>
-	public partial class TakasaChokei
+	public class TakasaChokei
 	{
 		/// <summary>
 		/// Only the numeric fields are meant to be written by XmlSerializer; the four string fields
