@@ -24,7 +24,6 @@ namespace OWLManager.Acquisition
 
         public string ChosaName { get; set; } = string.Empty;
         [XmlIgnore] public string PlotName { get => this.ChosaName; set => this.ChosaName = value; }
-        [XmlIgnore] public string Name { get => this.ChosaName; set => this.ChosaName = value; }
 
         public string Prefecture { get; set; } = string.Empty;
         public string City { get; set; } = string.Empty;
