@@ -15,7 +15,6 @@ namespace OWLManager
         public const string PCD_FILENAME = "merge.pcd";
         public const string CUSTOM_COLOR_XML_FILENAME = "CustomColor.xml";
         public const string OPTION_INHERIT_DATA_FOLDERNAME = "Inherit";
-        public const string EXPLORER_OPEN_COMMANDLINE = "/e,";
 
         // tree levels: work folder, block (project), child folder, survey
         public const int NODE_LEVEL_ROOT = 0;

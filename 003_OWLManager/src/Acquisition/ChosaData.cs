@@ -45,7 +45,6 @@ namespace OWLManager.Acquisition
         public float InputAreaWidth { get; set; }
         public float InputAreaDepth { get; set; }
         [XmlIgnore] public bool IsProjectionAreaInput { get => this.IsInputArea; set => this.IsInputArea = value; }
-        [XmlIgnore] public float ProjectionAreaInputWidth { get => this.InputAreaWidth; set => this.InputAreaWidth = value; }
         [XmlIgnore] public float ProjectionAreaInputHeight { get => this.InputAreaDepth; set => this.InputAreaDepth = value; }
 
         /// <summary>Rotation of the map against north, degrees.</summary>

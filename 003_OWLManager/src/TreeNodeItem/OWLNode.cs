@@ -44,9 +44,6 @@ namespace OWLManager.TreeNodeItem
 
         public string ProjectFolderPath => this.ProjectNode.FolderPath;
 
-        /// <summary>The window that holds the tree.</summary>
-        public MainForm TopWnd => this.TreeView?.FindForm() as MainForm;
-
         /// <summary>Folder of a new or existing survey named plotName below this node.</summary>
         public string getPlotFolderPath(string plotName)
         {
