@@ -3,7 +3,7 @@ namespace OWLManager.Acquisition
 	/// <summary>
 	/// 杭情報を格納するクラス
 	/// </summary>
-	public partial class Kui
+	public class Kui
 	{
 		/// <summary>
 		/// KuiId has no default, so a new stake has id 0 until one is assigned.
