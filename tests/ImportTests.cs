@@ -266,6 +266,7 @@ namespace Tests
                 OnSta(() =>
                 {
                     ArrayList behavior = new ArrayList { new object[] { 0, "" }, new object[] { 0, "" }, new object[] { 0, "" } };
+                    using (System.Windows.Forms.Timer timer = this.AnswerDialogs())
                     using (OwlAnalysisDialog dialog = new OwlAnalysisDialog())
                     {
                         dialog.Initialize(new ChosaData(), new OWLChildNode(this.work), "", "", "", "again", new List<string> { "a.low", "b.low" },
