@@ -21,8 +21,6 @@ namespace Owl.Walker
         private IWindowInfo m_WindowInfo;
         /// <summary>Why no context could be made (null while none was tried or it worked).</summary>
         public string GLError { get; private set; }
-        /// <summary>Number of frames drawn.</summary>
-        public int FrameCount { get; private set; }
 
         internal int m_TreeLineVbo, m_TreeLineColorVbo, m_TreeLineIndexVbo, m_TreeLineVertexCount;
         internal int m_SpecialTreeLineVbo, m_SpecialTreeLineColorVbo, m_SpecialTreeLineIndexVbo, m_SpecialTreeLineVertexCount;
@@ -181,7 +179,6 @@ namespace Owl.Walker
 
             GL.Flush();
             m_Context.SwapBuffers();
-            FrameCount++;
         }
 
         private void SetColor(string htmlColor)
