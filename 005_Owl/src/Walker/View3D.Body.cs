@@ -287,8 +287,8 @@ namespace Owl.Walker
         internal static Vector3 ApplyScanPositionOffset(Vector3 pos, Vector3 offset) { return pos + offset; }
         /// <summary>The eye stands m_EyeHeight over the origin.</summary>
         internal static Vector3 ToOriginTarget(Vector3 origin) { return -(origin + new Vector3(0, 1.2f, 0)); }
-        internal static Vector3 ToScanPositionTarget(Vector3 scanPos) { return -(scanPos + new Vector3(0, 1.2f, 0)); }
-        internal static Vector3 ToGroundPointTarget(Vector3 groundPoint) { return -(groundPoint + new Vector3(0, 1.2f, 0)); }
+        internal static Vector3 ToScanPositionTarget(Vector3 scanPos) { return ToOriginTarget(scanPos); }
+        internal static Vector3 ToGroundPointTarget(Vector3 groundPoint) { return ToOriginTarget(groundPoint); }
         internal static Vector3 ToGroundCompareVector(Vector3 position) { return -position; }
         internal static bool IsGroundPointAway(Vector3 groundPoint, Vector3 eye)
         {
