@@ -296,7 +296,7 @@ namespace OWLManager.OWLControl {
             if (isVertexEditModeCall == true && rinkoZahyoList != null && rinkoZahyoList.Count > 0) {
                 this.RyubokuSelectPolygon = GetRyubokuPointsPF(rinkoZahyoList, false);
                 // The mouse mode is switched first and then OperationMode is set again, so the
-                // property ends as SELECT_FEATURE whatever ChangeMouseMode leaves it as.
+                // property ends as SELECT_FEATURE whatever ChangeOperationMode leaves it as.
                 ChangeOperationMode(MouseMode.SELECT_FEATURE, false);
                 this.OperationMode = MouseMode.SELECT_FEATURE;
             }
@@ -325,8 +325,7 @@ namespace OWLManager.OWLControl {
             // laid out yet), where the mapping is the identity anyway.
             transform = bounds.IsEmpty ? new System.Drawing.Drawing2D.Matrix() : new System.Drawing.Drawing2D.Matrix(bounds, destinationPts);
 
-            // One-shot 3000 ms timer (AutoReset false): each Start fires OnPointsResetTimed once.
-            // System.Timers.Timer raises Elapsed on a thread-pool thread, not the UI thread.
+            // One-shot 3000 ms timer (AutoReset false): each Start fires _timer_tick once.
             pointsResetTimer = new System.Timers.Timer(3000);
             pointsResetTimer.AutoReset = false;
             // Elapsed is raised on the control's thread, where painting may run.
