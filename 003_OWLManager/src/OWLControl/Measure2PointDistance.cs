@@ -9,10 +9,8 @@ namespace OWLManager.OWLControl
     {
         public float StartX { get; private set; }
         public float StartY { get; private set; }
-        public float StartZ { get; private set; }
         public float EndX { get; private set; }
         public float EndY { get; private set; }
-        public float EndZ { get; private set; }
 
         /// <summary>True once the end point is set.</summary>
         public bool IsCompleted { get; private set; }
@@ -24,14 +22,12 @@ namespace OWLManager.OWLControl
         {
             StartX = x;
             StartY = y;
-            StartZ = z;
         }
 
         public void SetEndPoint(float x, float y, float z)
         {
             EndX = x;
             EndY = y;
-            EndZ = z;
             IsCompleted = true;
         }
 
