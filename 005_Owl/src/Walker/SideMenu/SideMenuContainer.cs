@@ -21,6 +21,7 @@ namespace Owl.Walker.SideMenu
         {
             FormViewSetting = new FormViewSetting();
             FormViewSetting.SetView3D(view3D);
+            FormViewSetting.SetViewSettingParametersValueToControl();
             var roleManager = RoleManager.GetInstance();
             if (!roleManager.RoleCheck(RoleManager.ROLE_USE_TABBED_SIDE_MENU))
             {
