@@ -122,14 +122,6 @@ namespace OwlTests
         }
 
         [Fact]
-        public void CsvOutputWritesOnlyTheChosenKinds()
-        {
-            string output = Path.Combine(this.dir, "csv");
-            this.chart.OutputCSV(output, false, false, false, true, false);
-            Assert.Equal(new[] { "StakePos.csv" }, Directory.GetFiles(output).Select(Path.GetFileName));
-        }
-
-        [Fact]
         public void SurveyAreaIsSetThroughTheDialogAndDeleted()
         {
             this.SetArea(-1f, -1f, 15f, 15f);
@@ -138,6 +130,7 @@ namespace OwlTests
             Assert.True(this.chart.IsEdited);
             string output = Path.Combine(this.dir, "csv");
             this.chart.OutputCSV(output, true, false, false, false, false);
+            Assert.Equal(new[] { "TreeList.csv" }, Directory.GetFiles(output).Select(Path.GetFileName));
             // 調査範囲 column: the first two trees are inside, the third outside.
             int column = File.ReadAllLines(Path.Combine(output, "TreeList.csv"))[0].Split(',').ToList().IndexOf("調査範囲");
             Assert.Equal(new[] { "1", "1", "0" }, File.ReadAllLines(Path.Combine(output, "TreeList.csv")).Skip(1).Select(l => l.Split(',')[column]));

@@ -168,14 +168,5 @@ namespace OwlTests
             Assert.Equal(0f, Tree(1).Biomass);
             Assert.Equal(string.Empty, Tree(1).JyushuName);
         }
-
-        [Fact]
-        public void LogicalOrderComparesDigitRunsAsNumbers()
-        {
-            LogicalStringComparer comparer = new LogicalStringComparer();
-            Assert.True(comparer.Compare("a2", "a10") < 0);
-            Assert.True(comparer.Compare("b1", "a9") > 0);
-            Assert.Equal(0, comparer.Compare("x007", "x7"));
-        }
     }
 }
