@@ -61,25 +61,16 @@ namespace Tests
 
         internal static void WithMainForm(Action<FormMain, View3D> body)
         {
-            Exception failure = null;
-            var thread = new Thread(() =>
+            ViewerTests.RunSta(() =>
             {
-                try
+                using (var form = new FormMain())
                 {
-                    using (var form = new FormMain())
-                    {
-                        form.Show();
-                        Application.DoEvents();
-                        body(form, Field<View3D>(form, "gz"));
-                        form.Close();
-                    }
+                    form.Show();
+                    Application.DoEvents();
+                    body(form, Field<View3D>(form, "gz"));
+                    form.Close();
                 }
-                catch (Exception e) { failure = e; }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (failure != null) throw new Exception("UI thread failed", failure);
         }
 
         /// <summary>Pumps the UI thread until done() holds or the time runs out.</summary>

@@ -311,7 +311,7 @@ namespace Tests
             finally { Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome); }
         }
 
-        private static void RunSta(Action body)
+        internal static void RunSta(Action body)
         {
             Exception failure = null;
             var thread = new Thread(() => { try { body(); } catch (Exception e) { failure = e; } });
