@@ -69,8 +69,6 @@ namespace OwlTests
             Mouse("OnMouseUp", to, target: target);
         }
 
-        private static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-
         private int SelectedCount() => ((RyubokuFeatureSelectEndEventArgs)selectEnds.Last()).RyubokuList.Count(r => r.IsSelected());
 
         [Fact]
@@ -257,8 +255,8 @@ namespace OwlTests
             {
                 dialog.Initialize(cd);
                 dialog.Show();
-                OWLRyubokuPlot map = Field<OWLRyubokuPlot>(dialog, "ryubokuPlot");
-                Field<RadioButton>(dialog, "radio_rectangle").Checked = true;
+                OWLRyubokuPlot map = ChartMenuTests.Field<OWLRyubokuPlot>(dialog, "ryubokuPlot");
+                ChartMenuTests.Field<RadioButton>(dialog, "radio_rectangle").Checked = true;
                 PointF w0 = map.GetPositionM(new PointF(0, 0));
                 float scale = 100 / (map.GetPositionM(new PointF(100, 0)).X - w0.X);
                 Func<float, float, Point> px = (x, y) => new Point((int)((x - w0.X) * scale), (int)((w0.Y - y) * scale));
