@@ -61,17 +61,8 @@ namespace Tests
             return scans;
         }
 
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static readonly System.Collections.Concurrent.BlockingCollection<Action> UiQueue = StartUiThread();
 
-        /// <summary>
-        /// One STA thread for every dialog of these tests: the worker's progress and completion are
-        /// posted to the thread the dialog was made on, which must stay the same under Mono.
-        /// </summary>
         /// <summary>
         /// Mono's WindowsFormsSynchronizationContext posts every callback (the worker's progress and completion
         /// among them) through one control made on the first thread of the process that creates a control; the
@@ -87,6 +78,10 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// One STA thread for every dialog of these tests: the worker's progress and completion are
+        /// posted to the thread the dialog was made on, which must stay the same under Mono.
+        /// </summary>
         static System.Collections.Concurrent.BlockingCollection<Action> StartUiThread()
         {
             var queue = new System.Collections.Concurrent.BlockingCollection<Action>();
@@ -204,7 +199,7 @@ namespace Tests
                     using (DataImportDialog dialog = new DataImportDialog())
                     {
                         dialog.Initialize(new OWLChildNode(this.work));
-                        DataGridView grid = Field<DataGridView>(dialog, "dgvDataList");
+                        DataGridView grid = OwlTests.ChartMenuTests.Field<DataGridView>(dialog, "dgvDataList");
                         var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => ((string)r.Cells[5].Value).Contains("SinglePos_t")).ToList();
                         Assert.Equal(new[] { "7", "scan-x" }, rows.Select(r => (string)r.Cells[2].Value).OrderBy(n => n));
                         Assert.Equal(7, rows.Single(r => (string)r.Cells[2].Value == "7").Cells[4].Value);
@@ -316,10 +311,10 @@ namespace Tests
                 using (DataImportDialog dialog = new DataImportDialog())
                 {
                     dialog.Initialize(new OWLChildNode(this.work));
-                    Field<TextBox>(dialog, "txtChosaName").Text = "plot";
-                    Field<TextBox>(dialog, "txtFolderPath").Text = empty;
+                    OwlTests.ChartMenuTests.Field<TextBox>(dialog, "txtChosaName").Text = "plot";
+                    OwlTests.ChartMenuTests.Field<TextBox>(dialog, "txtFolderPath").Text = empty;
                     dialog.Show();
-                    Field<Button>(dialog, "btnExecute").PerformClick();
+                    OwlTests.ChartMenuTests.Field<Button>(dialog, "btnExecute").PerformClick();
                     Application.DoEvents();
                     Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
                     Assert.Empty(dialog.ChosaDataDirectoryInfoList);
@@ -341,10 +336,10 @@ namespace Tests
                 using (DataImportDialog dialog = new DataImportDialog())
                 {
                     dialog.Initialize(new OWLChosaNode(folder));
-                    Assert.Equal("survey1", Field<TextBox>(dialog, "txtChosaName").Text);
-                    DataGridView grid = Field<DataGridView>(dialog, "dgvDataList");
+                    Assert.Equal("survey1", OwlTests.ChartMenuTests.Field<TextBox>(dialog, "txtChosaName").Text);
+                    DataGridView grid = OwlTests.ChartMenuTests.Field<DataGridView>(dialog, "dgvDataList");
                     Assert.Equal(new[] { "a.low", "b.low" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
-                    ListView options = Field<ListView>(dialog, "lvOptionItems");
+                    ListView options = OwlTests.ChartMenuTests.Field<ListView>(dialog, "lvOptionItems");
                     Assert.Contains(options.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "ヒノキ");
                     Assert.False(grid.Columns[0].Visible);
                 }

@@ -54,11 +54,6 @@ namespace Tests
             return folder;
         }
 
-        private static T Field<T>(FormMain form, string name)
-        {
-            return (T)typeof(FormMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         internal static void WithMainForm(Action<FormMain, View3D> body)
         {
             ViewerTests.RunSta(() =>
@@ -67,7 +62,7 @@ namespace Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    body(form, Field<View3D>(form, "gz"));
+                    body(form, OwlTests.ChartMenuTests.Field<View3D>(form, "gz"));
                     form.Close();
                 }
             });
@@ -158,7 +153,7 @@ namespace Tests
             {
                 Assert.True(form.OpenChosaData(survey));
                 // jx cannot fill the combo (its column names are hidden strings), so the ids are listed here
-                var hw = Field<ToolStripComboBox>(form, "hw");
+                var hw = OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "hw");
                 hw.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
                 hw.SelectedIndex = 3;
                 Assert.Equal(3, view.SelectedTreeID);
@@ -219,7 +214,7 @@ namespace Tests
                 // the read-error message comes from the hidden message table, so the open stops there
                 Assert.False(form.OpenChosaData(survey));
                 Assert.Empty(view.TreeInfos);
-                Assert.False(Field<ToolStripComboBox>(form, "hw").Enabled);
+                Assert.False(OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "hw").Enabled);
 
                 File.Delete(Path.Combine(survey, "ground.vtk"));
                 MakeSurvey(ground: false);
@@ -261,9 +256,9 @@ namespace Tests
             {
                 WithMainForm((form, view) =>
                 {
-                    var treeOperation = (FormTreeOperation)Field<Owl.Walker.SideMenu.SideMenuContainer>(form, "gy").FormTreeOperation;
+                    var treeOperation = (FormTreeOperation)OwlTests.ChartMenuTests.Field<Owl.Walker.SideMenu.SideMenuContainer>(form, "gy").FormTreeOperation;
                     Assert.True(form.OpenChosaData(survey));
-                    var hw = Field<ToolStripComboBox>(form, "hw");
+                    var hw = OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "hw");
                     hw.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
                     hw.SelectedIndex = 2;
                     var fields = BindingFlags.Instance | BindingFlags.NonPublic;
