@@ -233,18 +233,12 @@ namespace OWLManager.OWLControl
             }
         }
 
-        /// <summary>Writes the survey data (chosadata.xml of its node).</summary>
-        public static void SaveChosaData(string savePath, ChosaData chosaData)
-        {
-            chosaData.Save(savePath);
-        }
-
         /// <summary>Saves an edited survey into its node's file.</summary>
         public void Save()
         {
             if (this.m_IsEdited && this.m_ParentChosaNode != null && this.m_ChosaData != null)
             {
-                SaveChosaData(this.m_ParentChosaNode.ChosaDataFilePath, this.m_ChosaData);
+                this.m_ChosaData.Save(this.m_ParentChosaNode.ChosaDataFilePath);
                 this.m_IsEdited = false;
             }
         }

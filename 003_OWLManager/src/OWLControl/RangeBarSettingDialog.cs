@@ -11,10 +11,6 @@ namespace OWLManager.OWLControl
         private double _MaxValue;
         private double _Minimum;
         private double _Maximum;
-        /// <summary>
-        /// "S" is not a standard numeric format for double, so double.ToString with it may throw a
-        /// FormatException unless callers set ValueFormat first.
-        /// </summary>
         private string _ValueFormat = "G";
         public RangeBarSettingDialog()
         {
