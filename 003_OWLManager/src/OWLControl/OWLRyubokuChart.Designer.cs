@@ -91,8 +91,21 @@ namespace OWLManager.OWLControl
             this.splitContainer2.Size = new System.Drawing.Size(436, 600);
             this.splitContainer2.SplitterDistance = 300;
             this.splitContainer2.Panel1.Controls.Add(this.RyubokuPlot);
+            System.Windows.Forms.FlowLayoutPanel tools = new System.Windows.Forms.FlowLayoutPanel() { Dock = System.Windows.Forms.DockStyle.Top, Height = 30 };
+            tools.Controls.AddRange(new System.Windows.Forms.Control[] { this.button1, this.button4, this.button8 });
+            this.splitContainer2.Panel1.Controls.Add(tools);
+            this.splitContainer2.Panel1.Controls.Add(this.QuickChangePanel);
             this.splitContainer2.Panel2.Controls.Add(this.ListViewEquipment);
             this.splitContainer2.Panel2.Controls.Add(this.panel1);
+            //
+            // tools: the data, display and map menu buttons above the map; the quick-change panel
+            // below it, hidden until its menu item
+            //
+            this.button1.Text = "データ";
+            this.button4.Text = "表示";
+            this.button8.Text = "地図";
+            this.QuickChangePanel.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.QuickChangePanel.Visible = false;
             //
             // RyubokuPlot
             //

@@ -639,23 +639,6 @@ namespace OWLManager.OWLControl
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            // The tool buttons sit in a row above the map, the quick-change panel below it (hidden
-            // until its menu item), when the layout has no place for them yet.
-            if (this.button1.Parent == null)
-            {
-                FlowLayoutPanel tools = new FlowLayoutPanel() { Dock = DockStyle.Top, Height = 30 };
-                this.button1.Text = "データ";
-                this.button4.Text = "表示";
-                this.button8.Text = "地図";
-                tools.Controls.AddRange(new Control[] { this.button1, this.button4, this.button8 });
-                this.splitContainer2.Panel1.Controls.Add(tools);
-            }
-            if (this.QuickChangePanel.Parent == null)
-            {
-                this.QuickChangePanel.Dock = DockStyle.Bottom;
-                this.QuickChangePanel.Visible = false;
-                this.splitContainer2.Panel1.Controls.Add(this.QuickChangePanel);
-            }
             this.QuickChangePanel.Initialize(0, this.m_InitList ?? new System.Collections.ArrayList());
             this.button1.Click += (s, e) => this.ShowButtonMenu(this.button1);
             this.button4.Click += (s, e) => this.ShowButtonMenu(this.button4);
