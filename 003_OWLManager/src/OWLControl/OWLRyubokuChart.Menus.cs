@@ -135,7 +135,10 @@ namespace OWLManager.OWLControl
             this.SetColumnGroup((ToolStripMenuItem)sender);
         }
 
-        /// <summary>The two column-group items of the menu act as a pair of radio items.</summary>
+        /// <summary>
+        /// The two column-group items of the menu act as a pair of radio items (the list follows
+        /// DiameterColumnCheckBox's own CheckedChanged).
+        /// </summary>
         private void SetColumnGroup(ToolStripMenuItem item)
         {
             ToolStrip strip = item.Owner;
@@ -145,7 +148,6 @@ namespace OWLManager.OWLControl
             ToolStripMenuItem diameterItem = (ToolStripMenuItem)strip.Items[isDiameter ? index : index + 1];
             lengthItem.Checked = !isDiameter;
             diameterItem.Checked = isDiameter;
-            this.RefreshListView(false);
         }
 
         private void subMenuKokeisuMenu_Open(object sender, EventArgs e)
