@@ -42,6 +42,11 @@ namespace OWLManager.OWLControl
             s_ColumnName27 = "ColumnPosY";
             s_ColumnName28 = "ColumnGroundZ";
             WALKTHROUGH_TMP_FILENAME = Owl.Walker.FormMain.RYUBOKU_INFO_TEMP_FILENAME;
+            CSV_FILE_SCAN_POS = "ScanPos.csv";
+            CSV_FILE_RYUBOKU = "Ryuboku.csv";
+            CSV_FILE_CALC = "Calc.csv";
+            CSV_FILE_KUI = "Kui.csv";
+            CSV_FILE_TAKASA_CHOKEI = "TakasaChokei.csv";
         }
 
         private static string[] ColumnNames => new[] {
