@@ -7,7 +7,7 @@ namespace OWLManager
     public partial class MainForm
     {
         /// <summary>A survey's tab holds its chart; a middle click on the tab saves and closes it (OWLRyubokuChart.Remove).</summary>
-        partial void OpenChosaChart(TabPage tabPage, OWLChosaNode chosaNode)
+        private void OpenChosaChart(TabPage tabPage, OWLChosaNode chosaNode)
         {
             OWLRyubokuChart chart = new OWLRyubokuChart(tabPage, chosaNode);
             tabPage.Controls.Add(chart);

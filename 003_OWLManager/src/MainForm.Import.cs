@@ -27,7 +27,7 @@ namespace OWLManager
         /// <summary>
         /// Imports scan data below a node; the surveys made show in the tree and open in their tabs.
         /// </summary>
-        partial void ImportChosaData(OWLNode node)
+        private void ImportChosaData(OWLNode node)
         {
             List<DirectoryInfo> created;
             using (DataImportDialog dialog = new DataImportDialog())

@@ -157,11 +157,5 @@ namespace OWLManager
             this.tabControl.SelectedTab = tabPage;
             this.OpenChosaChart(tabPage, chosaNode);
         }
-
-        /// <summary>Fills a survey's tab page (the survey chart).</summary>
-        partial void OpenChosaChart(TabPage tabPage, OWLChosaNode chosaNode);
-
-        /// <summary>Imports scan data as new surveys below a node.</summary>
-        partial void ImportChosaData(OWLNode node);
     }
 }
