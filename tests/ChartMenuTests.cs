@@ -37,6 +37,7 @@ namespace OwlTests
             data.KuiList.Add(new Kui { KuiId = 2, PosX = -5f, PosY = 2f });
             data.gpsDataList.Add(new GpsData(139.7, 35.6));
             data.gpsDataList.Add(new GpsData(139.8, 35.7));
+            data.PositionList.Add(new CoordinateZM(10, 0, 0, 0));
             this.surveyFolder = Path.Combine(this.dir, "Block", "Plot1");
             data.Save(Path.Combine(this.surveyFolder, Const.CHOSA_DATA_FILENAME));
             OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
@@ -153,7 +154,9 @@ namespace OwlTests
             Assert.Equal(-10f, tree.PosY, 3);
             Assert.Equal(5f, this.chart.ChosaData.KuiList[0].PosX, 3);
             Assert.Equal(-5f, this.chart.ChosaData.KuiList[0].PosY, 3);
+            Assert.Equal(-10.0, this.chart.ChosaData.PositionList[0].Y, 3);
             Assert.Equal(90.0, this.chart.ChosaData.NorthAngle);
+            Assert.True(this.chart.IsEdited);
 
             // Cancel turns the map back to where the dialog started.
             WithDialog<MapRotateDialog>(d =>
@@ -236,6 +239,7 @@ namespace OwlTests
                 TextBox[] boxes = d.Controls[0].Controls.OfType<TextBox>().ToArray();
                 boxes[0].Text = "22.5";
                 boxes[1].Text = "17";
+                d.Controls[0].Controls.OfType<ComboBox>().Single().SelectedIndex = 1;
                 d.AcceptButton.PerformClick();
             }, () => this.Raise("Plot_RyubokuShokurin", new RyubokuShokurinEventArgs(new System.Drawing.PointF(3f, 4f))));
             Ryuboku added = this.chart.ChosaData.RyubokuList.Last();
@@ -243,6 +247,8 @@ namespace OwlTests
             Assert.Equal(3f, added.PosX);
             Assert.Equal(22.5f, added.Chokei);
             Assert.True(added.IsAdded());
+            // volume, biomass and shape ratio as a grid edit gives them
+            Assert.True(added.Zaiseki > 0f && added.Biomass > 0f && added.ShapeRatio > 0);
 
             Kui kui = this.chart.ChosaData.KuiList[0];
             WithDialog<Form>(box => Answer(box, DialogResult.No), () => this.Raise("Plot_KuiClick", new KuiHitTestEventArgs { Kui = kui }));
@@ -312,8 +318,14 @@ namespace OwlTests
             ContextMenuStrip menu = plot.ContextMenuStrip;
             ToolStripMenuItem length = (ToolStripMenuItem)menu.Items[6], treeOnly = (ToolStripMenuItem)menu.Items[8];
             Assert.True(plot.ShowChokei2Image);
+            RangeBar lowest = Field<RangeBar>(this.chart, "rangeBar3");
+            Assert.All(new[] { "DisplayLengthCheckBox", "DisplayDiameterCheckBox", "DisplayTreeOnlyCheckBox" },
+                box => Assert.False(Field<CheckBox>(this.chart, box).Bounds.IntersectsWith(lowest.Bounds)));
 
+            plot.ShowKui = false;
             length.PerformClick();
+            Assert.False(plot.ShowKui);
+            plot.ShowKui = true;
             treeOnly.PerformClick();
 
             Assert.False(length.Checked);
@@ -321,6 +333,27 @@ namespace OwlTests
             Assert.True(treeOnly.Checked);
             Assert.False(plot.ShowKui);
             Assert.False(grid.Rows.Cast<DataGridViewRow>().Single(r => r.Tag == this.chart.ChosaData.RyubokuList[1]).Visible);
+        }
+
+        ToolStripMenuItem DisplayMenuItem(int index)
+        {
+            MethodInfo create = typeof(OWLRyubokuChart).GetMethod("CreateButtonMenu", BindingFlags.NonPublic | BindingFlags.Instance);
+            return (ToolStripMenuItem)((ContextMenuStrip)create.Invoke(this.chart, new object[] { Field<Button>(this.chart, "button4") })).Items[index];
+        }
+
+        [Fact]
+        public void TheDisplayMenuShowsAndHidesTreeNumbersAndTheQuickChangePanel()
+        {
+            OWLRyubokuPlot plot = Field<OWLRyubokuPlot>(this.chart, "RyubokuPlot");
+            RyubokuQuickChangePanel panel = Field<RyubokuQuickChangePanel>(this.chart, "QuickChangePanel");
+            foreach (bool shown in new[] { true, false })
+            {
+                DisplayMenuItem(2).PerformClick();
+                DisplayMenuItem(4).PerformClick();
+                Assert.Equal(shown, plot.RyubokuViewState == OWLRyubokuPlot.RyubokuView.Number);
+                Assert.Equal(shown, panel.Visible);
+                Assert.Equal(shown, DisplayMenuItem(2).Checked && DisplayMenuItem(4).Checked);
+            }
         }
 
         [Fact]
@@ -342,6 +375,9 @@ namespace OwlTests
             Directory.CreateDirectory(output);
             this.chart.SaveImages(output);
             Assert.Equal(3, Directory.GetFiles(output, "Plot1_*.png").Length);
+            // the survey-status list's rows are in its picture (dark text below the header)
+            using (System.Drawing.Bitmap list = new System.Drawing.Bitmap(Directory.GetFiles(output, "Plot1_*.png").Single(f => f.Contains("調査状況"))))
+                Assert.Contains(Enumerable.Range(30, list.Height - 30), y => Enumerable.Range(0, list.Width).Any(x => list.GetPixel(x, y).GetBrightness() < 0.3f));
         }
 
         [Fact]

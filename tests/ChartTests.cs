@@ -31,6 +31,7 @@ namespace OwlTests
             data.RyubokuList.Add(new Ryuboku(5f, 6f, 31f, 22f) { RyubokuId = 2, JyushuId = 2 });
             data.RyubokuList.Add(new Ryuboku(9f, 3f, 9f, 9f) { RyubokuId = 3, JyushuId = 1 });
             data.Save(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
+            data.Save(Path.Combine(this.dir, "BlockA", "Plot2", Const.CHOSA_DATA_FILENAME));
             OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
             this.form = new MainForm();
             OWLChosaNode node = (OWLChosaNode)this.form.SurveyTreeView.Nodes[0].Nodes[0].Nodes[0];
@@ -50,6 +51,55 @@ namespace OwlTests
         void Call(string name, params object[] args) => typeof(OWLRyubokuChart).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.chart, args);
 
         Ryuboku Tree(int row) => (Ryuboku)this.grid.Rows[row].Tag;
+
+        /// <summary>Edits a cell through its editing control, as the user does; false when the grid refuses the edit.</summary>
+        bool Edit(string column, int row, Action<Control> type)
+        {
+            this.form.Show();
+            this.grid.CurrentCell = this.grid[column, row];
+            this.grid.BeginEdit(true);
+            type(this.grid.EditingControl);
+            return this.grid.EndEdit();
+        }
+
+        [Fact]
+        public void ASpeciesChosenFromItsListCommitsAndRecalculates()
+        {
+            Assert.True(this.Edit(Const.DATAGRID_COLUMN_JYUSHU, 0, control =>
+            {
+                ComboBox box = (ComboBox)control;
+                Assert.Equal("スギ", box.Text);
+                box.SelectedIndex = box.FindStringExact("ヒノキ");
+            }));
+            Assert.Equal(2, Tree(0).JyushuId);
+            Assert.Equal("ヒノキ", Tree(0).JyushuName);
+            Assert.True(Tree(0).Zaiseki > 0f);
+        }
+
+        [Fact]
+        public void ANumberCellRefusesTextAndKeepsATypedCamber()
+        {
+            Assert.False(this.Edit(Const.DATAGRID_COLUMN_JYUKO, 0, control => control.Text = "abc"));
+            this.grid.CancelEdit();
+            Assert.Equal(15f, Tree(0).Jyuko);
+            Assert.True(this.Edit(Const.DATAGRID_COLUMN_YADAKA, 0, control => control.Text = "1.5"));
+            Assert.Equal(1.5f, Tree(0).Yadaka);
+        }
+
+        [Fact]
+        public void ClosingTheFirstOfTwoTabsShowsTheOtherAndTheLastClosesWithTheFocusInIt()
+        {
+            this.form.Show();
+            TabControl tabs = this.form.ChosaTabControl;
+            this.form.OpenChosa((OWLChosaNode)this.form.SurveyTreeView.Nodes[0].Nodes[0].Nodes[1]);
+            tabs.SelectedIndex = 0;
+            this.chart.Remove(true);
+            OWLRyubokuChart other = (OWLRyubokuChart)tabs.SelectedTab.Controls[0];
+            Assert.True(other.Visible);
+            other.Controls[0].Focus();
+            other.Remove(true);
+            Assert.Equal(0, tabs.TabCount);
+        }
 
         [Fact]
         public void OpeningASurveyShowsItsTreesInTheGrid()

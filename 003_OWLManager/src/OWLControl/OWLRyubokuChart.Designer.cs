@@ -115,11 +115,12 @@ namespace OWLManager.OWLControl
             this.RyubokuPlot.RyubokuHitTestHandler += new System.EventHandler(this.RyubokuPlot_RyubokuHitTest);
             this.RyubokuPlot.RyubokuMoveEndHandler += new OWLManager.UT.RyubokuMoveEventHandler(this.RyubokuList_Changed);
             //
-            // panel1: the three range filters and the display switches
+            // panel1: the three range filters and the display switches (below the last bar: a
+            // RangeBar is at least 61 high)
             //
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(436, 160);
+            this.panel1.Size = new System.Drawing.Size(436, 180);
             this.panel1.Controls.Add(this.label1);
             this.panel1.Controls.Add(this.rangeBar1);
             this.panel1.Controls.Add(this.ExclusionCheckBox);
@@ -173,20 +174,20 @@ namespace OWLManager.OWLControl
             this.NotChokeiCheckBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
             this.NotChokeiCheckBox.Text = "絞込み";
             this.NotChokeiCheckBox.CheckedChanged += new System.EventHandler(this.RangeBar_ValueChanged);
-            this.DiameterColumnCheckBox.Location = new System.Drawing.Point(4, 132);
+            this.DiameterColumnCheckBox.Location = new System.Drawing.Point(4, 152);
             this.DiameterColumnCheckBox.Size = new System.Drawing.Size(90, 22);
             this.DiameterColumnCheckBox.Text = "胸高直径列";
             this.DiameterColumnCheckBox.CheckedChanged += new System.EventHandler((s, e) => this.RefreshListView());
-            this.DisplayLengthCheckBox.Location = new System.Drawing.Point(96, 132);
+            this.DisplayLengthCheckBox.Location = new System.Drawing.Point(96, 152);
             this.DisplayLengthCheckBox.Size = new System.Drawing.Size(80, 22);
             this.DisplayLengthCheckBox.Text = "周囲長";
-            this.DisplayDiameterCheckBox.Location = new System.Drawing.Point(178, 132);
+            this.DisplayDiameterCheckBox.Location = new System.Drawing.Point(178, 152);
             this.DisplayDiameterCheckBox.Size = new System.Drawing.Size(80, 22);
             this.DisplayDiameterCheckBox.Text = "胸高直径";
-            this.DisplayTreeOnlyCheckBox.Location = new System.Drawing.Point(260, 132);
+            this.DisplayTreeOnlyCheckBox.Location = new System.Drawing.Point(260, 152);
             this.DisplayTreeOnlyCheckBox.Size = new System.Drawing.Size(80, 22);
             this.DisplayTreeOnlyCheckBox.Text = "立木のみ";
-            this.EnableVerifyCheckBox.Location = new System.Drawing.Point(342, 132);
+            this.EnableVerifyCheckBox.Location = new System.Drawing.Point(342, 152);
             this.EnableVerifyCheckBox.Size = new System.Drawing.Size(90, 22);
             this.EnableVerifyCheckBox.Text = "検証";
             //

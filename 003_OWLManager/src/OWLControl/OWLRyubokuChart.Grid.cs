@@ -62,10 +62,10 @@ namespace OWLManager.OWLControl
                 case Const.DATAGRID_COLUMN_KYOKAI:
                     return new DataGridViewCheckBoxColumn();
                 case Const.DATAGRID_COLUMN_JYUSHU:
-                    return new DataGridViewComboBoxColumn { ValueType = typeof(int), DataSource = this.JyushuItems(), DisplayMember = "Value", ValueMember = "Key" };
+                    return new DataGridViewComboBoxColumn { CellTemplate = new IdComboBoxCell(), ValueType = typeof(int), DataSource = this.JyushuItems(), DisplayMember = "Value", ValueMember = "Key" };
                 case Const.DATAGRID_COLUMN_STATUS:
                     List<KeyValuePair<int, string>> statusItems = StatusNames.Select((name, i) => new KeyValuePair<int, string>(i, name)).ToList();
-                    return new DataGridViewComboBoxColumn { ValueType = typeof(int), DataSource = statusItems, DisplayMember = "Value", ValueMember = "Key" };
+                    return new DataGridViewComboBoxColumn { CellTemplate = new IdComboBoxCell(), ValueType = typeof(int), DataSource = statusItems, DisplayMember = "Value", ValueMember = "Key" };
                 case Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO:
                     return new OWLDataGridViewIntTextBoxColumn { MaxLength = 6, MinValue = -1, MaxValue = 999999 };
                 case Const.DATAGRID_COLUMN_CHOKEI:
@@ -102,6 +102,28 @@ namespace OWLManager.OWLControl
             {
                 e.Value = items.First(item => item.Key == id).Value;
                 e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
+        /// Species and status cell: the chosen name is committed as its id, and an edit starts at
+        /// the cell's own name (Mono's combo cell converts the shown text to int itself and starts at the first item).
+        /// </summary>
+        private class IdComboBoxCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            {
+                List<KeyValuePair<int, string>> items = this.DataSource as List<KeyValuePair<int, string>>;
+                if (items != null && items.Any(item => item.Value == formattedValue as string))
+                    return items.First(item => item.Value == (string)formattedValue).Key;
+                return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+            }
+
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                ComboBox comboBox = (ComboBox)this.DataGridView.EditingControl;
+                comboBox.SelectedIndex = comboBox.FindStringExact(initialFormattedValue as string);
             }
         }
 

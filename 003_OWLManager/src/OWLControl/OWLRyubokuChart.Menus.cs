@@ -246,10 +246,12 @@ namespace OWLManager.OWLControl
                     (s, e) => { this.RyubokuPlot.ShowDeleteRyuboku = !this.RyubokuPlot.ShowDeleteRyuboku; }) { Checked = this.RyubokuPlot.ShowDeleteRyuboku });
                 menu.Items.Add(new ToolStripMenuItem(ResourceOWLRyubokuChart.Menu_StakePos, null,
                     (s, e) => { this.RyubokuPlot.ShowKui = !this.RyubokuPlot.ShowKui; }) { Checked = this.RyubokuPlot.ShowKui });
+                bool isNumber = this.RyubokuPlot.RyubokuViewState == OWLRyubokuPlot.RyubokuView.Number;
                 menu.Items.Add(new ToolStripMenuItem(ResourceOWLRyubokuChart.Menu_TreeNumberDisplay, null,
-                    (s, e) => { this.RyubokuPlot.IsShowYachoRyubokuNo = !this.RyubokuPlot.IsShowYachoRyubokuNo; this.RyubokuPlot.Invalidate(); }) { Checked = this.RyubokuPlot.IsShowYachoRyubokuNo });
+                    (s, e) => { this.RyubokuPlot.RyubokuViewState = isNumber ? OWLRyubokuPlot.RyubokuView.None : OWLRyubokuPlot.RyubokuView.Number; }) { Checked = isNumber });
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_DBHDistributionMaps, null, (s, e) => this.ShowChokeiHistgram());
-                menu.Items.Add(ResourceOWLRyubokuChart.Msg_QuickChange, null, (s, e) => { this.QuickChangePanel.Show(); this.QuickChangePanel.BringToFront(); });
+                menu.Items.Add(new ToolStripMenuItem(ResourceOWLRyubokuChart.Msg_QuickChange, null,
+                    (s, e) => { this.QuickChangePanel.Visible = !this.QuickChangePanel.Visible; this.QuickChangePanel.BringToFront(); }) { Checked = this.QuickChangePanel.Visible });
             }
             else if (button == this.button8)
             {
@@ -270,6 +272,14 @@ namespace OWLManager.OWLControl
         {
             Bitmap bitmap = new Bitmap(Math.Max(1, control.Width), Math.Max(1, control.Height));
             control.DrawToBitmap(bitmap, new Rectangle(0, 0, bitmap.Width, bitmap.Height));
+            // Mono's DrawToBitmap leaves a list's rows out: they are drawn here.
+            if (control is ListView list && Type.GetType("Mono.Runtime") != null)
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                    foreach (ListViewItem item in list.Items)
+                        foreach (ListViewItem.ListViewSubItem sub in item.SubItems)
+                            TextRenderer.DrawText(g, sub.Text, list.Font, sub.Bounds, list.ForeColor, TextFormatFlags.Left);
+            }
             return bitmap;
         }
 
@@ -478,7 +488,12 @@ namespace OWLManager.OWLControl
         public DialogResult ShowMapRotateDialog()
         {
             using (MapRotateDialog dialog = new MapRotateDialog(this))
-                return dialog.ShowDialog(this);
+            {
+                DialogResult result = dialog.ShowDialog(this);
+                if (result == DialogResult.OK)
+                    this.RotateEnded();
+                return result;
+            }
         }
 
         /// <summary>Turns the map (trees, stakes, scan positions) to the given north angle.</summary>
@@ -498,6 +513,12 @@ namespace OWLManager.OWLControl
                 float x = k.PosX, y = k.PosY;
                 k.PosX = (float)(x * cos - y * sin);
                 k.PosY = (float)(x * sin + y * cos);
+            }
+            foreach (CoordinateZM p in this.m_ChosaData.PositionList)
+            {
+                double x = p.X, y = p.Y;
+                p.X = x * cos - y * sin;
+                p.Y = x * sin + y * cos;
             }
             foreach (VertexList v in this.m_ChosaData.getGeometryInfos())
             {
@@ -650,8 +671,8 @@ namespace OWLManager.OWLControl
             this.RyubokuPlot.KuiHitTestHandler += this.Plot_KuiClick;
             this.RyubokuPlot.ScanPosHitTestHandler += this.Plot_ScanPosHitTest;
             foreach (CheckBox box in new[] { this.DisplayLengthCheckBox, this.DisplayDiameterCheckBox, this.DisplayTreeOnlyCheckBox })
-                box.CheckedChanged += (s, e) => this.ApplyDisplayToggles();
-            this.ApplyDisplayToggles();
+                box.CheckedChanged += (s, e) => this.ApplyDisplayToggles(s == this.DisplayTreeOnlyCheckBox);
+            this.ApplyDisplayToggles(true);
             this.rangeBar1.RangeBarDoubleClick += this.RangeBar_DoubleClick;
             this.rangeBar2.RangeBarDoubleClick += this.RangeBar_DoubleClick;
             this.rangeBar3.RangeBarDoubleClick += this.RangeBar_DoubleClick;
@@ -659,9 +680,9 @@ namespace OWLManager.OWLControl
 
         /// <summary>
         /// The display check boxes (and their menu items): 周囲長 and 胸高直径 switch the map's
-        /// perimeter and diameter pictures; 立木のみ hides the stakes on the map and the deleted trees' rows.
+        /// perimeter and diameter pictures; 立木のみ hides the stakes on the map (when it is the box that changed) and the deleted trees' rows.
         /// </summary>
-        internal void ApplyDisplayToggles()
+        internal void ApplyDisplayToggles(bool treeOnlyChanged)
         {
             foreach (CheckBox box in new[] { this.DisplayLengthCheckBox, this.DisplayDiameterCheckBox, this.DisplayTreeOnlyCheckBox })
             {
@@ -671,7 +692,8 @@ namespace OWLManager.OWLControl
             bool treeOnly = this.DisplayTreeOnlyCheckBox.Checked;
             this.RyubokuPlot.ShowChokei2Image = this.DisplayLengthCheckBox.Checked;
             this.RyubokuPlot.ShowChokeiImage = this.DisplayDiameterCheckBox.Checked;
-            this.RyubokuPlot.ShowKui = !treeOnly;
+            if (treeOnlyChanged)
+                this.RyubokuPlot.ShowKui = !treeOnly;
             if (treeOnly)
                 this.dataGridView.CurrentCell = null;
             foreach (DataGridViewRow row in this.dataGridView.Rows)
@@ -722,13 +744,15 @@ namespace OWLManager.OWLControl
             }
         }
 
-        /// <summary>Adds a tree to the survey (flagged as added) and shows it.</summary>
+        /// <summary>Adds a tree to the survey (flagged as added), shows it and works out its row as a grid edit does.</summary>
         public void AddRyuboku(Ryuboku ryuboku)
         {
             ryuboku.SetStatusFlag(Ryuboku.Flag.ADDED, true);
             this.m_ChosaData.RyubokuList.Add(ryuboku);
             this.IsEdited = true;
             this.DisplayChosaData();
+            DataGridViewRow row = this.dataGridView.Rows.Cast<DataGridViewRow>().First(r => r.Tag == ryuboku);
+            this.DataGridView_CellValueChanged(this.dataGridView, new DataGridViewCellEventArgs(this.dataGridView.Columns[Const.DATAGRID_COLUMN_CHOKEI].Index, row.Index));
         }
 
         /// <summary>A stake clicked on the map is deleted after the confirmation.</summary>

@@ -420,7 +420,11 @@ namespace OWLManager.OWLControl
                 }
                 tabControl.SelectedIndex = index;
             }
+            // Mono: a page removed while it holds the focus makes its TabControl fail, and the page
+            // that takes the removed one's index is not shown.
+            tabControl.Focus();
             tabControl.TabPages.Remove(this.m_ParentTabPage);
+            tabControl.SelectedTab?.Show();
             // After this, the ChosaData property returns null.
             this.m_ChosaData = null;
             this.Dispose();

@@ -148,6 +148,7 @@ namespace OWLManager.OWLControl
                         // worked out, because those calls read their inputs from the record.
                         ryuboku.Jyuko = 樹幅;
                         ryuboku.HoseiJyuko = 補正樹幅;
+                        ryuboku.Yadaka = 樹高;
                         ryuboku.JyushuId = iJyushu;
                         ryuboku.StatusId = iStatus;
                         ryuboku.Chokei = 直径;

@@ -239,8 +239,8 @@ namespace OWLManager.OWLControl {
         private static void DataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) {
             DataGridView dgv = (DataGridView)sender;
             // The new-row placeholder and cells that were not changed are not checked, so leaving
-            // an untouched cell never gets blocked.
-            if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellDirty) {
+            // an untouched cell never gets blocked (Mono never sets IsCurrentCellDirty: the text is compared).
+            if (e.RowIndex == dgv.NewRowIndex || !dgv.IsCurrentCellDirty && Equals(e.FormattedValue, dgv[e.ColumnIndex, e.RowIndex].FormattedValue)) {
                 return;
             }
             OWLDataGridViewFloatTextBoxColumn floatColumn = dgv.Columns[e.ColumnIndex] as OWLDataGridViewFloatTextBoxColumn;
