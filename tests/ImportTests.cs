@@ -235,9 +235,9 @@ namespace Tests
             // stakes: x/100, -y/100, height/100, z/100
             Assert.Equal(new[] { 1, 2 }, survey.KuiList.Select(k => k.KuiId));
             Assert.Equal(new[] { 0.5f, 0.6f, 1.4f, 0.09f }, new[] { survey.KuiList[0].PosX, survey.KuiList[0].PosY, survey.KuiList[0].Height, survey.KuiList[0].GroundZ });
-            // stems (one per scan position)
+            // stems (one per scan position); each scan position stands at its stem, in the trees' frame (x, -y)
             Assert.Equal(2, survey.ContourPointList.Count);
-            Assert.Equal(2, survey.PositionList.Count);
+            Assert.Equal(new[] { 1.5, -2.5, 4, -5 }, survey.PositionList.SelectMany(c => new[] { c.X, c.Y }));
             // the tree output keeps every row but the noise, the last one included
             string[] output = File.ReadAllLines(Path.Combine(plot.FullName, "[TreeOutputFileName]"));
             Assert.Equal(new[] { "0", "1", "5" }, output.Select(l => l.Split(',')[0]));

@@ -5,12 +5,14 @@
 //
 // A made-up scan (.low) file is text; each line starts with its kind:
 //   R <region>   region the scan belongs to (scans of one region come one after another)
-//   P <line>     scanner position as the result file's 4th line: "index","name",x,y,m
+//   P <line>     scanner position: "index","name",x,y,m (x, y in metres, in the axes of the tree rows)
 //   S <line>     stem row: index,x,y,radius,"name"
 //   T <line>     tree row: id x y dbh height crown kind z - - reflector
 //   K <line>     stake row: x y diameter height z
 //   G <line>     ground row: index groundheight
-// Single-position step: the scan is copied into the position folder and the result file written.
+// Single-position step: the scan is copied into the position folder and the result file written;
+// its 4th line holds the position as "index","name",-y,x,m, which the dialog's position log reads
+// back as (x, -y), the frame it reads the trees in.
 // Merge step: the position folders' rows are gathered, one merge folder per region (each region's
 // folder inside the one before, so that a search finds them in region order), with the region file.
 .assembly extern mscorlib { .publickeytoken = (B7 7A 5C 56 19 34 E0 89) .ver 4:0:0:0 }
@@ -141,10 +143,13 @@
     ldloc.1
     ldstr "#"
     callvirt instance void [mscorlib]System.IO.TextWriter::WriteLine(string)
+    ldloc.1
     ldloc.0
     ldstr "P "
-    ldloc.1
-    call void TanbokuDllProcessor.Program::Pick(string[], string, class [mscorlib]System.IO.StreamWriter)
+    ldnull
+    call string TanbokuDllProcessor.Program::Row(string[], string, string)
+    call string TanbokuDllProcessor.Program::Position(string)
+    callvirt instance void [mscorlib]System.IO.TextWriter::WriteLine(string)
     ldloc.1
     callvirt instance void [mscorlib]System.IO.TextWriter::Close()
     ret
@@ -205,7 +210,9 @@
     call string[] [mscorlib]System.IO.File::ReadAllLines(string)
     stloc.1
     ldloc.1
-    call string TanbokuDllProcessor.Program::Region(string[])
+    ldstr "R "
+    ldstr "0"
+    call string TanbokuDllProcessor.Program::Row(string[], string, string)
     stloc.2
     ldloc.2
     ldloc.3
@@ -306,8 +313,8 @@
     ret
   }
 
-  // the region of a scan: its R row, else "0"
-  .method private hidebysig static string Region(string[] lines) cil managed
+  // the row of one kind without its kind mark, else none (the region of a scan: its R row, else "0")
+  .method private hidebysig static string Row(string[] lines, string kind, string none) cil managed
   {
     .locals init (int32 i)
     ldc.i4.0
@@ -321,7 +328,7 @@
     ldarg.0
     ldloc.0
     ldelem.ref
-    ldstr "R "
+    ldarg.1
     ldc.i4.4
     callvirt instance bool [mscorlib]System.String::StartsWith(string, valuetype [mscorlib]System.StringComparison)
     brfalse.s SKIP
@@ -339,7 +346,7 @@
     stloc.0
     br.s LOOP
   NONE:
-    ldstr "0"
+    ldarg.2
     ret
   }
 
@@ -408,6 +415,38 @@
     ldlen
     conv.i4
     blt.s LOOP
+    ret
+  }
+
+  // the scan's position "index","name",x,y,m as the result file gives it: "index","name",-y,x,m
+  .method private hidebysig static string Position(string row) cil managed
+  {
+    .locals init (string[] c, float64 y)
+    ldarg.0
+    ldc.i4.1
+    newarr [mscorlib]System.Char
+    dup
+    ldc.i4.0
+    ldc.i4.s 44
+    stelem.i2
+    callvirt instance string[] [mscorlib]System.String::Split(char[])
+    stloc.0
+    ldloc.0
+    ldc.i4.3
+    ldelem.ref
+    call class [mscorlib]System.Globalization.CultureInfo [mscorlib]System.Globalization.CultureInfo::get_InvariantCulture()
+    call float64 [mscorlib]System.Double::Parse(string, class [mscorlib]System.IFormatProvider)
+    neg
+    stloc.1
+    ldloc.0
+    ldc.i4.3
+    ldloca.s y
+    call class [mscorlib]System.Globalization.CultureInfo [mscorlib]System.Globalization.CultureInfo::get_InvariantCulture()
+    call instance string [mscorlib]System.Double::ToString(class [mscorlib]System.IFormatProvider)
+    stelem.ref
+    ldstr "{0},{1},{3},{2},{4}"
+    ldloc.0
+    call string [mscorlib]System.String::Format(string, object[])
     ret
   }
 
