@@ -325,6 +325,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportOnABlock_TakesTheSpeciesListKeyAndTheSpeciesFromItsInheritFile()
+        {
+            string inherit = Directory.CreateDirectory(Path.Combine(this.work, Const.OPTION_INHERIT_DATA_FOLDERNAME)).FullName;
+            File.WriteAllText(Path.Combine(inherit, Const.OWL_INFO_FILENAME),
+                "<?xml version=\"1.0\"?><InheritInfo><JyushuListKey>長野県</JyushuListKey><Jyushu>ヒノキ</Jyushu></InheritInfo>");
+            OnSta(() =>
+            {
+                using (DataImportDialog dialog = new DataImportDialog())
+                {
+                    dialog.Initialize(new OWLNode(this.work, Const.NODE_LEVEL_BLOCK));
+                    Assert.Equal("長野県", OwlTests.ChartMenuTests.Field<string>(dialog, "mJyushuListKey"));
+                    ListView options = OwlTests.ChartMenuTests.Field<ListView>(dialog, "lvOptionItems");
+                    Assert.Contains(options.Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "ヒノキ");
+                }
+            });
+        }
+
+        [Fact]
         public void SurveyView_ShowsWhatTheSurveyHolds()
         {
             string folder = Directory.CreateDirectory(Path.Combine(this.work, "survey1")).FullName;

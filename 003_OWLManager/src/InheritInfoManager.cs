@@ -10,24 +10,22 @@ namespace OWLManager
     /// </summary>
     public static class InheritInfoManager
     {
-        /// <summary>調査の引継ぎ情報: the species list to offer (prefecture and city of the volume tables)</summary>
-        public class ChosaInheritInfo
+        /// <summary>
+        /// 引継ぎ情報: the species list to offer (prefecture and city of the volume tables) and the species a
+        /// new survey starts with. One file serves both reads (as the survey and as the block inherit type).
+        /// </summary>
+        public class InheritInfo
         {
             public string JyushuListKey { get; set; } = string.Empty;
             public string JyushuListSubKey { get; set; } = string.Empty;
-        }
-
-        /// <summary>ブロックの引継ぎ情報: the species a new survey starts with</summary>
-        public class BlockInheritInfo
-        {
             public string Jyushu { get; set; }
         }
 
-        /// <summary>引継ぎ情報の型を返す</summary>
+        /// <summary>引継ぎ情報の型を返す (the survey's and the block's are the one type)</summary>
         public static void GetInheritInfoTypes(ref Type chosaInheritType, ref Type blockInheritType)
         {
-            chosaInheritType = typeof(ChosaInheritInfo);
-            blockInheritType = typeof(BlockInheritInfo);
+            chosaInheritType = typeof(InheritInfo);
+            blockInheritType = typeof(InheritInfo);
         }
 
         /// <summary>
