@@ -163,7 +163,7 @@ namespace Tests
         }
 
         [Fact]
-        public void WalkerClientOpensASurveyAndSetsATreeStatusInTheRunningViewer()
+        public void WalkerClientOpensASurveyAndDeletesATreeThatShiftDHidesWhole()
         {
             string survey = MakeSurvey();
             string address = Settings.Default.WalkerServiceAddress;
@@ -181,6 +181,12 @@ namespace Tests
                     Assert.True(PumpUntil(() => status.IsCompleted, 30000));
                     Assert.Equal(WalkerClient.ansKind.OK, status.Result);
                     Assert.Equal(0x10, view.TreeInfos[2].StatusFlag);
+
+                    // Shift+D: the deleted tree loses its lines too (eight normal trees, one of them deleted), and gets them back
+                    RaiseKey(view, "OnKeyDown", Keys.Shift | Keys.D);
+                    Assert.True(PumpUntil(() => view.m_TreeLineVertexCount == 2 * 7 && view.m_TreeHeightVertexCount == 2 * 7));
+                    RaiseKey(view, "OnKeyDown", Keys.Shift | Keys.D);
+                    Assert.True(PumpUntil(() => view.m_TreeLineVertexCount == 2 * 8 && view.m_TreeHeightVertexCount == 2 * 8));
                 });
             }
             finally

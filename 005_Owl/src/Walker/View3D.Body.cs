@@ -120,7 +120,8 @@ namespace Owl.Walker
         public bool ShowJyukoPos { get; set; }
         public bool ShowOWLManagerZahyouZiku { get; set; }
         public bool EnableGrid { get; set; }
-        public bool DeleteNon { get; set; }
+        public bool DeleteNon { get { return m_DeleteNon; } set { m_DeleteNon = value; m_TreeBuffersDirty = true; SignalRedraw(m_RedrawSignal); } }
+        private bool m_DeleteNon;
         public bool Show2D { get; set; }
         public bool OrthoLockFlag { get; set; }
         public bool CameraVerticalAngleLockFlag { get; set; }
