@@ -42,9 +42,9 @@ namespace OwlTests
             OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
             this.form = new MainForm();
             this.form.Show();
-            OWLChosaNode node = Nodes(this.form.SurveyTreeView.Nodes).OfType<OWLChosaNode>().Single();
+            OWLChosaNode node = Nodes(Field<TreeView>(this.form, "treeView").Nodes).OfType<OWLChosaNode>().Single();
             this.form.OpenChosa(node);
-            this.chart = this.form.ChosaTabControl.SelectedTab.Controls.OfType<OWLRyubokuChart>().Single();
+            this.chart = Field<TabControl>(this.form, "tabControl").SelectedTab.Controls.OfType<OWLRyubokuChart>().Single();
         }
 
         public void Dispose()

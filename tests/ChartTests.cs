@@ -33,9 +33,9 @@ namespace OwlTests
             data.Save(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
             OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
             this.form = new MainForm();
-            OWLChosaNode node = (OWLChosaNode)this.form.SurveyTreeView.Nodes[0].Nodes[0].Nodes[0];
+            OWLChosaNode node = (OWLChosaNode)ChartMenuTests.Field<TreeView>(this.form, "treeView").Nodes[0].Nodes[0].Nodes[0];
             this.form.OpenChosa(node);
-            this.chart = (OWLRyubokuChart)this.form.ChosaTabControl.TabPages[0].Controls[0];
+            this.chart = (OWLRyubokuChart)ChartMenuTests.Field<TabControl>(this.form, "tabControl").TabPages[0].Controls[0];
             this.grid = this.Field<DataGridView>("dataGridView");
         }
 
@@ -148,7 +148,7 @@ namespace OwlTests
             this.grid[Const.DATAGRID_COLUMN_CHOKEI, 2].Value = "14.0";
             this.chart.Save();
             this.chart.Remove(true);
-            Assert.Equal(0, this.form.ChosaTabControl.TabCount);
+            Assert.Equal(0, ChartMenuTests.Field<TabControl>(this.form, "tabControl").TabCount);
             ChosaData saved = ChosaData.LoadFile(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
             Assert.Equal(14f, saved.RyubokuList[2].Chokei);
             Assert.True(saved.RyubokuList[2].Zaiseki > 0f);

@@ -43,7 +43,7 @@ namespace OwlTests
 
             using (MainForm form = new MainForm())
             {
-                OWLNode root = (OWLNode)form.SurveyTreeView.Nodes.Cast<TreeNode>().Single();
+                OWLNode root = (OWLNode)ChartMenuTests.Field<TreeView>(form, "treeView").Nodes.Cast<TreeNode>().Single();
                 Assert.Equal(this.dir, root.FolderPath);
                 Assert.Equal(new[] { "BlockA", "BlockB" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 OWLNode blockA = (OWLNode)root.Nodes[0];
@@ -55,7 +55,7 @@ namespace OwlTests
 
                 form.OpenChosa(survey2);
                 form.OpenChosa(survey2);
-                Assert.Equal(survey2, form.ChosaTabControl.TabPages.Cast<TabPage>().Single().Tag);
+                Assert.Equal(survey2, ChartMenuTests.Field<TabControl>(form, "tabControl").TabPages.Cast<TabPage>().Single().Tag);
             }
         }
 

@@ -98,14 +98,14 @@ namespace Tests
             });
         }
 
-        private static OWLChosaNode SurveyNode(MainForm form) => (OWLChosaNode)form.SurveyTreeView.Nodes[0].Nodes[0].Nodes[0];
+        private static OWLChosaNode SurveyNode(MainForm form) => (OWLChosaNode)OwlTests.ChartMenuTests.Field<TreeView>(form, "treeView").Nodes[0].Nodes[0].Nodes[0];
 
         [Fact]
         public void NodeMenuOpensTheSurveyInTheRunningViewer()
         {
             WithManagerAndViewer((form, view) =>
             {
-                form.SurveyTreeView.SelectedNode = SurveyNode(form);
+                OwlTests.ChartMenuTests.Field<TreeView>(form, "treeView").SelectedNode = SurveyNode(form);
                 var item = (ToolStripMenuItem)typeof(MainForm).GetField("menuOpenWalkThrough", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
                 item.PerformClick();
                 Assert.Equal(new[] { 1, 12 }, view.TreeInfos.ConvertAll(t => t.Id));
@@ -118,7 +118,7 @@ namespace Tests
             WithManagerAndViewer((form, view) =>
             {
                 form.OpenChosa(SurveyNode(form));
-                var chart = (OWLRyubokuChart)form.ChosaTabControl.TabPages[0].Controls[0];
+                var chart = (OWLRyubokuChart)OwlTests.ChartMenuTests.Field<TabControl>(form, "tabControl").TabPages[0].Controls[0];
                 typeof(OWLRyubokuChart).GetMethod("subMenuWalkThroughDeploy_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { null, EventArgs.Empty });
                 Assert.Equal(new[] { 0, 0x14 }, view.TreeInfos.ConvertAll(t => t.StatusFlag));
 

@@ -57,12 +57,6 @@ namespace OWLManager
             this.ShowWorkFolder(OWLSetting.Load().WorkFolder);
         }
 
-        /// <summary>The tree of the work folder.</summary>
-        public TreeView SurveyTreeView => this.treeView;
-
-        /// <summary>The tabs of the opened surveys.</summary>
-        public TabControl ChosaTabControl => this.tabControl;
-
         OWLNode SelectedNode => this.treeView.SelectedNode as OWLNode;
 
         ToolStripMenuItem AddMenuItem(string text, EventHandler onClick)

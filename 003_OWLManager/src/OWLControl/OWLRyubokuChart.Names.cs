@@ -42,11 +42,6 @@ namespace OWLManager.OWLControl
             s_ColumnName27 = "ColumnPosY";
             s_ColumnName28 = "ColumnGroundZ";
             WALKTHROUGH_TMP_FILENAME = Owl.Walker.FormMain.RYUBOKU_INFO_TEMP_FILENAME;
-            CSV_FILE_SCAN_POS = "ScanPos.csv";
-            CSV_FILE_RYUBOKU = "Ryuboku.csv";
-            CSV_FILE_CALC = "Calc.csv";
-            CSV_FILE_KUI = "Kui.csv";
-            CSV_FILE_TAKASA_CHOKEI = "TakasaChokei.csv";
         }
 
         private static string[] ColumnNames => new[] {
@@ -55,7 +50,7 @@ namespace OWLManager.OWLControl
             s_ColumnName15, s_ColumnName16, s_ColumnName17, s_ColumnName18, s_ColumnName19, s_ColumnName20, s_ColumnName21,
             s_ColumnName22, s_ColumnName23, s_ColumnName24, s_ColumnName25, s_ColumnName26, s_ColumnName27, s_ColumnName28 };
 
-        // UT/ names → OWLRyubokuChart.cs fields (gaps: chart.md §2.1)
+        // UT/ names → OWLRyubokuChart.cs fields
         private OWLRyubokuPlot are => this.RyubokuPlot;
         private OWLRyubokuPlot chartPanel => this.RyubokuPlot;
         private OWLDataGridView arp => this.dataGridView;

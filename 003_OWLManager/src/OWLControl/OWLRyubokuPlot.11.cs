@@ -51,7 +51,6 @@ namespace OWLManager.OWLControl
         public bool IsShowScale { get; set; }
         public bool IsEditable { get => controlMode == ControlMode.Edit; set => controlMode = value ? ControlMode.Edit : ControlMode.Normal; }
         public bool IsContinuousSelect { get; set; }
-        public Polygon AreaGeometry { get => ryubokuSelectedPolygon; set => ryubokuSelectedPolygon = value; }
 
         /// <summary>The area being edited: the confirmed selection.</summary>
         private Polygon TargetGeometry { get => ryubokuSelectPolygon; set => ryubokuSelectPolygon = value; }
