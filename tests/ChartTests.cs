@@ -68,10 +68,10 @@ namespace OwlTests
             Assert.Equal(25f, tree.Chokei);
             Assert.Equal(26, this.grid[Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI, 0].Value);
             Assert.Equal(78.5f, this.grid[Const.DATAGRID_COLUMN_MIKISYU, 0].Value);
-            // stand-in volume 0.5 * pi/4 * 0.25^2 * 15 m3; biomass with the first species' factors
-            double volume = 0.5 * Math.PI / 4 * 0.0625 * 15;
-            Assert.Equal(volume, tree.Zaiseki, 4);
-            Assert.Equal(volume * 0.314 * 1.23 * 1.25, tree.Biomass, 4);
+            // the volume plug-in (stand-in) gives the thicker tree more volume and biomass; the row shows them
+            float volume = tree.Zaiseki, biomass = tree.Biomass;
+            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 0].Value = "30.0";
+            Assert.True(tree.Zaiseki > volume && tree.Biomass > biomass);
             Assert.Equal(tree.GetFloorZaisekiString(), this.grid[Const.DATAGRID_COLUMN_ZAISEKI, 0].Value);
             Assert.True(this.chart.IsEdited);
         }

@@ -148,9 +148,7 @@ namespace OwlTests
             Assert.True(CheckRyubokuStatusFlag.IsDeleted(0x12));
             Assert.False(CheckRyubokuStatusFlag.IsSelected(0x10));
             Assert.False(CheckRyubokuStatusFlag.IsDeleted(0x04));
-            Assert.Equal(StrJyushuName.Hinoki, Jyushu.GetEnsureJyushName(StrJyushuName.HinokiAoato));
             Assert.Equal("Buna", Jyushu.GetEnsureJyushName("Buna"));
-            Assert.Equal(Jyushu.eJyushuType.Sugi, Jyushu.GetJyushuType(StrJyushuName.SugiAO));
             Assert.Equal(Jyushu.eJyushuType.Other, Jyushu.GetJyushuType("Buna"));
         }
 

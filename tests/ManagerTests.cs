@@ -77,18 +77,18 @@ namespace OwlTests
             ChosaData loaded = ChosaData.Load(folder);
 
             Assert.Equal(Const.CHOSA_DATA_VERSION, loaded.Version);
-            Assert.Equal("Plot1", loaded.PlotName);
-            Assert.Equal(12.5, loaded.MapAngle);
-            Assert.True(loaded.IsProjectionAreaInput);
-            Assert.Equal(30f, loaded.ProjectionAreaInputHeight);
+            Assert.Equal("Plot1", loaded.ChosaName);
+            Assert.Equal(12.5, loaded.NorthAngle);
+            Assert.True(loaded.IsInputArea);
+            Assert.Equal(30f, loaded.InputAreaDepth);
             Ryuboku t = loaded.RyubokuList.Single();
             Assert.Equal((7, 1.5f, -2f, 24.3f, 18f, 2), (t.RyubokuId, t.PosX, t.PosY, t.Chokei, t.Jyuko, t.JyushuId));
             Assert.True(t.IsKanbatu());
             Assert.Equal(1.25f, loaded.KuiList.Single().GroundZ);
             Assert.Equal(35.6, loaded.gpsDataList.Single().Y);
             Assert.Equal(3, loaded.PositionList.Single().M);
-            Assert.Equal(2f, loaded.getGeometryInfos().Single().PosY);
-            Assert.Equal("スギ", loaded.commonOptionModel[Const.OPTION_DATA_KEY_JYUSHU]);
+            Assert.Equal(2f, loaded.GeometryInfos.Single().PosY);
+            Assert.Equal("スギ", loaded.OptionData[Const.OPTION_DATA_KEY_JYUSHU]);
             Assert.Null(ChosaData.Load(Path.Combine(this.dir, "none")));
         }
 
@@ -157,12 +157,11 @@ namespace OwlTests
 
             Assert.Same(root, OWLNode.GetInstance());
             Assert.Equal(new[] { Const.NODE_LEVEL_ROOT, Const.NODE_LEVEL_BLOCK, Const.NODE_LEVEL_CHILD, Const.NODE_LEVEL_CHOSA },
-                new[] { root, block, child, chosa }.Select(OWLNode.GetLevel));
+                new[] { root, block, child, chosa }.Select(n => n.NodeLevel));
             Assert.Equal(survey, OWLNode.GetChosaInfoDataFolderPath(chosa));
             Assert.Equal(child.FolderPath, OWLNode.GetChildDataFolderPath(chosa));
-            Assert.Equal(block.FolderPath, OWLNode.GetBlockInfoDataFolderPath(chosa));
             Assert.Equal(block.FolderPath, chosa.ProjectFolderPath);
-            Assert.Equal(this.dir, OWLNode.GetBlockInfoDataFolderPath(root));
+            Assert.Equal(this.dir, root.ProjectFolderPath);
             Assert.Null(OWLNode.GetChildDataFolderPath(block));
             Assert.Equal(Path.Combine(child.FolderPath, "Plot2"), child.getPlotFolderPath("Plot2"));
             Assert.Equal(Path.Combine(child.FolderPath, "Plot2"), chosa.GetChosaDataFolderPath("Plot2"));

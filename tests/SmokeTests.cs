@@ -1,3 +1,4 @@
+using Owl.Walker.Role;
 using Xunit;
 
 namespace OwlTests
@@ -7,7 +8,7 @@ namespace OwlTests
         [Fact]
         public void RoleManagerStartsInDemoMode()
         {
-            Assert.False(Owl.Walker.Role.RoleManager.GetInstance().RoleCheck(Owl.Walker.Role.RoleManager.ROLE_ENABLE_VERIFY));
+            Assert.Equal(RoleManager.MODE_DEMO, RoleManager.GetInstance().CurrentMode);
         }
     }
 }

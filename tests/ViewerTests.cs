@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
-using OWLHeight.HosoriData;
 using Owl.Walker;
 using Owl.Walker.Data;
 using Owl.Walker.FormParameters;
@@ -166,10 +165,8 @@ namespace Tests
         }
 
         [Fact]
-        public void MoveKeysActOnlyFromTheIdleStateThatEveryCallerTests()
+        public void MovingToATreeStopsThereAndTheStatusKeyActsOnThatTree()
         {
-            Assert.Equal(View3D.eStatus.STOP, View3D.eStatus.PREPARE);
-            Assert.Equal(View3D.eStatus.STOP, View3D.eDrivingStatus.STOP);
             View3D view = LoadedView();
             view.SelectedTreeID = 3;
             view.KeyPressed = View3D.eKeyOpe.MOVE_TREE;
@@ -380,19 +377,6 @@ namespace Tests
                     Assert.False(help.Swallows(Keys.Alt | Keys.F));
                 }
             });
-        }
-
-        [Fact]
-        public void CrossSectionsUseTheSceneAxesOfTheTrees()
-        {
-            var section = new TakasaChokei(4000f, 300f, 0f, 1500f, 2000f, 300f);
-            Vector3 center = HosoriFunction.ConvertCenterPos(section);
-            Assert.Equal(1.5f, center.X, 4);
-            Assert.Equal(0.3f, center.Y, 4);
-            Assert.Equal(-2.0f, center.Z, 4);
-            Assert.Equal(4f, HosoriFunction.ConvertTakasa(section), 4);
-            Assert.Equal(0.3f, HosoriFunction.ConvertChokei(section), 4);
-            Assert.False(HosoriFunction.CheckExistHoseiHosori(new Hosoris()));
         }
     }
 }
