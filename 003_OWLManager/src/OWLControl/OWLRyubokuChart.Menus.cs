@@ -681,7 +681,7 @@ namespace OWLManager.OWLControl
             }
         }
 
-        /// <summary>A double click on a range bar opens its settings: limits, range and colour.</summary>
+        /// <summary>A double click on a range bar opens its settings: limits and range.</summary>
         private void RangeBar_DoubleClick(object sender, MouseEventArgs e)
         {
             RangeBar bar = (RangeBar)sender;
