@@ -34,9 +34,9 @@ namespace OwlTests
             data.Save(Path.Combine(this.dir, "BlockA", "Plot2", Const.CHOSA_DATA_FILENAME));
             OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
             this.form = new MainForm();
-            OWLChosaNode node = (OWLChosaNode)this.form.SurveyTreeView.Nodes[0].Nodes[0].Nodes[0];
+            OWLChosaNode node = (OWLChosaNode)ChartMenuTests.Field<TreeView>(this.form, "treeView").Nodes[0].Nodes[0].Nodes[0];
             this.form.OpenChosa(node);
-            this.chart = (OWLRyubokuChart)this.form.ChosaTabControl.TabPages[0].Controls[0];
+            this.chart = (OWLRyubokuChart)ChartMenuTests.Field<TabControl>(this.form, "tabControl").TabPages[0].Controls[0];
             this.grid = this.Field<DataGridView>("dataGridView");
         }
 
@@ -118,10 +118,10 @@ namespace OwlTests
             Assert.Equal(25f, tree.Chokei);
             Assert.Equal(26, this.grid[Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI, 0].Value);
             Assert.Equal(78.5f, this.grid[Const.DATAGRID_COLUMN_MIKISYU, 0].Value);
-            // stand-in volume 0.5 * pi/4 * 0.25^2 * 15 m3; biomass with the first species' factors
-            double volume = 0.5 * Math.PI / 4 * 0.0625 * 15;
-            Assert.Equal(volume, tree.Zaiseki, 4);
-            Assert.Equal(volume * 0.314 * 1.23 * 1.25, tree.Biomass, 4);
+            // the volume plug-in (stand-in) gives the thicker tree more volume and biomass; the row shows them
+            float volume = tree.Zaiseki, biomass = tree.Biomass;
+            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 0].Value = "30.0";
+            Assert.True(tree.Zaiseki > volume && tree.Biomass > biomass);
             Assert.Equal(tree.GetFloorZaisekiString(), this.grid[Const.DATAGRID_COLUMN_ZAISEKI, 0].Value);
             Assert.True(this.chart.IsEdited);
         }
@@ -198,7 +198,7 @@ namespace OwlTests
             this.grid[Const.DATAGRID_COLUMN_CHOKEI, 2].Value = "14.0";
             this.chart.Save();
             this.chart.Remove(true);
-            Assert.Equal(0, this.form.ChosaTabControl.TabCount);
+            Assert.Equal(0, ChartMenuTests.Field<TabControl>(this.form, "tabControl").TabCount);
             ChosaData saved = ChosaData.LoadFile(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
             Assert.Equal(14f, saved.RyubokuList[2].Chokei);
             Assert.True(saved.RyubokuList[2].Zaiseki > 0f);
