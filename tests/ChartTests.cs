@@ -90,8 +90,8 @@ namespace OwlTests
         public void ClosingTheFirstOfTwoTabsShowsTheOtherAndTheLastClosesWithTheFocusInIt()
         {
             this.form.Show();
-            TabControl tabs = this.form.ChosaTabControl;
-            this.form.OpenChosa((OWLChosaNode)this.form.SurveyTreeView.Nodes[0].Nodes[0].Nodes[1]);
+            TabControl tabs = ChartMenuTests.Field<TabControl>(this.form, "tabControl");
+            this.form.OpenChosa((OWLChosaNode)ChartMenuTests.Field<TreeView>(this.form, "treeView").Nodes[0].Nodes[0].Nodes[1]);
             tabs.SelectedIndex = 0;
             this.chart.Remove(true);
             OWLRyubokuChart other = (OWLRyubokuChart)tabs.SelectedTab.Controls[0];
