@@ -14,7 +14,7 @@ namespace OWLSerialization
         /// </summary>
         public static object Deserialize(string path, Type type)
         {
-            if (type == null || !File.Exists(path))
+            if (!File.Exists(path))
             {
                 return null;
             }
