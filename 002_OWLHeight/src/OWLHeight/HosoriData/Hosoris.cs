@@ -7,7 +7,7 @@ namespace OWLHeight.HosoriData
     /// </summary>
     public class Hosoris
     {
-        /// <summary>元断面線 (one per ground width; the viewer shows the narrowest)</summary>
+        /// <summary>元断面線 (the viewer shows the first)</summary>
         public List<Hosori> OriginalHosoris = new List<Hosori>();
 
         /// <summary>補正断面線</summary>
