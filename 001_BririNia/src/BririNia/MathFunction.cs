@@ -66,7 +66,7 @@ namespace BririNia
         internal static bool Intersects(Vector3[] x, Vector3 y)
         {
             float distance = 0f;
-            // Only the hit result is returned. The distance that Intersect writes is discarded.
+            // Only the hit result is returned. The distance that TryRayHit writes is discarded.
             return TryRayHit(x, y, out distance);
         }
 

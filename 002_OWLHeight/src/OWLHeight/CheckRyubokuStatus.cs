@@ -77,7 +77,7 @@ namespace OWLHeight
             Selected = 2,
             Flag4 = 4,
             Flag8 = 8,
-            Deleted = 16, // the manager's Ryuboku.Flag.DELETE (0x10); 4 is KANBATU there
+            Deleted = 16, // the manager's Ryuboku.Flag.DELETE (0x10)
             Flag32 = 32,
             Flag64 = 64,
             Flag128 = 128,
