@@ -318,7 +318,7 @@ namespace Owl.Walker
             for (int i = 0; i < trees.Count; i++)
             {
                 TreeInfo tree = trees[i];
-                if (DeleteNon && (tree.StatusFlag & 0x10) != 0) continue;
+                if (DeleteNon && OWLHeight.CheckRyubokuStatusFlag.IsDeleted((uint)tree.StatusFlag)) continue;
                 Vector3 basePos = new Vector3(tree.X, tree.Z, -tree.Y);
                 bool selected = i == SelectedTreeID;
                 GL.LineWidth(selected ? 3f : 1.5f);

@@ -605,7 +605,7 @@ namespace Owl.Walker
                 for (int i = 0; i < view.m_TreeInfos.Count; i++)
                 {
                     TreeInfo tree = view.m_TreeInfos[i];
-                    if (view.DeleteNon && (tree.StatusFlag & 0x10) != 0) continue;
+                    if (view.DeleteNon && OWLHeight.CheckRyubokuStatusFlag.IsDeleted((uint)tree.StatusFlag)) continue;
                     float x = tree.X;
                     float eyeY = tree.Z + 1.2f;
                     float z = -tree.Y;
