@@ -95,7 +95,7 @@ namespace Tests
             Assert.NotNull(view.AreaLinePoints);
             WithShownView(view, form =>
             {
-                Assert.Null(view.GLError);
+                Assert.NotNull(typeof(View3D).GetField("m_Context", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view));
                 LookAtSurvey(view);
                 int drawn = DrawnPixels(view);
                 Assert.Equal(ErrorCode.NoError, GL.GetError());
@@ -189,7 +189,7 @@ namespace Tests
         {
             View3D view = LoadedView();
             var added = new List<TreeInfo>();
-            view.SetFormMainFunction(null, null, t => added.Add(t), null, null);
+            view.SetFormMainFunction(null, t => added.Add(t), null, null);
             view.m_GroundPoint = new Vector3(5f, ViewerSurvey.GroundZ(5f, 6f), -6f);
             view.PressTreeAddKey = true;
             view.StartTreeAdd();

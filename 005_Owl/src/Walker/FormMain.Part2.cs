@@ -83,7 +83,7 @@ namespace Owl.Walker
             gz = new View3D { Dock = DockStyle.Fill };
             gy = new SideMenuContainer(gz) { Dock = DockStyle.Right, Width = 300 };
             var formTreeOperation = gy.FormTreeOperation as FormTreeOperation;
-            gz.SetFormMainFunction(ReflectSelectedScanPosIndexToComboBox, null, AddTempTreeToComboBox, DeleteTempTreeFromComboBox,
+            gz.SetFormMainFunction(ReflectSelectedScanPosIndexToComboBox, AddTempTreeToComboBox, DeleteTempTreeFromComboBox,
                 formTreeOperation == null ? null : new Action<int, FormTreeOperation.eTreeChangeableParameter>(formTreeOperation.UpdateTreeWindowParameter));
             gz.KeyDown += jt;
             gz.KeyUp += b5eJI0;

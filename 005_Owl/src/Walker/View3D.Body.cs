@@ -225,11 +225,10 @@ namespace Owl.Walker
 
         /// <summary>The main window hands in the updates the view makes to its combo boxes and panels.</summary>
         public void SetFormMainFunction(ReflectSelectedScanPosIndexToComboBoxDelegate reflectSelectedScanPosIndex,
-            UpdateTHETAImageDelegate updateTHETAImage, Action<TreeInfo> addTempTree, Action<int> deleteTempTree,
+            Action<TreeInfo> addTempTree, Action<int> deleteTempTree,
             Action<int, FormTreeOperation.eTreeChangeableParameter> updateTreeWindowParameter)
         {
             if (reflectSelectedScanPosIndex != null) m_ReflectSelectedScanPosIndexToComboBox = reflectSelectedScanPosIndex;
-            if (updateTHETAImage != null) m_UpdateTHETAImage = updateTHETAImage;
             if (addTempTree != null) m_AddTempTreeToComboBox = addTempTree;
             if (deleteTempTree != null) m_DeleteTempTreeFromComboBox = deleteTempTree;
             if (updateTreeWindowParameter != null) m_UpdateTreeWindowParameter = updateTreeWindowParameter;

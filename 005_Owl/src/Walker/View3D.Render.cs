@@ -19,8 +19,6 @@ namespace Owl.Walker
     {
         private GraphicsContext m_Context;
         private IWindowInfo m_WindowInfo;
-        /// <summary>Why no context could be made (null while none was tried or it worked).</summary>
-        public string GLError { get; private set; }
 
         internal int m_TreeLineVbo, m_TreeLineColorVbo, m_TreeLineIndexVbo, m_TreeLineVertexCount;
         internal int m_SpecialTreeLineVbo, m_SpecialTreeLineColorVbo, m_SpecialTreeLineIndexVbo, m_SpecialTreeLineVertexCount;
@@ -39,10 +37,9 @@ namespace Owl.Walker
             {
                 CreateContext();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 m_Context = null;
-                GLError = ex.Message;
             }
         }
 
