@@ -9,8 +9,15 @@ namespace Owl.Walker
     /// 立木操作フォーム: shows the selected tree and lets its diameter and height be changed; trees are
     /// added, moved and deleted in the view (T, M, Delete keys), which reports back here.
     /// </summary>
-    public partial class FormTreeOperation : Form
+    public class FormTreeOperation : Form
     {
+        public enum eTreeChangeableParameter
+        {
+            Position,
+            Diameter,
+            TreeHeight
+        }
+
         private readonly View3D view;
         private readonly Label labelTree = new Label { AutoSize = true };
         private readonly Label labelPosition = new Label { AutoSize = true };
