@@ -632,7 +632,6 @@ namespace Owl.Walker
                 if (m_Status == eStatus.STOP && KeyPressed == eKeyOpe.NONE) Running = false;
                 Thread.Sleep(15);
             }
-            if (KeyPressed == eKeyOpe.STOP) ViewOperations.UpdateNavigation(this);
             RequestRender();
         }
 

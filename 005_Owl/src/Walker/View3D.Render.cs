@@ -151,7 +151,6 @@ namespace Owl.Walker
                 GL.PolygonOffset(1f, 1f);
                 DrawBuffers(m_GroundVbo, m_GroundColorVbo, m_GroundTriangleIndexVbo, m_GroundTriangleIndexCount, PrimitiveType.Triangles, 1f);
                 GL.Disable(EnableCap.PolygonOffsetFill);
-                GL.DisableClientState(ArrayCap.ColorArray);
                 SetColor(m_DrawParameters.GroundLineProperty.LineColor);
                 DrawBuffers(m_GroundVbo, 0, m_GroundLineIndexVbo, m_GroundLineIndexCount, PrimitiveType.Lines, m_DrawParameters.GroundLineProperty.LineWidth);
             }
@@ -253,11 +252,9 @@ namespace Owl.Walker
                     triangles.Add(lines[i + 4]); triangles.Add(lines[i + 6]); triangles.Add(lines[i]);
                 }
             }
-            int unused;
             VBOCreateFunction.CreateVertex(points, colors, lines, out m_GroundVbo, out m_GroundColorVbo, out m_GroundLineIndexVbo);
             m_GroundLineIndexCount = lines.Count;
-            GL.GenBuffers(1, out unused);
-            m_GroundTriangleIndexVbo = unused;
+            GL.GenBuffers(1, out m_GroundTriangleIndexVbo);
             VBOCreateFunction.UpdateVBOData(m_GroundTriangleIndexVbo, triangles, VBOCreateFunction.eVBODataType.Index, false);
             m_GroundTriangleIndexCount = triangles.Count;
 
