@@ -7,7 +7,6 @@ using System.Globalization;
 using System.IO;
 using System.ServiceModel;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using Owl.Walker.Data;
 using Owl.Walker.Help;
 using Owl.Walker.Properties;
@@ -15,6 +14,7 @@ using Owl.Walker.Role;
 using Owl.Walker.SideMenu;
 using Owl.Walker2;
 using OWLHeight.HosoriData;
+using OWLSerialization;
 using OWLTHETAViewer;
 using OwlMessaging;
 
@@ -299,19 +299,16 @@ namespace Owl.Walker
         /// </summary>
         private object ThetaImageReadEvent(string chousaDataFullPath)
         {
-            string hosoriPath = Path.Combine(chousaDataFullPath ?? string.Empty, HOSORI_FILENAME);
-            if (!File.Exists(hosoriPath))
-            {
-                return null;
-            }
             try
             {
-                using (var stream = File.OpenRead(hosoriPath))
+                var hosori = (Hosori)OWLSerializer.Deserialize(Path.Combine(chousaDataFullPath ?? string.Empty, HOSORI_FILENAME), typeof(Hosori));
+                if (hosori == null)
                 {
-                    var hosoris = new Hosoris();
-                    hosoris.OriginalHosoris.Add((Hosori)new XmlSerializer(typeof(Hosori)).Deserialize(stream));
-                    return hosoris;
+                    return null;
                 }
+                var hosoris = new Hosoris();
+                hosoris.OriginalHosoris.Add(hosori);
+                return hosoris;
             }
             catch (Exception exception)
             {
