@@ -132,8 +132,7 @@ namespace Owl.Walker
             GroundLineProperty = new DrawParameters.LineProperty { LineColor = "#5A7850", LineWidth = 1f },
             ContourLineProperty = new DrawParameters.LineProperty { LineColor = "#C8A050", LineWidth = 1f },
             HosoriLineLineWidth = 2f,
-            HosoriCircleLineWidth = 1f,
-            TreeNumberExistBandProperty = new DrawParameters.TreeInfoBandProperty { UseFlag = true, BackgroundColor = "#FFFFFF", TextColor = "#000000" }
+            HosoriCircleLineWidth = 1f
         };
         #endregion
 

@@ -171,7 +171,6 @@ namespace Owl.Walker
             DrawTrees();
             DrawScanPositions();
             DrawHosori();
-            DrawKui();
 
             GL.Flush();
             m_Context.SwapBuffers();
@@ -381,21 +380,6 @@ namespace Owl.Walker
             if (ShowHosoriCircle) DrawList(m_HosoriCircles, m_DrawParameters.HosoriCircleLineWidth);
             GL.Color3(0.6f, 0.6f, 1f);
             if (ShowHosoriPipe) DrawList(m_HosoriPipe, 1f);
-        }
-
-        private void DrawKui()
-        {
-            List<KuiInfo> kuis = KuiInfos;
-            if (kuis == null) return;
-            GL.Color3(1f, 0.5f, 0f);
-            GL.LineWidth(3f);
-            GL.Begin(PrimitiveType.Lines);
-            foreach (KuiInfo kui in kuis)
-            {
-                GL.Vertex3(kui.X, kui.Z, -kui.Y);
-                GL.Vertex3(kui.X, kui.Z + 1f, -kui.Y);
-            }
-            GL.End();
         }
 
         private static void DrawList(List<Vector3> segments, float width)
