@@ -132,8 +132,7 @@ namespace Owl.Walker
             GroundLineProperty = new DrawParameters.LineProperty { LineColor = "#5A7850", LineWidth = 1f },
             ContourLineProperty = new DrawParameters.LineProperty { LineColor = "#C8A050", LineWidth = 1f },
             HosoriLineLineWidth = 2f,
-            HosoriCircleLineWidth = 1f,
-            TreeNumberExistBandProperty = new DrawParameters.TreeInfoBandProperty { UseFlag = true, BackgroundColor = "#FFFFFF", TextColor = "#000000" }
+            HosoriCircleLineWidth = 1f
         };
         #endregion
 
@@ -225,11 +224,10 @@ namespace Owl.Walker
 
         /// <summary>The main window hands in the updates the view makes to its combo boxes and panels.</summary>
         public void SetFormMainFunction(ReflectSelectedScanPosIndexToComboBoxDelegate reflectSelectedScanPosIndex,
-            UpdateTHETAImageDelegate updateTHETAImage, Action<TreeInfo> addTempTree, Action<int> deleteTempTree,
+            Action<TreeInfo> addTempTree, Action<int> deleteTempTree,
             Action<int, FormTreeOperation.eTreeChangeableParameter> updateTreeWindowParameter)
         {
             if (reflectSelectedScanPosIndex != null) m_ReflectSelectedScanPosIndexToComboBox = reflectSelectedScanPosIndex;
-            if (updateTHETAImage != null) m_UpdateTHETAImage = updateTHETAImage;
             if (addTempTree != null) m_AddTempTreeToComboBox = addTempTree;
             if (deleteTempTree != null) m_DeleteTempTreeFromComboBox = deleteTempTree;
             if (updateTreeWindowParameter != null) m_UpdateTreeWindowParameter = updateTreeWindowParameter;
@@ -633,7 +631,6 @@ namespace Owl.Walker
                 if (m_Status == eStatus.STOP && KeyPressed == eKeyOpe.NONE) Running = false;
                 Thread.Sleep(15);
             }
-            if (KeyPressed == eKeyOpe.STOP) ViewOperations.UpdateNavigation(this);
             RequestRender();
         }
 

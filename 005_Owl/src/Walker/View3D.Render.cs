@@ -19,8 +19,6 @@ namespace Owl.Walker
     {
         private GraphicsContext m_Context;
         private IWindowInfo m_WindowInfo;
-        /// <summary>Why no context could be made (null while none was tried or it worked).</summary>
-        public string GLError { get; private set; }
 
         internal int m_TreeLineVbo, m_TreeLineColorVbo, m_TreeLineIndexVbo, m_TreeLineVertexCount;
         internal int m_SpecialTreeLineVbo, m_SpecialTreeLineColorVbo, m_SpecialTreeLineIndexVbo, m_SpecialTreeLineVertexCount;
@@ -39,10 +37,9 @@ namespace Owl.Walker
             {
                 CreateContext();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 m_Context = null;
-                GLError = ex.Message;
             }
         }
 
@@ -154,7 +151,6 @@ namespace Owl.Walker
                 GL.PolygonOffset(1f, 1f);
                 DrawBuffers(m_GroundVbo, m_GroundColorVbo, m_GroundTriangleIndexVbo, m_GroundTriangleIndexCount, PrimitiveType.Triangles, 1f);
                 GL.Disable(EnableCap.PolygonOffsetFill);
-                GL.DisableClientState(ArrayCap.ColorArray);
                 SetColor(m_DrawParameters.GroundLineProperty.LineColor);
                 DrawBuffers(m_GroundVbo, 0, m_GroundLineIndexVbo, m_GroundLineIndexCount, PrimitiveType.Lines, m_DrawParameters.GroundLineProperty.LineWidth);
             }
@@ -175,7 +171,6 @@ namespace Owl.Walker
             DrawTrees();
             DrawScanPositions();
             DrawHosori();
-            DrawKui();
 
             GL.Flush();
             m_Context.SwapBuffers();
@@ -256,11 +251,9 @@ namespace Owl.Walker
                     triangles.Add(lines[i + 4]); triangles.Add(lines[i + 6]); triangles.Add(lines[i]);
                 }
             }
-            int unused;
             VBOCreateFunction.CreateVertex(points, colors, lines, out m_GroundVbo, out m_GroundColorVbo, out m_GroundLineIndexVbo);
             m_GroundLineIndexCount = lines.Count;
-            GL.GenBuffers(1, out unused);
-            m_GroundTriangleIndexVbo = unused;
+            GL.GenBuffers(1, out m_GroundTriangleIndexVbo);
             VBOCreateFunction.UpdateVBOData(m_GroundTriangleIndexVbo, triangles, VBOCreateFunction.eVBODataType.Index, false);
             m_GroundTriangleIndexCount = triangles.Count;
 
@@ -318,7 +311,7 @@ namespace Owl.Walker
             for (int i = 0; i < trees.Count; i++)
             {
                 TreeInfo tree = trees[i];
-                if (DeleteNon && (tree.StatusFlag & 0x10) != 0) continue;
+                if (DeleteNon && OWLHeight.CheckRyubokuStatusFlag.IsDeleted((uint)tree.StatusFlag)) continue;
                 Vector3 basePos = new Vector3(tree.X, tree.Z, -tree.Y);
                 bool selected = i == SelectedTreeID;
                 GL.LineWidth(selected ? 3f : 1.5f);
@@ -387,21 +380,6 @@ namespace Owl.Walker
             if (ShowHosoriCircle) DrawList(m_HosoriCircles, m_DrawParameters.HosoriCircleLineWidth);
             GL.Color3(0.6f, 0.6f, 1f);
             if (ShowHosoriPipe) DrawList(m_HosoriPipe, 1f);
-        }
-
-        private void DrawKui()
-        {
-            List<KuiInfo> kuis = KuiInfos;
-            if (kuis == null) return;
-            GL.Color3(1f, 0.5f, 0f);
-            GL.LineWidth(3f);
-            GL.Begin(PrimitiveType.Lines);
-            foreach (KuiInfo kui in kuis)
-            {
-                GL.Vertex3(kui.X, kui.Z, -kui.Y);
-                GL.Vertex3(kui.X, kui.Z + 1f, -kui.Y);
-            }
-            GL.End();
         }
 
         private static void DrawList(List<Vector3> segments, float width)
