@@ -387,7 +387,7 @@ namespace OwlTests
             HosoriItem item = new HosoriItem(2);
             item.TakasaChokeis.Add(new TakasaChokei(8f, 120f, 3f, 0f, 0f, 0f));
             hosori.HosoriItems.Add(item);
-            string path = Path.Combine(this.surveyFolder, OWLRyubokuChart.HOSORI_FILENAME);
+            string path = Path.Combine(this.surveyFolder, Owl.Walker.FormMain.HOSORI_FILENAME);
             Serializer.Save(path, typeof(Hosori), hosori, "");
             DataGridView grid = Field<DataGridView>(this.chart, "dataGridView");
             grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => ((Ryuboku)r.Tag).RyubokuId == 2).Cells[0];

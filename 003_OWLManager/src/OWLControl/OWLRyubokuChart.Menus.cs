@@ -13,7 +13,6 @@ using NetTopologySuite.Geometries;
 using OWLManager.Acquisition;
 using OWLManager.Properties;
 using OWLManager.UT;
-using OWLHeight.HosoriData;
 
 namespace OWLManager.OWLControl
 {
@@ -25,8 +24,6 @@ namespace OWLManager.OWLControl
     {
         private bool m_IsKizyuntenLocked;
         private bool m_IsShowMeasure;
-        /// <summary>A survey's cross-section file, in the survey folder.</summary>
-        public const string HOSORI_FILENAME = "hosori.xml";
 
         /// <summary>Map edits (add, move, stakes, scan positions) are locked.</summary>
         public bool IsReadOnly
@@ -589,7 +586,7 @@ namespace OWLManager.OWLControl
             using (HosoriDataDialog dialog = new HosoriDataDialog())
             {
                 dialog.RyubokuId = ((Ryuboku)this.dataGridView.CurrentRow.Tag).RyubokuId;
-                dialog.ChosaDataFilePath = Path.Combine(this.m_ParentChosaNode.FolderPath, HOSORI_FILENAME);
+                dialog.ChosaDataFilePath = Path.Combine(this.m_ParentChosaNode.FolderPath, Owl.Walker.FormMain.HOSORI_FILENAME);
                 dialog.ShowDialog(this);
             }
         }
