@@ -44,17 +44,12 @@ namespace OWLManager.Acquisition
         public bool IsInputArea { get; set; }
         public float InputAreaWidth { get; set; }
         public float InputAreaDepth { get; set; }
-        [XmlIgnore] public bool IsProjectionAreaInput { get => this.IsInputArea; set => this.IsInputArea = value; }
-        [XmlIgnore] public float ProjectionAreaInputHeight { get => this.InputAreaDepth; set => this.InputAreaDepth = value; }
 
         /// <summary>Rotation of the map against north, degrees.</summary>
         public double NorthAngle { get; set; }
-        [XmlIgnore] public double DisplayAngle { get => this.NorthAngle; set => this.NorthAngle = value; }
-        [XmlIgnore] public double MapAngle { get => this.NorthAngle; set => this.NorthAngle = value; }
 
         /// <summary>Rule for katuyaku diameters (Ryuboku.KatuyakuType as int).</summary>
         public int KatuyakuType { get; set; }
-        [XmlIgnore] public int Katuyaku { get => this.KatuyakuType; set => this.KatuyakuType = value; }
         [XmlIgnore] public int UseKatuyakuType { get => this.KatuyakuType; set => this.KatuyakuType = value; }
 
         // import

@@ -28,7 +28,7 @@ namespace OWLManager.OWLControl
 
         public void SetChosaData(ChosaData chosaData, bool isKatuyaku)
         {
-            Ryuboku.KatuyakuType type = (Ryuboku.KatuyakuType)chosaData.Katuyaku;
+            Ryuboku.KatuyakuType type = (Ryuboku.KatuyakuType)chosaData.KatuyakuType;
             this.Histgram.Clear();
             foreach (Ryuboku ryuboku in chosaData.RyubokuList.Where(r => !r.IsDeleted()))
             {

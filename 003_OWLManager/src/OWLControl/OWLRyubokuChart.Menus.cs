@@ -343,7 +343,7 @@ namespace OWLManager.OWLControl
 
         private IEnumerable<string[]> CSVTreeList()
         {
-            Ryuboku.KatuyakuType katuyaku = (Ryuboku.KatuyakuType)this.m_ChosaData.Katuyaku;
+            Ryuboku.KatuyakuType katuyaku = (Ryuboku.KatuyakuType)this.m_ChosaData.KatuyakuType;
             Polygon area = this.GetChosaAreaPolygon();
             yield return new[]
             {
@@ -496,8 +496,8 @@ namespace OWLManager.OWLControl
         /// <summary>Turns the map (trees, stakes, scan positions) to the given north angle.</summary>
         public void RotateLayer(double degree)
         {
-            // Relative turn, as MapRotate does: by (DisplayAngle - new angle).
-            double angle = Math.PI * (this.m_ChosaData.DisplayAngle - degree) / 180.0;
+            // Relative turn, as MapRotate does: by (NorthAngle - new angle).
+            double angle = Math.PI * (this.m_ChosaData.NorthAngle - degree) / 180.0;
             double cos = Math.Cos(angle), sin = Math.Sin(angle);
             foreach (Ryuboku r in this.m_ChosaData.RyubokuList)
             {
@@ -523,7 +523,7 @@ namespace OWLManager.OWLControl
                 v.PosX = (float)(x * cos - y * sin);
                 v.PosY = (float)(x * sin + y * cos);
             }
-            this.m_ChosaData.DisplayAngle = degree;
+            this.m_ChosaData.NorthAngle = degree;
             this.RyubokuPlot.Invalidate();
         }
 
