@@ -11,7 +11,7 @@ namespace OWLManager.OWLControl
 {
     /// <summary>
     /// The chart's members its constructors and the UT/ grid handlers call: grid columns and rows,
-    /// row style, range filter, map/grid selection and saving.
+    /// row style, map/grid selection and saving.
     /// </summary>
     public partial class OWLRyubokuChart
     {

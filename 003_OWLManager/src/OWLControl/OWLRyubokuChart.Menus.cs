@@ -25,7 +25,7 @@ namespace OWLManager.OWLControl
         private bool m_IsKizyuntenLocked;
         private bool m_IsShowMeasure;
 
-        /// <summary>Map edits (add, move, stakes, scan positions) are locked.</summary>
+        /// <summary>Map edits (add a tree, delete a stake, scan positions) are locked.</summary>
         public bool IsReadOnly
         {
             get { return this.m_IsKizyuntenLocked; }
@@ -720,7 +720,6 @@ namespace OWLManager.OWLControl
                 bar.Maximum = (int)dialog.Maximum;
                 bar.MinValue = (int)dialog.MinValue;
                 bar.MaxValue = (int)dialog.MaxValue;
-                bar.InsideColor = dialog.RangeBarInsedeColor;
                 bar.Refresh();
                 this.FilterRyuboku();
             }
