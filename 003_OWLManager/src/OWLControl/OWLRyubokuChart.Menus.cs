@@ -13,7 +13,6 @@ using NetTopologySuite.Geometries;
 using OWLManager.Acquisition;
 using OWLManager.Properties;
 using OWLManager.UT;
-using OWLHeight.HosoriData;
 
 namespace OWLManager.OWLControl
 {
@@ -25,10 +24,8 @@ namespace OWLManager.OWLControl
     {
         private bool m_IsKizyuntenLocked;
         private bool m_IsShowMeasure;
-        /// <summary>A survey's cross-section file, in the survey folder.</summary>
-        public const string HOSORI_FILENAME = "hosori.xml";
 
-        /// <summary>Map edits (add, move, stakes, scan positions) are locked.</summary>
+        /// <summary>Map edits (add a tree, delete a stake, scan positions) are locked.</summary>
         public bool IsReadOnly
         {
             get { return this.m_IsKizyuntenLocked; }
@@ -346,7 +343,7 @@ namespace OWLManager.OWLControl
 
         private IEnumerable<string[]> CSVTreeList()
         {
-            Ryuboku.KatuyakuType katuyaku = (Ryuboku.KatuyakuType)this.m_ChosaData.Katuyaku;
+            Ryuboku.KatuyakuType katuyaku = (Ryuboku.KatuyakuType)this.m_ChosaData.KatuyakuType;
             Polygon area = this.GetChosaAreaPolygon();
             yield return new[]
             {
@@ -499,8 +496,8 @@ namespace OWLManager.OWLControl
         /// <summary>Turns the map (trees, stakes, scan positions) to the given north angle.</summary>
         public void RotateLayer(double degree)
         {
-            // Relative turn, as MapRotate does: by (DisplayAngle - new angle).
-            double angle = Math.PI * (this.m_ChosaData.DisplayAngle - degree) / 180.0;
+            // Relative turn, as MapRotate does: by (NorthAngle - new angle).
+            double angle = Math.PI * (this.m_ChosaData.NorthAngle - degree) / 180.0;
             double cos = Math.Cos(angle), sin = Math.Sin(angle);
             foreach (Ryuboku r in this.m_ChosaData.RyubokuList)
             {
@@ -526,7 +523,7 @@ namespace OWLManager.OWLControl
                 v.PosX = (float)(x * cos - y * sin);
                 v.PosY = (float)(x * sin + y * cos);
             }
-            this.m_ChosaData.DisplayAngle = degree;
+            this.m_ChosaData.NorthAngle = degree;
             this.RyubokuPlot.Invalidate();
         }
 
@@ -589,7 +586,7 @@ namespace OWLManager.OWLControl
             using (HosoriDataDialog dialog = new HosoriDataDialog())
             {
                 dialog.RyubokuId = ((Ryuboku)this.dataGridView.CurrentRow.Tag).RyubokuId;
-                dialog.ChosaDataFilePath = Path.Combine(this.m_ParentChosaNode.FolderPath, HOSORI_FILENAME);
+                dialog.ChosaDataFilePath = Path.Combine(this.m_ParentChosaNode.FolderPath, Owl.Walker.FormMain.HOSORI_FILENAME);
                 dialog.ShowDialog(this);
             }
         }
@@ -723,7 +720,6 @@ namespace OWLManager.OWLControl
                 bar.Maximum = (int)dialog.Maximum;
                 bar.MinValue = (int)dialog.MinValue;
                 bar.MaxValue = (int)dialog.MaxValue;
-                bar.InsideColor = dialog.RangeBarInsedeColor;
                 bar.Refresh();
                 this.FilterRyuboku();
             }
