@@ -11,8 +11,6 @@ namespace OWLManager
         {
             OWLRyubokuChart chart = new OWLRyubokuChart(tabPage, chosaNode);
             tabPage.Controls.Add(chart);
-            this.tabControl.MouseUp -= this.ChosaTab_MouseUp;
-            this.tabControl.MouseUp += this.ChosaTab_MouseUp;
         }
 
         private void ChosaTab_MouseUp(object sender, MouseEventArgs e)

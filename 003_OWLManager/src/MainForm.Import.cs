@@ -1,9 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using OWLManager.Acquisition;
-using OWLManager.Properties;
 using OWLManager.TreeNodeItem;
 
 namespace OWLManager
@@ -13,17 +11,6 @@ namespace OWLManager
     /// </summary>
     public partial class MainForm
     {
-        ToolStripMenuItem menuEditSurveyData;
-
-        /// <summary>Adds the survey view item to the node menu, after the import item.</summary>
-        protected override void OnLoad(EventArgs e)
-        {
-            this.menuEditSurveyData = new ToolStripMenuItem(ResourceOWLNode.Menu_EditSurveyData, null, (s, ev) => this.EditChosaData(this.SelectedNode as OWLChosaNode));
-            this.nodeMenu.Items.Insert(this.nodeMenu.Items.IndexOf(this.menuImportChosaData) + 1, this.menuEditSurveyData);
-            this.nodeMenu.Opening += (s, ev) => this.menuEditSurveyData.Visible = this.SelectedNode is OWLChosaNode;
-            base.OnLoad(e);
-        }
-
         /// <summary>
         /// Imports scan data below a node; the surveys made show in the tree and open in their tabs.
         /// </summary>

@@ -20,6 +20,7 @@ namespace OWLManager
         readonly ContextMenuStrip nodeMenu = new ContextMenuStrip();
         readonly ToolStripMenuItem menuOpenSurveyData;
         readonly ToolStripMenuItem menuImportChosaData;
+        readonly ToolStripMenuItem menuEditSurveyData;
         readonly ToolStripMenuItem menuOpenWalkThrough;
         readonly ToolStripMenuItem menuOpenFolder;
         readonly ToolStripMenuItem menuSwitchWorkFolder;
@@ -40,12 +41,14 @@ namespace OWLManager
 
             this.menuOpenSurveyData = this.AddMenuItem(ResourceOWLNode.Menu_OpenSurveyData, (s, e) => this.OpenChosa(this.SelectedNode as OWLChosaNode));
             this.menuImportChosaData = this.AddMenuItem(ResourceOWLNode.Menu_ImportChosaData, (s, e) => this.ImportChosaData(this.SelectedNode));
+            this.menuEditSurveyData = this.AddMenuItem(ResourceOWLNode.Menu_EditSurveyData, (s, e) => this.EditChosaData(this.SelectedNode as OWLChosaNode));
             this.menuOpenWalkThrough = this.AddMenuItem(ResourceOWLNode.Menu_OpenWalkThrough, (s, e) => this.OpenWalkThrough((OWLChosaNode)this.SelectedNode));
             this.nodeMenu.Items.Add(new ToolStripSeparator());
             this.menuOpenFolder = this.AddMenuItem(ResourceOWLNode.Menu_OpenFolder, (s, e) => this.OpenFolder(this.SelectedNode.FolderPath));
             this.menuSwitchWorkFolder = this.AddMenuItem(ResourceOWLNode.Menu_SwitchWorkFolder, (s, e) => this.SwitchWorkFolder());
             this.nodeMenu.Opening += this.NodeMenu_Opening;
             this.treeView.ContextMenuStrip = this.nodeMenu;
+            this.tabControl.MouseUp += this.ChosaTab_MouseUp;
             this.treeView.NodeMouseDoubleClick += (s, e) =>
             {
                 if (e.Node is OWLChosaNode chosaNode)
@@ -78,6 +81,7 @@ namespace OWLManager
             bool isChosa = node is OWLChosaNode;
             this.menuOpenSurveyData.Visible = isChosa;
             this.menuOpenWalkThrough.Visible = isChosa;
+            this.menuEditSurveyData.Visible = isChosa;
             this.menuImportChosaData.Visible = node != null && !isChosa;
             this.menuOpenFolder.Visible = node != null;
         }
