@@ -67,5 +67,7 @@ namespace OWLManager.OptionItem
         public string DisplayName { get; }
         /// <summary>null, or the column group ("胸高直径" / "周囲長") the item belongs to.</summary>
         public string Group { get; }
+        /// <summary>"true" for an item the import list shows but does not let edit; null otherwise.</summary>
+        public string readonlyflag { get; set; }
     }
 }

@@ -2,26 +2,18 @@ using System;
 
 namespace OWLManager.TreeNodeItem
 {
-    /// <summary>Event data of the survey tree's node events: the node the job starts from.</summary>
-    public class OWLNodeEventArgs : EventArgs
-    {
-        public OWLNode CallerNode { get; set; }
-    }
+    /// <summary>Event data the survey tree's delegates (TreeNodeItem/*EventHandler.cs) name; nothing raises these events.</summary>
+    public class OWLChosaNodeDataOpenEventArgs : EventArgs { }
 
-    public class OWLChosaNodeDataOpenEventArgs : OWLNodeEventArgs { }
+    public class OWLNodeCopyEventArgs : EventArgs { }
 
-    public class OWLNodeCopyEventArgs : OWLNodeEventArgs { }
+    public class OWLNodeCreateEventArgs : EventArgs { }
 
-    public class OWLNodeCreateEventArgs : OWLNodeEventArgs { }
+    public class OWLNodeDeleteEventArgs : EventArgs { }
 
-    public class OWLNodeDeleteEventArgs : OWLNodeEventArgs { }
+    public class OWLNodePropertyChangeEventArgs : EventArgs { }
 
-    public class OWLNodePropertyChangeEventArgs : OWLNodeEventArgs { }
+    public class OWLOpenPCLViewerEventArgs : EventArgs { }
 
-    public class OWLOpenPCLViewerEventArgs : OWLNodeEventArgs { }
-
-    public class OWLWorkFolderChangeEventArgs : EventArgs
-    {
-        public string NewWorkFolder { get; set; }
-    }
+    public class OWLWorkFolderChangeEventArgs : EventArgs { }
 }
