@@ -4,8 +4,8 @@ using System.Xml.Serialization;
 namespace OWLManager
 {
     /// <summary>
-    /// Colours, sizes and switches of the tree map (OWLRyubokuPlot). Not saved: XmlSerializer cannot
-    /// write Color values.
+    /// Colours, sizes and switches of the tree map (OWLRyubokuPlot). The colours are not saved: XmlSerializer
+    /// cannot write Color values.
     /// </summary>
     public partial class OWLSetting
     {
