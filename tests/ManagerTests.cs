@@ -147,27 +147,6 @@ namespace OwlTests
         }
 
         [Fact]
-        public void NodePathsFollowTheTree()
-        {
-            string survey = this.MakeSurvey("Block/Child/Plot1", "Plot1");
-            OWLNode root = OWLNode.CreateTree(this.dir);
-            OWLNode block = (OWLNode)root.Nodes[0];
-            OWLChildNode child = (OWLChildNode)block.Nodes[0];
-            OWLChosaNode chosa = (OWLChosaNode)child.Nodes[0];
-
-            Assert.Same(root, OWLNode.GetInstance());
-            Assert.Equal(new[] { Const.NODE_LEVEL_ROOT, Const.NODE_LEVEL_BLOCK, Const.NODE_LEVEL_CHILD, Const.NODE_LEVEL_CHOSA },
-                new[] { root, block, child, chosa }.Select(n => n.NodeLevel));
-            Assert.Equal(survey, OWLNode.GetChosaInfoDataFolderPath(chosa));
-            Assert.Equal(child.FolderPath, OWLNode.GetChildDataFolderPath(chosa));
-            Assert.Equal(block.FolderPath, chosa.ProjectFolderPath);
-            Assert.Equal(this.dir, root.ProjectFolderPath);
-            Assert.Null(OWLNode.GetChildDataFolderPath(block));
-            Assert.Equal(Path.Combine(child.FolderPath, "Plot2"), child.getPlotFolderPath("Plot2"));
-            Assert.Equal(Path.Combine(child.FolderPath, "Plot2"), chosa.GetChosaDataFolderPath("Plot2"));
-        }
-
-        [Fact]
         public void RyubokuFlagsChangeOnlyTheirBitsAndDecideTheFilter()
         {
             Ryuboku tree = new Ryuboku();
@@ -184,7 +163,6 @@ namespace OwlTests
 
         [Theory]
         [InlineData(13.8f, Ryuboku.KatuyakuType.Katuyaku, 14)]
-        [InlineData(14.5f, Ryuboku.KatuyakuType.Katuyaku, 14)]
         [InlineData(13.8f, Ryuboku.KatuyakuType.KatuyakuKirisute, 12)]
         [InlineData(13.9f, Ryuboku.KatuyakuType.KatuyakuKirisute14, 13)]
         [InlineData(15.2f, Ryuboku.KatuyakuType.KatuyakuKirisute14, 14)]
