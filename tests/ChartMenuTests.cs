@@ -43,9 +43,7 @@ namespace OwlTests
             OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
             this.form = new MainForm();
             this.form.Show();
-            OWLChosaNode node = Nodes(Field<TreeView>(this.form, "treeView").Nodes).OfType<OWLChosaNode>().Single();
-            this.form.OpenChosa(node);
-            this.chart = Field<TabControl>(this.form, "tabControl").SelectedTab.Controls.OfType<OWLRyubokuChart>().Single();
+            this.chart = OpenChart(this.form);
         }
 
         public void Dispose()
@@ -54,19 +52,37 @@ namespace OwlTests
             Directory.Delete(this.dir, true);
         }
 
-        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode node in nodes)
-            {
-                yield return node;
-                foreach (TreeNode child in Nodes(node.Nodes))
-                    yield return child;
-            }
-        }
-
         internal static T Field<T>(object target, string name)
         {
             return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        /// <summary>Calls a non-public instance method: an event handler, or a control's OnMouseDown etc. as the user's input raises it.</summary>
+        internal static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>The index-th survey of the first block in the main window's tree (work folder/block/survey).</summary>
+        internal static OWLChosaNode SurveyNode(MainForm form, int index = 0)
+        {
+            return (OWLChosaNode)Field<TreeView>(form, "treeView").Nodes[0].Nodes[0].Nodes[index];
+        }
+
+        /// <summary>Opens the first survey from the main window's tree; returns its chart, the first tab.</summary>
+        internal static OWLRyubokuChart OpenChart(MainForm form)
+        {
+            form.OpenChosa(SurveyNode(form));
+            return (OWLRyubokuChart)Field<TabControl>(form, "tabControl").TabPages[0].Controls[0];
+        }
+
+        /// <summary>A left click in the middle of a grid cell, as the user ticks a check box.</summary>
+        internal static void ClickCell(DataGridView grid, string column, int row)
+        {
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                Call(grid, name, click);
         }
 
         /// <summary>Runs open; the first idle turn with a modal dialog of type T open hands it to drive.</summary>
@@ -86,18 +102,27 @@ namespace OwlTests
             finally { Application.Idle -= idle; }
         }
 
-        void SetArea(float x0, float y0, float x1, float y1)
+        /// <summary>
+        /// Drags a rectangle about (x0, y0) (x1, y1) on the survey-area dialog's map and presses OK;
+        /// returns the upper-left and lower-right points the drag ran between, in metres.
+        /// </summary>
+        System.Drawing.PointF[] SetArea(float x0, float y0, float x1, float y1)
         {
+            System.Drawing.PointF[] corners = null;
             WithDialog<ChosaAreaDialog>(dialog =>
             {
-                OWLRyubokuPlot plot = Field<OWLRyubokuPlot>(dialog, "ryubokuPlot");
-                plot.RyubokuSelectPolygon = new GeometryFactory().CreatePolygon(new[]
-                {
-                    new Coordinate(x0, y0), new Coordinate(x1, y0), new Coordinate(x1, y1), new Coordinate(x0, y1), new Coordinate(x0, y0),
-                });
-                Field<Button>(dialog, "button_ok").Enabled = true;
+                OWLRyubokuPlot map = Field<OWLRyubokuPlot>(dialog, "ryubokuPlot");
+                Field<RadioButton>(dialog, "radio_rectangle").Checked = true;
+                System.Drawing.PointF w0 = map.GetPositionM(new System.Drawing.PointF(0, 0));
+                float scale = 100 / (map.GetPositionM(new System.Drawing.PointF(100, 0)).X - w0.X);
+                System.Drawing.Point from = new System.Drawing.Point((int)((x0 - w0.X) * scale), (int)((w0.Y - y1) * scale));
+                System.Drawing.Point to = new System.Drawing.Point((int)((x1 - w0.X) * scale), (int)((w0.Y - y0) * scale));
+                corners = new[] { map.GetPositionM(from), map.GetPositionM(to) };
+                PlotTests.Drag(map, from, to);
                 Field<Button>(dialog, "button_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
             }, () => this.chart.SetChosaArea());
+            return corners;
         }
 
         [Fact]
@@ -125,9 +150,14 @@ namespace OwlTests
         [Fact]
         public void SurveyAreaIsSetThroughTheDialogAndDeleted()
         {
-            this.SetArea(-1f, -1f, 15f, 15f);
+            System.Drawing.PointF[] corners = this.SetArea(-1f, -1f, 15f, 15f);
 
-            Assert.Equal(4, this.chart.ChosaData.GeometryInfos.Count);
+            List<VertexList> area = this.chart.ChosaData.GeometryInfos;
+            Assert.Equal(4, area.Count);
+            Assert.Equal(corners[0].X, area.Min(v => v.PosX), 3);
+            Assert.Equal(corners[1].X, area.Max(v => v.PosX), 3);
+            Assert.Equal(corners[1].Y, area.Min(v => v.PosY), 3);
+            Assert.Equal(corners[0].Y, area.Max(v => v.PosY), 3);
             Assert.True(this.chart.IsEdited);
             string output = Path.Combine(this.dir, "csv");
             this.chart.OutputCSV(output, true, false, false, false, false);
@@ -228,7 +258,7 @@ namespace OwlTests
 
         void Raise(string handler, EventArgs args)
         {
-            typeof(OWLRyubokuChart).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.chart, new object[] { null, args });
+            Call(this.chart, handler, null, args);
         }
 
         [Fact]
@@ -337,8 +367,7 @@ namespace OwlTests
 
         ToolStripMenuItem DisplayMenuItem(int index)
         {
-            MethodInfo create = typeof(OWLRyubokuChart).GetMethod("CreateButtonMenu", BindingFlags.NonPublic | BindingFlags.Instance);
-            return (ToolStripMenuItem)((ContextMenuStrip)create.Invoke(this.chart, new object[] { Field<Button>(this.chart, "button4") })).Items[index];
+            return (ToolStripMenuItem)((ContextMenuStrip)Call(this.chart, "CreateButtonMenu", Field<Button>(this.chart, "button4"))).Items[index];
         }
 
         [Fact]

@@ -1,12 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using OWLManager;
 using OWLManager.Acquisition;
 using OWLManager.OWLControl;
-using OWLManager.TreeNodeItem;
 using OWLManager.UT;
 using Xunit;
 
@@ -34,10 +32,8 @@ namespace OwlTests
             data.Save(Path.Combine(this.dir, "BlockA", "Plot2", Const.CHOSA_DATA_FILENAME));
             OWLSettingHelper.GetInstance().Setting = new OWLSetting { WorkFolder = this.dir };
             this.form = new MainForm();
-            OWLChosaNode node = (OWLChosaNode)ChartMenuTests.Field<TreeView>(this.form, "treeView").Nodes[0].Nodes[0].Nodes[0];
-            this.form.OpenChosa(node);
-            this.chart = (OWLRyubokuChart)ChartMenuTests.Field<TabControl>(this.form, "tabControl").TabPages[0].Controls[0];
-            this.grid = this.Field<DataGridView>("dataGridView");
+            this.chart = ChartMenuTests.OpenChart(this.form);
+            this.grid = ChartMenuTests.Field<DataGridView>(this.chart, "dataGridView");
         }
 
         public void Dispose()
@@ -45,10 +41,6 @@ namespace OwlTests
             this.form.Dispose();
             Directory.Delete(this.dir, true);
         }
-
-        T Field<T>(string name) => (T)typeof(OWLRyubokuChart).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(this.chart);
-
-        void Call(string name, params object[] args) => typeof(OWLRyubokuChart).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.chart, args);
 
         Ryuboku Tree(int row) => (Ryuboku)this.grid.Rows[row].Tag;
 
@@ -91,7 +83,7 @@ namespace OwlTests
         {
             this.form.Show();
             TabControl tabs = ChartMenuTests.Field<TabControl>(this.form, "tabControl");
-            this.form.OpenChosa((OWLChosaNode)ChartMenuTests.Field<TreeView>(this.form, "treeView").Nodes[0].Nodes[0].Nodes[1]);
+            this.form.OpenChosa(ChartMenuTests.SurveyNode(this.form, 1));
             tabs.SelectedIndex = 0;
             this.chart.Remove(true);
             OWLRyubokuChart other = (OWLRyubokuChart)tabs.SelectedTab.Controls[0];
@@ -129,7 +121,7 @@ namespace OwlTests
         [Fact]
         public void AnEmptiedCellKeepsItsOwnValueBeforeTheEdit()
         {
-            this.Call("DataGridView_CellBeginEdit", this.grid, new DataGridViewCellCancelEventArgs(this.grid.Columns[Const.DATAGRID_COLUMN_JYUKO].Index, 1));
+            ChartMenuTests.Call(this.chart, "DataGridView_CellBeginEdit", this.grid, new DataGridViewCellCancelEventArgs(this.grid.Columns[Const.DATAGRID_COLUMN_JYUKO].Index, 1));
             this.grid[Const.DATAGRID_COLUMN_JYUKO, 1].Value = null;
             Assert.Equal(22f, Tree(1).Jyuko);
             Assert.Equal(31f, Tree(1).Chokei);
@@ -139,13 +131,7 @@ namespace OwlTests
         public void TickingDeleteSetsTheFlagAndTheRowStyle()
         {
             this.form.Show();
-            // a click on the check box, as the user ticks it
-            System.Drawing.Rectangle cell = this.grid.GetCellDisplayRectangle(this.grid.Columns[Const.DATAGRID_COLUMN_DELETE].Index, 1, false);
-            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-            {
-                typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.grid, new object[] { click });
-            }
+            ChartMenuTests.ClickCell(this.grid, Const.DATAGRID_COLUMN_DELETE, 1);
             Assert.True(Tree(1).IsDeleted());
             Assert.Equal(System.Drawing.Color.Red, this.grid.Rows[1].DefaultCellStyle.ForeColor);
             Assert.False(Tree(0).IsDeleted());
@@ -154,20 +140,20 @@ namespace OwlTests
         [Fact]
         public void ADiameterFilterHidesTreesOutsideItsRange()
         {
-            RangeBar bar = this.Field<RangeBar>("rangeBar1");
+            RangeBar bar = ChartMenuTests.Field<RangeBar>(this.chart, "rangeBar1");
             bar.MinValue = 15;
             bar.MaxValue = 25;
-            this.Field<CheckBox>("ExclusionCheckBox").Checked = true;
+            ChartMenuTests.Field<CheckBox>(this.chart, "ExclusionCheckBox").Checked = true;
             Assert.Equal(new[] { true, false, false }, this.grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
             Assert.True(Tree(1).IsFilterDBH() && Tree(2).IsFilterDBH() && !Tree(0).IsFilterDBH());
-            this.Field<CheckBox>("ExclusionCheckBox").Checked = false;
+            ChartMenuTests.Field<CheckBox>(this.chart, "ExclusionCheckBox").Checked = false;
             Assert.All(this.grid.Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Visible));
         }
 
         [Fact]
         public void TheSummaryListShowsTheSurveyItems()
         {
-            ListView list = this.Field<ListView>("ListViewEquipment");
+            ListView list = ChartMenuTests.Field<ListView>(this.chart, "ListViewEquipment");
             Assert.Equal(4, list.Items.Count);
             Assert.Equal("スギ", list.Items[Const.OPTION_DATA_KEY_JYUSHU].SubItems[1].Text);
         }
@@ -182,11 +168,11 @@ namespace OwlTests
         [Fact]
         public void MapAndGridSelectEachOther()
         {
-            OWLRyubokuPlot plot = this.Field<OWLRyubokuPlot>("RyubokuPlot");
-            this.Call("RyubokuPlot_RyubokuHitTest", plot, new RyubokuHitTestEventArgs(new System.Collections.Generic.List<int> { 3 }));
+            OWLRyubokuPlot plot = ChartMenuTests.Field<OWLRyubokuPlot>(this.chart, "RyubokuPlot");
+            ChartMenuTests.Call(this.chart, "RyubokuPlot_RyubokuHitTest", plot, new RyubokuHitTestEventArgs(new System.Collections.Generic.List<int> { 3 }));
             Assert.True(this.grid.Rows[2].Selected);
             this.grid.CurrentCell = this.grid[Const.DATAGRID_COLUMN_ID, 1];
-            this.Call("DataGridView_CellMouseDoubleClick", this.grid, new DataGridViewCellMouseEventArgs(0, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+            ChartMenuTests.Call(this.chart, "DataGridView_CellMouseDoubleClick", this.grid, new DataGridViewCellMouseEventArgs(0, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             System.Drawing.PointF center = plot.GetCenterM();
             Assert.Equal(5f, center.X, 2);
             Assert.Equal(6f, center.Y, 2);

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Text;
 using BririNia;
 using OWLHeight;
 using Xunit;
@@ -14,24 +13,10 @@ namespace OwlTests
 
         public void Dispose() { files.ForEach(File.Delete); }
 
-        // A legacy ASCII VTK file; points are (x, y, z) in file units, which the reader divides by 1000.
+        // A VTK grid; points are (x, y, z) in file units, which the reader divides by 1000.
         private string WriteVtk(Func<int, int, float> height, int cells, float cellSize)
         {
-            var text = new StringBuilder("# vtk DataFile Version 3.0\ng\nASCII\nDATASET POLYDATA\n");
-            int n = cells + 1;
-            text.AppendLine("POINTS " + (n * n) + " float");
-            for (int j = 0; j < n; j++)
-                for (int i = 0; i < n; i++)
-                    text.AppendLine((i * cellSize) + " " + (j * cellSize) + " " + height(i, j));
-            text.AppendLine("POLYGONS " + (2 * cells * cells) + " " + (8 * cells * cells));
-            for (int j = 0; j < cells; j++)
-                for (int i = 0; i < cells; i++)
-                {
-                    int a = j * n + i;
-                    text.AppendLine("3 " + a + " " + (a + 1) + " " + (a + n + 1));
-                    text.AppendLine("3 " + a + " " + (a + n + 1) + " " + (a + n));
-                }
-            return WriteFile(text.ToString());
+            return Tests.ViewerSurvey.WriteVtkGrid(WriteFile(""), height, cells, cellSize);
         }
 
         private string WriteFile(string text)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using OWLManager.Acquisition;
 using OWLManager.OWLControl;
@@ -50,23 +49,22 @@ namespace OwlTests
 
         private static Point Px(float x, float y) => new Point((int)Math.Round(200 + (x - 5) * 32), (int)Math.Round(200 - (y - 5) * 32));
 
-        private void Mouse(string what, Point p, MouseButtons button = MouseButtons.Left, int delta = 0, Control target = null)
+        internal static void Mouse(Control target, string what, Point p, MouseButtons button = MouseButtons.Left, int delta = 0)
         {
-            object args = what == "OnMouseEnter" ? (object)EventArgs.Empty : new MouseEventArgs(button, 1, p.X, p.Y, delta);
-            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target ?? plot, new[] { args });
+            ChartMenuTests.Call(target, what, what == "OnMouseEnter" ? (object)EventArgs.Empty : new MouseEventArgs(button, 1, p.X, p.Y, delta));
         }
 
         private void Click(Point p)
         {
-            Mouse("OnMouseDown", p);
-            Mouse("OnMouseUp", p);
+            Mouse(plot, "OnMouseDown", p);
+            Mouse(plot, "OnMouseUp", p);
         }
 
-        private void Drag(Point from, Point to, Control target = null)
+        internal static void Drag(Control target, Point from, Point to)
         {
-            Mouse("OnMouseDown", from, target: target);
-            Mouse("OnMouseMove", to, target: target);
-            Mouse("OnMouseUp", to, target: target);
+            Mouse(target, "OnMouseDown", from);
+            Mouse(target, "OnMouseMove", to);
+            Mouse(target, "OnMouseUp", to);
         }
 
         private int SelectedCount() => ((RyubokuFeatureSelectEndEventArgs)selectEnds.Last()).RyubokuList.Count(r => r.IsSelected());
@@ -77,8 +75,7 @@ namespace OwlTests
             Open(true, cd => cd.RyubokuList.Add(new Ryuboku(7.5f, 7.5f, 20f) { RyubokuId = 10, JyushuId = 1 }));
             // a tree outside the chart's range filter is not drawn
             plot.RyubokuViewState = OWLRyubokuPlot.RyubokuView.Mark;
-            ((List<Ryuboku>)typeof(OWLRyubokuPlot).GetField("ryubokuList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(plot))
-                .Single(r => r.RyubokuId == 10).SetStatusFlag(Ryuboku.Flag.FILTER_DBH, true);
+            ChartMenuTests.Field<List<Ryuboku>>(plot, "ryubokuList").Single(r => r.RyubokuId == 10).SetStatusFlag(Ryuboku.Flag.FILTER_DBH, true);
             using (Bitmap bmp = new Bitmap(400, 400))
             {
                 plot.DrawToBitmap(bmp, new Rectangle(0, 0, 400, 400));
@@ -94,15 +91,15 @@ namespace OwlTests
         {
             Open();
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
-            Drag(new Point(200, 200), new Point(264, 200));
+            Drag(plot, new Point(200, 200), new Point(264, 200));
             Assert.Equal(3f, plot.GetCenterM().X, 3);
             Assert.Equal(5f, plot.GetCenterM().Y, 3);
 
             Point cursor = new Point(300, 100);
             PointF before = plot.GetPositionM(cursor);
-            Mouse("OnMouseEnter", cursor);
-            Mouse("OnMouseMove", cursor, MouseButtons.None);
-            Mouse("OnMouseWheel", cursor, MouseButtons.None, 120);
+            Mouse(plot, "OnMouseEnter", cursor);
+            Mouse(plot, "OnMouseMove", cursor, MouseButtons.None);
+            Mouse(plot, "OnMouseWheel", cursor, MouseButtons.None, 120);
             PointF after = plot.GetPositionM(cursor);
             Assert.Equal(before.X, after.X, 3);
             Assert.Equal(before.Y, after.Y, 3);
@@ -115,7 +112,7 @@ namespace OwlTests
         {
             Open();
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Rectangle, true);
-            Drag(Px(-1, 6), Px(6, -1));
+            Drag(plot, Px(-1, 6), Px(6, -1));
             Assert.Equal(4, SelectedCount());
             Assert.Equal(49.0, plot.RyubokuSelectPolygon.Area, 1);
             Assert.Equal(OWLRyubokuPlot.MouseMode.VertexEdit, plot.OperationMode);
@@ -126,7 +123,7 @@ namespace OwlTests
         {
             Open();
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Circle, true);
-            Drag(Px(-1, 11), Px(11, -1));
+            Drag(plot, Px(-1, 11), Px(11, -1));
             // radius 6 about (5,5): the middle cross of five trees, not the corners (7.07 m away)
             Assert.Equal(5, SelectedCount());
             Assert.Equal(Math.PI * 36, plot.RyubokuSelectPolygon.Area, 0);
@@ -159,9 +156,9 @@ namespace OwlTests
         {
             Open();
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Rectangle, true);
-            Drag(Px(-1, 6), Px(6, -1));
+            Drag(plot, Px(-1, 6), Px(6, -1));
             selectEnds.Clear();
-            Drag(Px(6, 6), Px(11, 6));
+            Drag(plot, Px(6, 6), Px(11, 6));
             RyubokuFeatureSelectEndEventArgs args = (RyubokuFeatureSelectEndEventArgs)selectEnds.Single();
             Assert.True(args.IsVertexEdit);
             Assert.Equal(66.5, args.DisplayArea, 1);
@@ -181,7 +178,7 @@ namespace OwlTests
             // a double click where no tree stands asks to plant one there
             PointF? planted = null;
             plot.RyubokuShokurinHandler += (s, e) => planted = ((RyubokuShokurinEventArgs)e).AddPos;
-            Mouse("OnMouseDoubleClick", Px(7.5f, 2.5f));
+            Mouse(plot, "OnMouseDoubleClick", Px(7.5f, 2.5f));
             Assert.Equal(new PointF(7.5f, 2.5f), planted);
         }
 
@@ -209,7 +206,7 @@ namespace OwlTests
         {
             Open();
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Nop, false);
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new object[] { new KeyEventArgs(Keys.M) });
+            ChartMenuTests.Call(plot, "OnKeyDown", new KeyEventArgs(Keys.M));
             Click(Px(0, 0));
             Click(Px(10, 5));
             Measure2PointDistance m = plot.Measure2PointDistanceList.Single();
@@ -223,8 +220,8 @@ namespace OwlTests
             Open();
             Ryuboku moved = null;
             plot.RyubokuMoveEndHandler += (s, e) => moved = e.Ryuboku;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(plot, new object[] { new KeyEventArgs(Keys.Menu) });
-            Drag(Px(5, 5), Px(7, 8));
+            ChartMenuTests.Call(plot, "OnKeyDown", new KeyEventArgs(Keys.Menu));
+            Drag(plot, Px(5, 5), Px(7, 8));
             Assert.Equal(5, moved.RyubokuId);
             Assert.Equal(7f, moved.PosX, 3);
             Assert.Equal(8f, moved.PosY, 3);
@@ -240,39 +237,9 @@ namespace OwlTests
             plot.RyubokuAllSelect();
             Assert.Null(plot.RyubokuSelectPolygon);
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Rectangle, true);
-            Drag(Px(1, 9), Px(9, 1));
+            Drag(plot, Px(1, 9), Px(9, 1));
             Assert.True(invalid);
             Assert.Empty(selectEnds);
-        }
-    
-        [Fact]
-        public void SurveyAreaDialogStoresTheRectangleChosenOnTheMap()
-        {
-            ChosaData cd = new ChosaData();
-            cd.RyubokuList.Add(new Ryuboku(0, 0, 20f) { RyubokuId = 1, JyushuId = 1 });
-            cd.RyubokuList.Add(new Ryuboku(10, 10, 20f) { RyubokuId = 2, JyushuId = 1 });
-            using (ChosaAreaDialog dialog = new ChosaAreaDialog())
-            {
-                dialog.Initialize(cd);
-                dialog.Show();
-                OWLRyubokuPlot map = ChartMenuTests.Field<OWLRyubokuPlot>(dialog, "ryubokuPlot");
-                ChartMenuTests.Field<RadioButton>(dialog, "radio_rectangle").Checked = true;
-                PointF w0 = map.GetPositionM(new PointF(0, 0));
-                float scale = 100 / (map.GetPositionM(new PointF(100, 0)).X - w0.X);
-                Func<float, float, Point> px = (x, y) => new Point((int)((x - w0.X) * scale), (int)((w0.Y - y) * scale));
-                Point from = px(-2, 12), to = px(12, -2);
-                PointF a = map.GetPositionM(from), b = map.GetPositionM(to);
-                Drag(from, to, map);
-                // the OK handler itself: a modal dialog of another test would disable this form
-                typeof(ChosaAreaDialog).GetMethod("button_ok_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-                Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                List<VertexList> area = cd.getGeometryInfos();
-                Assert.Equal(4, area.Count);
-                Assert.Equal(a.X, area.Min(v => v.PosX), 3);
-                Assert.Equal(b.X, area.Max(v => v.PosX), 3);
-                Assert.Equal(b.Y, area.Min(v => v.PosY), 3);
-                Assert.Equal(a.Y, area.Max(v => v.PosY), 3);
-            }
         }
     }
 }
@@ -281,12 +248,6 @@ namespace OwlTests
 {
     public class RangeBarTests
     {
-        private static void Raise(Control c, string what, MouseButtons button, int x, int y)
-        {
-            object args = what == "OnMouseEnter" ? (object)EventArgs.Empty : new MouseEventArgs(button, 1, x, y, 0);
-            typeof(Control).GetMethod(what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new[] { args });
-        }
-
         [Fact]
         public void DraggingTheLowerThumbSetsItsValueAndReportsTheRelease()
         {
@@ -296,16 +257,16 @@ namespace OwlTests
             List<RangeBarThumbMouseUpEventArgs> ups = new List<RangeBarThumbMouseUpEventArgs>();
             bar.RangeBarValueChanged += (s, e) => changes++;
             bar.ThumbMouseUp += (s, e) => ups.Add(e);
-            Raise(bar, "OnMouseMove", MouseButtons.None, 28, 37);
-            Raise(bar, "OnMouseDown", MouseButtons.Left, 28, 37);
-            Raise(bar, "OnMouseMove", MouseButtons.Left, 78, 37);
-            Raise(bar, "OnMouseUp", MouseButtons.Left, 78, 37);
+            PlotTests.Mouse(bar, "OnMouseMove", new Point(28, 37), MouseButtons.None);
+            PlotTests.Mouse(bar, "OnMouseDown", new Point(28, 37));
+            PlotTests.Mouse(bar, "OnMouseMove", new Point(78, 37));
+            PlotTests.Mouse(bar, "OnMouseUp", new Point(78, 37));
             Assert.Equal(10, bar.MinValue);
             Assert.Equal(1, changes);
             Assert.Equal(RangeBarThumbMouseUpEventArgs.ThumbType.Min, ups.Single().Thumb);
             Assert.Equal(10, ups.Single().Value);
             // entering the bar with no thumb held reports no release
-            Raise(bar, "OnMouseEnter", MouseButtons.None, 0, 0);
+            PlotTests.Mouse(bar, "OnMouseEnter", Point.Empty);
             Assert.Single(ups);
         }
     }

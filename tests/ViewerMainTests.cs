@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -27,8 +26,18 @@ namespace Tests
     public class ViewerMainTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "ViewerMainTests_" + Guid.NewGuid().ToString("N"));
+        private readonly string address = Settings.Default.WalkerServiceAddress;
 
-        public void Dispose() { try { Directory.Delete(folder, true); } catch (IOException) { } }
+        public ViewerMainTests()
+        {
+            Settings.Default.WalkerServiceAddress = FreeAddress();
+        }
+
+        public void Dispose()
+        {
+            Settings.Default.WalkerServiceAddress = address;
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
 
         /// <summary>A survey folder as the viewer reads it (the hidden sub-folder name is blank, so the files sit at its top).</summary>
         private string MakeSurvey(bool trees = true, bool ground = true, bool scanPositions = false, int version = 1)
@@ -82,16 +91,17 @@ namespace Tests
 
         private static void RaiseKey(View3D view, string method, Keys key)
         {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { new KeyEventArgs(key) });
+            OwlTests.ChartMenuTests.Call(view, method, new KeyEventArgs(key));
         }
 
-        internal static int FreePort()
+        /// <summary>A service address on 127.0.0.1 and a free port.</summary>
+        internal static string FreeAddress()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
-            return port;
+            return "net.tcp://127.0.0.1:" + port + "/OwlWalker";
         }
 
         [Fact]
@@ -166,49 +176,31 @@ namespace Tests
         public void WalkerClientOpensASurveyAndDeletesATreeThatShiftDHidesWhole()
         {
             string survey = MakeSurvey();
-            string address = Settings.Default.WalkerServiceAddress;
-            Settings.Default.WalkerServiceAddress = "net.tcp://127.0.0.1:" + FreePort() + "/OwlWalker";
-            try
+            WithMainForm((form, view) =>
             {
-                WithMainForm((form, view) =>
-                {
-                    var open = Task.Run(() => WalkerClient.AskOpenFile(survey, 30));
-                    Assert.True(PumpUntil(() => open.IsCompleted, 30000));
-                    Assert.Equal(WalkerClient.ansKind.OK, open.Result);
-                    Assert.Equal(9, view.TreeInfos.Count);
+                var open = Task.Run(() => WalkerClient.AskOpenFile(survey, 30));
+                Assert.True(PumpUntil(() => open.IsCompleted, 30000));
+                Assert.Equal(WalkerClient.ansKind.OK, open.Result);
+                Assert.Equal(9, view.TreeInfos.Count);
 
-                    var status = Task.Run(() => WalkerClient.SetRyubokuStatus(2, 0x10, 30));
-                    Assert.True(PumpUntil(() => status.IsCompleted, 30000));
-                    Assert.Equal(WalkerClient.ansKind.OK, status.Result);
-                    Assert.Equal(0x10, view.TreeInfos[2].StatusFlag);
+                var status = Task.Run(() => WalkerClient.SetRyubokuStatus(2, 0x10, 30));
+                Assert.True(PumpUntil(() => status.IsCompleted, 30000));
+                Assert.Equal(WalkerClient.ansKind.OK, status.Result);
+                Assert.Equal(0x10, view.TreeInfos[2].StatusFlag);
 
-                    // Shift+D: the deleted tree loses its lines too (eight normal trees, one of them deleted), and gets them back
-                    RaiseKey(view, "OnKeyDown", Keys.Shift | Keys.D);
-                    Assert.True(PumpUntil(() => view.m_TreeLineVertexCount == 2 * 7 && view.m_TreeHeightVertexCount == 2 * 7));
-                    RaiseKey(view, "OnKeyDown", Keys.Shift | Keys.D);
-                    Assert.True(PumpUntil(() => view.m_TreeLineVertexCount == 2 * 8 && view.m_TreeHeightVertexCount == 2 * 8));
-                });
-            }
-            finally
-            {
-                Settings.Default.WalkerServiceAddress = address;
-            }
+                // Shift+D: the deleted tree loses its lines too (eight normal trees, one of them deleted), and gets them back
+                RaiseKey(view, "OnKeyDown", Keys.Shift | Keys.D);
+                Assert.True(PumpUntil(() => view.m_TreeLineVertexCount == 2 * 7 && view.m_TreeHeightVertexCount == 2 * 7));
+                RaiseKey(view, "OnKeyDown", Keys.Shift | Keys.D);
+                Assert.True(PumpUntil(() => view.m_TreeLineVertexCount == 2 * 8 && view.m_TreeHeightVertexCount == 2 * 8));
+            });
         }
 
         [Fact]
         public void WalkerClientAnswersNoAnswerWhenNoViewerListens()
         {
-            string address = Settings.Default.WalkerServiceAddress;
-            Settings.Default.WalkerServiceAddress = "net.tcp://127.0.0.1:" + FreePort() + "/OwlWalker";
-            try
-            {
-                Assert.Equal(WalkerClient.ansKind.NoAnswer, WalkerClient.AskOpenFile(folder, 2));
-                Assert.Equal(WalkerClient.ansKind.NoAnswer, WalkerClient.SetRyubokuStatus(1, 4, 2));
-            }
-            finally
-            {
-                Settings.Default.WalkerServiceAddress = address;
-            }
+            Assert.Equal(WalkerClient.ansKind.NoAnswer, WalkerClient.AskOpenFile(folder, 2));
+            Assert.Equal(WalkerClient.ansKind.NoAnswer, WalkerClient.SetRyubokuStatus(1, 4, 2));
         }
 
         [Fact]
@@ -267,14 +259,13 @@ namespace Tests
                     var hw = OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "hw");
                     hw.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
                     hw.SelectedIndex = 2;
-                    var fields = BindingFlags.Instance | BindingFlags.NonPublic;
-                    var textBoxHeight = (TextBox)typeof(FormTreeOperation).GetField("textBoxHeight", fields).GetValue(treeOperation);
+                    var textBoxHeight = OwlTests.ChartMenuTests.Field<TextBox>(treeOperation, "textBoxHeight");
                     Assert.Equal(view.TreeInfos[2].Height.ToString("0.00"), textBoxHeight.Text);
                     // the user turns to the tree-operation tab
                     ((TabControl)treeOperation.Parent.Parent).SelectedTab = (TabPage)treeOperation.Parent;
                     Application.DoEvents();
                     textBoxHeight.Text = "21.5";
-                    ((Button)typeof(FormTreeOperation).GetField("buttonApply", fields).GetValue(treeOperation)).PerformClick();
+                    OwlTests.ChartMenuTests.Field<Button>(treeOperation, "buttonApply").PerformClick();
                     Assert.Equal(21.5f, view.TreeInfos[2].Height);
                     // with the tree-operation tab shown, I no longer turns the camera up
                     RaiseKey(view, "OnKeyDown", Keys.I);

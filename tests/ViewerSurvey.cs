@@ -24,20 +24,30 @@ namespace Tests
         /// <summary>File coordinates are millimetres (x, y, z up).</summary>
         public static string WriteGroundVtk(string folder)
         {
-            var sb = new StringBuilder();
-            sb.Append("# vtk DataFile Version 3.0\nground\nASCII\nDATASET POLYDATA\nPOINTS 121 float\n");
-            for (int j = 0; j <= 10; j++)
-                for (int i = 0; i <= 10; i++)
-                    sb.AppendFormat(CultureInfo.InvariantCulture, "{0} {1} {2}\n", i * 4000, j * 4000, (int)(GroundZ(i * 4, j * 4) * 1000));
-            sb.Append("POLYGONS 200 800\n");
-            for (int j = 0; j < 10; j++)
-                for (int i = 0; i < 10; i++)
+            return WriteVtkGrid(Path.Combine(folder, "ground.vtk"), (i, j) => (int)(GroundZ(i * 4, j * 4) * 1000), 10, 4000);
+        }
+
+        /// <summary>
+        /// A legacy ASCII VTK file: a grid of cells x cells squares of cellSize, two triangles each; point (i, j) is
+        /// (i * cellSize, j * cellSize, height(i, j)) in file units.
+        /// </summary>
+        public static string WriteVtkGrid(string path, Func<int, int, float> height, int cells, float cellSize)
+        {
+            var text = new StringBuilder("# vtk DataFile Version 3.0\ng\nASCII\nDATASET POLYDATA\n");
+            int n = cells + 1;
+            text.AppendLine("POINTS " + (n * n) + " float");
+            for (int j = 0; j < n; j++)
+                for (int i = 0; i < n; i++)
+                    text.AppendLine(string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", i * cellSize, j * cellSize, height(i, j)));
+            text.AppendLine("POLYGONS " + (2 * cells * cells) + " " + (8 * cells * cells));
+            for (int j = 0; j < cells; j++)
+                for (int i = 0; i < cells; i++)
                 {
-                    int a = j * 11 + i, b = a + 1, c = a + 12, d = a + 11;
-                    sb.AppendFormat("3 {0} {1} {2}\n3 {0} {2} {3}\n", a, b, c, d);
+                    int a = j * n + i;
+                    text.AppendLine("3 " + a + " " + (a + 1) + " " + (a + n + 1));
+                    text.AppendLine("3 " + a + " " + (a + n + 1) + " " + (a + n));
                 }
-            string path = Path.Combine(folder, "ground.vtk");
-            File.WriteAllText(path, sb.ToString());
+            File.WriteAllText(path, text.ToString());
             return path;
         }
 

@@ -360,21 +360,17 @@ namespace Tests
             Assert.Equal(-1, view.SelectedTreeID);
         }
 
-        private class HelpProbe : Owl.Walker.Help.FormHelp
-        {
-            public bool Swallows(Keys keys) { return ProcessDialogKey(keys); }
-        }
-
         [Fact]
         public void HelpSwallowsOnlyAltTab()
         {
             RunSta(() =>
             {
-                using (var help = new HelpProbe())
+                using (var help = new Owl.Walker.Help.FormHelp())
                 {
-                    Assert.True(help.Swallows(Keys.Alt | Keys.Tab));
-                    Assert.False(help.Swallows(Keys.I));
-                    Assert.False(help.Swallows(Keys.Alt | Keys.F));
+                    Func<Keys, bool> swallows = keys => (bool)OwlTests.ChartMenuTests.Call(help, "ProcessDialogKey", keys);
+                    Assert.True(swallows(Keys.Alt | Keys.Tab));
+                    Assert.False(swallows(Keys.I));
+                    Assert.False(swallows(Keys.Alt | Keys.F));
                 }
             });
         }

@@ -1,16 +1,13 @@
 using System;
-using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using OWLManager;
 using OWLManager.Acquisition;
 using OWLManager.OWLControl;
-using OWLManager.TreeNodeItem;
 using OWLManager.UT;
 using Owl.Walker;
 using Owl.Walker.Data;
@@ -33,7 +30,7 @@ namespace Tests
 
         public WalkthroughTests()
         {
-            Settings.Default.WalkerServiceAddress = "net.tcp://127.0.0.1:" + ViewerMainTests.FreePort() + "/OwlWalker";
+            Settings.Default.WalkerServiceAddress = ViewerMainTests.FreeAddress();
         }
 
         public void Dispose()
@@ -55,21 +52,6 @@ namespace Tests
             tree.SetStatusFlag(Ryuboku.Flag.DELETE, true);
             data.RyubokuList.Add(tree);
             return data;
-        }
-
-        [Fact]
-        public void TemporaryTreeFileReadsBackThroughTheViewersReader()
-        {
-            string path = Ut.WriteWalkthroughFile(folder, Survey());
-            Assert.Equal(Path.Combine(folder, FormMain.RYUBOKU_INFO_TEMP_FILENAME), path);
-            var kc = typeof(FormMain).GetMethod("kc", BindingFlags.Instance | BindingFlags.NonPublic);
-            var trees = (List<TreeInfo>)kc.Invoke(FormatterServices.GetUninitializedObject(typeof(FormMain)), new object[] { path });
-
-            Assert.Equal(2, trees.Count);
-            Assert.Equal("", trees[0].Number);
-            TreeInfo t = trees[1];
-            Assert.Equal(new object[] { 12, 3.5f, 7.25f, 0.24f, 18.5f, 1.2f, 3, "5", 0x14 },
-                new object[] { t.Id, t.X, t.Y, (float)Math.Round(t.Diameter, 4), t.Height, (float)Math.Round(t.Z, 4), t.NumMarker, t.Number, t.StatusFlag });
         }
 
         /// <summary>
@@ -98,17 +80,19 @@ namespace Tests
             });
         }
 
-        private static OWLChosaNode SurveyNode(MainForm form) => (OWLChosaNode)OwlTests.ChartMenuTests.Field<TreeView>(form, "treeView").Nodes[0].Nodes[0].Nodes[0];
-
         [Fact]
         public void NodeMenuOpensTheSurveyInTheRunningViewer()
         {
             WithManagerAndViewer((form, view) =>
             {
-                OwlTests.ChartMenuTests.Field<TreeView>(form, "treeView").SelectedNode = SurveyNode(form);
-                var item = (ToolStripMenuItem)typeof(MainForm).GetField("menuOpenWalkThrough", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                item.PerformClick();
+                OwlTests.ChartMenuTests.Field<TreeView>(form, "treeView").SelectedNode = OwlTests.ChartMenuTests.SurveyNode(form);
+                OwlTests.ChartMenuTests.Field<ToolStripMenuItem>(form, "menuOpenWalkThrough").PerformClick();
+                // the temporary tree file, read back by the viewer
                 Assert.Equal(new[] { 1, 12 }, view.TreeInfos.ConvertAll(t => t.Id));
+                Assert.Equal("", view.TreeInfos[0].Number);
+                TreeInfo tree = view.TreeInfos[1];
+                Assert.Equal(new object[] { 12, 3.5f, 7.25f, 0.24f, 18.5f, 1.2f, 3, "5", 0x14 }, new object[] { tree.Id, tree.X, tree.Y,
+                    (float)Math.Round(tree.Diameter, 4), tree.Height, (float)Math.Round(tree.Z, 4), tree.NumMarker, tree.Number, tree.StatusFlag });
             });
         }
 
@@ -117,23 +101,14 @@ namespace Tests
         {
             WithManagerAndViewer((form, view) =>
             {
-                form.OpenChosa(SurveyNode(form));
-                var chart = (OWLRyubokuChart)OwlTests.ChartMenuTests.Field<TabControl>(form, "tabControl").TabPages[0].Controls[0];
-                typeof(OWLRyubokuChart).GetMethod("subMenuWalkThroughDeploy_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { null, EventArgs.Empty });
+                OWLRyubokuChart chart = OwlTests.ChartMenuTests.OpenChart(form);
+                OwlTests.ChartMenuTests.Call(chart, "subMenuWalkThroughDeploy_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { 0, 0x14 }, view.TreeInfos.ConvertAll(t => t.StatusFlag));
 
                 form.Show();
-                var grid = (DataGridView)typeof(OWLRyubokuChart).GetField("dataGridView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(chart);
+                var grid = OwlTests.ChartMenuTests.Field<DataGridView>(chart, "dataGridView");
                 Action<int, string> tick = (id, column) =>
-                {
-                    int row = grid.Rows.Cast<DataGridViewRow>().First(r => ((Ryuboku)r.Tag).RyubokuId == id).Index;
-                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, row, false);
-                    var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-                    foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                    {
-                        typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { click });
-                    }
-                };
+                    OwlTests.ChartMenuTests.ClickCell(grid, column, grid.Rows.Cast<DataGridViewRow>().First(r => ((Ryuboku)r.Tag).RyubokuId == id).Index);
                 tick(1, Const.DATAGRID_COLUMN_PENDING);
                 // the second tick reopens the survey in the viewer: the first one must stay
                 tick(12, Const.DATAGRID_COLUMN_KYOKAI);
