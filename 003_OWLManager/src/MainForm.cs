@@ -94,7 +94,7 @@ namespace OWLManager
         }
 
         /// <summary>Shows a folder in the desktop's file manager.</summary>
-        void OpenFolder(string folderPath)
+        internal void OpenFolder(string folderPath)
         {
             try
             {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -229,7 +228,7 @@ namespace OWLManager.OWLControl
             if (button == this.button1)
             {
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_Save, null, (s, e) => this.Save());
-                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenFolder, null, (s, e) => Process.Start(this.m_ParentChosaNode.FolderPath));
+                menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenFolder, null, (s, e) => ((MainForm)this.FindForm()).OpenFolder(this.m_ParentChosaNode.FolderPath));
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_OpenWalkThrough, null, (s, e) => this.OutputWalkthrough(true));
                 menu.Items.Add(ResourceOWLRyubokuChart.Menu_OutputCSV, null, this.CSVOutputFunctionListOnClick);
                 menu.Items.Add(new ToolStripSeparator());
