@@ -498,30 +498,15 @@ namespace OWLManager.OWLControl
             // Relative turn, as MapRotate does: by (NorthAngle - new angle).
             double angle = Math.PI * (this.m_ChosaData.NorthAngle - degree) / 180.0;
             double cos = Math.Cos(angle), sin = Math.Sin(angle);
+            (float X, float Y) Turn(double x, double y) => ((float)(x * cos - y * sin), (float)(x * sin + y * cos));
             foreach (Ryuboku r in this.m_ChosaData.RyubokuList)
-            {
-                float x = r.PosX, y = r.PosY;
-                r.PosX = (float)(x * cos - y * sin);
-                r.PosY = (float)(x * sin + y * cos);
-            }
+                (r.PosX, r.PosY) = Turn(r.PosX, r.PosY);
             foreach (Kui k in this.m_ChosaData.KuiList)
-            {
-                float x = k.PosX, y = k.PosY;
-                k.PosX = (float)(x * cos - y * sin);
-                k.PosY = (float)(x * sin + y * cos);
-            }
-            foreach (CoordinateZM p in this.m_ChosaData.PositionList)
-            {
-                double x = p.X, y = p.Y;
-                p.X = x * cos - y * sin;
-                p.Y = x * sin + y * cos;
-            }
+                (k.PosX, k.PosY) = Turn(k.PosX, k.PosY);
             foreach (VertexList v in this.m_ChosaData.getGeometryInfos())
-            {
-                float x = v.PosX, y = v.PosY;
-                v.PosX = (float)(x * cos - y * sin);
-                v.PosY = (float)(x * sin + y * cos);
-            }
+                (v.PosX, v.PosY) = Turn(v.PosX, v.PosY);
+            foreach (CoordinateZM p in this.m_ChosaData.PositionList)
+                (p.X, p.Y) = (p.X * cos - p.Y * sin, p.X * sin + p.Y * cos);
             this.m_ChosaData.NorthAngle = degree;
             this.RyubokuPlot.Invalidate();
         }
