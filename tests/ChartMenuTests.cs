@@ -172,6 +172,27 @@ namespace OwlTests
         }
 
         [Fact]
+        public void TheAreaSizeBoxSwitchesTheSizeBoxesAndGivesTheArea()
+        {
+            WithDialog<ChosaAreaDialog>(dialog =>
+            {
+                CheckBox inputArea = Field<CheckBox>(dialog, "checkBox_inputArea");
+                TextBox width = Field<TextBox>(dialog, "textBox_width"), depth = Field<TextBox>(dialog, "textBox_depth");
+                inputArea.Checked = true;
+                Assert.True(width.Enabled && depth.Enabled);
+                width.Text = "10";
+                depth.Text = "20";
+                Assert.Equal("200.00", Field<ListView>(dialog, "listView_result").Items[1].SubItems[1].Text);
+                inputArea.Checked = false;
+                Assert.False(width.Enabled || depth.Enabled);
+                inputArea.Checked = true;
+                Field<Button>(dialog, "button_ok").PerformClick();
+            }, () => this.chart.SetChosaArea());
+            Assert.True(this.chart.ChosaData.IsInputArea);
+            Assert.Equal(10f, this.chart.ChosaData.InputAreaWidth);
+        }
+
+        [Fact]
         public void RotationTurnsTheMapAndKeepsTheNorthAngle()
         {
             Ryuboku tree = this.chart.ChosaData.RyubokuList[0];

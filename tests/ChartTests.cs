@@ -78,19 +78,55 @@ namespace OwlTests
             Assert.Equal(1.5f, Tree(0).Yadaka);
         }
 
+        /// <summary>Starts typing text into a cell, as the user does: the cell's editing control has the focus.</summary>
+        static void TypeInto(DataGridView grid, string column, int row, string text)
+        {
+            grid.Focus();
+            grid.CurrentCell = grid[column, row];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            Assert.True(grid.EditingControl.Focused);
+        }
+
+        /// <summary>A middle click on the first tab.</summary>
+        void MiddleClickTheFirstTab()
+        {
+            TabControl tabs = ChartMenuTests.Field<TabControl>(this.form, "tabControl");
+            System.Drawing.Rectangle tab = tabs.GetTabRect(0);
+            ChartMenuTests.Call(tabs, "OnMouseUp", new MouseEventArgs(MouseButtons.Middle, 1, tab.X + tab.Width / 2, tab.Y + tab.Height / 2, 0));
+        }
+
+        ChosaData Saved(string plot) => ChosaData.LoadFile(Path.Combine(this.dir, "BlockA", plot, Const.CHOSA_DATA_FILENAME));
+
         [Fact]
-        public void ClosingTheFirstOfTwoTabsShowsTheOtherAndTheLastClosesWithTheFocusInIt()
+        public void ClosingTabsWithACellInEditSavesWhatTheCellTakes()
         {
             this.form.Show();
             TabControl tabs = ChartMenuTests.Field<TabControl>(this.form, "tabControl");
             this.form.OpenChosa(ChartMenuTests.SurveyNode(this.form, 1));
             tabs.SelectedIndex = 0;
-            this.chart.Remove(true);
+            // text the cell refuses is not saved; the other survey's chart shows
+            TypeInto(this.grid, Const.DATAGRID_COLUMN_JYUKO, 0, "abc");
+            this.MiddleClickTheFirstTab();
             OWLRyubokuChart other = (OWLRyubokuChart)tabs.SelectedTab.Controls[0];
             Assert.True(other.Visible);
-            other.Controls[0].Focus();
-            other.Remove(true);
+            // the last tab closes with a cell in edit, and what was typed is saved
+            TypeInto(ChartMenuTests.Field<DataGridView>(other, "dataGridView"), Const.DATAGRID_COLUMN_JYUKO, 0, "16.6");
+            this.MiddleClickTheFirstTab();
             Assert.Equal(0, tabs.TabCount);
+            Assert.Equal(15f, Saved("Plot1").RyubokuList[0].Jyuko);
+            Assert.Equal(16.6f, Saved("Plot2").RyubokuList[0].Jyuko);
+        }
+
+        [Fact]
+        public void AClickOnACellGivesTheGridBackTheFocusAfterEscape()
+        {
+            this.form.Show();
+            TypeInto(this.grid, Const.DATAGRID_COLUMN_JYUKO, 0, "12");
+            ChartMenuTests.Call(this.grid, "ProcessEscapeKey", Keys.Escape);
+            ChartMenuTests.ClickCell(this.grid, Const.DATAGRID_COLUMN_JYUKO, 1);
+            Assert.True(this.grid.Focused);
+            Assert.Equal(15f, Tree(0).Jyuko);
         }
 
         [Fact]
@@ -146,6 +182,9 @@ namespace OwlTests
             ChartMenuTests.Field<CheckBox>(this.chart, "ExclusionCheckBox").Checked = true;
             Assert.Equal(new[] { true, false, false }, this.grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
             Assert.True(Tree(1).IsFilterDBH() && Tree(2).IsFilterDBH() && !Tree(0).IsFilterDBH());
+            // a redisplay (here a tree added) keeps the chosen range
+            this.chart.AddRyuboku(new Ryuboku(4f, 4f, 40f, 20f) { RyubokuId = 4, JyushuId = 1 });
+            Assert.Equal(new[] { true, false, false, false }, this.grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
             ChartMenuTests.Field<CheckBox>(this.chart, "ExclusionCheckBox").Checked = false;
             Assert.All(this.grid.Rows.Cast<DataGridViewRow>(), r => Assert.True(r.Visible));
         }
@@ -158,11 +197,30 @@ namespace OwlTests
             Assert.Equal("スギ", list.Items[Const.OPTION_DATA_KEY_JYUSHU].SubItems[1].Text);
         }
 
-        [Fact]
-        public void SortingByDiameterOrdersTheRows()
+        void ClickHeader(string column)
         {
-            this.grid.Sort(this.grid.Columns[Const.DATAGRID_COLUMN_CHOKEI], System.ComponentModel.ListSortDirection.Ascending);
-            Assert.Equal(new[] { 3, 1, 2 }, this.grid.Rows.Cast<DataGridViewRow>().Select(r => ((Ryuboku)r.Tag).RyubokuId));
+            ChartMenuTests.Call(this.grid, "OnColumnHeaderMouseClick", new DataGridViewCellMouseEventArgs(this.grid.Columns[column].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+        }
+
+        int[] Ids() => this.grid.Rows.Cast<DataGridViewRow>().Select(r => ((Ryuboku)r.Tag).RyubokuId).ToArray();
+
+        [Fact]
+        public void AHeaderClickSortsConfirmedTreesFirstAndASecondClickReverses()
+        {
+            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 0].Value = "20.5";
+            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 2].Value = "20.2";
+            this.grid[Const.DATAGRID_COLUMN_KAKUTEI, 1].Value = true;
+            this.ClickHeader(Const.DATAGRID_COLUMN_CHOKEI);
+            Assert.Equal(new[] { 2, 3, 1 }, this.Ids());
+            Assert.Equal(SortOrder.Ascending, this.grid.Columns[Const.DATAGRID_COLUMN_CHOKEI].HeaderCell.SortGlyphDirection);
+            this.ClickHeader(Const.DATAGRID_COLUMN_CHOKEI);
+            Assert.Equal(new[] { 2, 1, 3 }, this.Ids());
+            Assert.Equal(SortOrder.Descending, this.grid.Columns[Const.DATAGRID_COLUMN_CHOKEI].HeaderCell.SortGlyphDirection);
+            // a species column sorts by the species, not by the names' text as numbers
+            this.grid[Const.DATAGRID_COLUMN_KAKUTEI, 0].Value = false;
+            this.ClickHeader(Const.DATAGRID_COLUMN_JYUSHU);
+            Assert.Equal(new[] { 1, 3, 2 }, this.Ids());
+            Assert.Equal(SortOrder.None, this.grid.Columns[Const.DATAGRID_COLUMN_CHOKEI].HeaderCell.SortGlyphDirection);
         }
 
         [Fact]
@@ -179,15 +237,19 @@ namespace OwlTests
         }
 
         [Fact]
-        public void ClosingAnEditedSurveySavesIt()
+        public void AMiddleClickOnTheTabSavesATreeMovedOnTheMap()
         {
-            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 2].Value = "14.0";
-            this.chart.Save();
-            this.chart.Remove(true);
+            this.form.Show();
+            OWLRyubokuPlot plot = ChartMenuTests.Field<OWLRyubokuPlot>(this.chart, "RyubokuPlot");
+            System.Drawing.PointF origin = plot.GetPositionM(new System.Drawing.PointF(0, 0));
+            float scale = 100 / (plot.GetPositionM(new System.Drawing.PointF(100, 0)).X - origin.X);
+            Func<float, float, System.Drawing.Point> pixel = (x, y) => new System.Drawing.Point((int)Math.Round((x - origin.X) * scale), (int)Math.Round((origin.Y - y) * scale));
+            ChartMenuTests.Call(plot, "OnKeyDown", new KeyEventArgs(Keys.Menu));
+            PlotTests.Drag(plot, pixel(5f, 6f), pixel(7f, 8f));
+            this.MiddleClickTheFirstTab();
             Assert.Equal(0, ChartMenuTests.Field<TabControl>(this.form, "tabControl").TabCount);
-            ChosaData saved = ChosaData.LoadFile(Path.Combine(this.dir, "BlockA", "Plot1", Const.CHOSA_DATA_FILENAME));
-            Assert.Equal(14f, saved.RyubokuList[2].Chokei);
-            Assert.True(saved.RyubokuList[2].Zaiseki > 0f);
+            Ryuboku saved = Saved("Plot1").RyubokuList[1];
+            Assert.True(Math.Abs(saved.PosX - 7f) < 0.2f && Math.Abs(saved.PosY - 8f) < 0.2f);
         }
 
         [Fact]

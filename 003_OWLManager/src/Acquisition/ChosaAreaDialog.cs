@@ -320,6 +320,11 @@ namespace OWLManager.Acquisition
 
         private void checkBox_inputArea_CheckedChanged(object sender, EventArgs e)
         {
+            this.textBox_width.Enabled = this.checkBox_inputArea.Checked;
+            this.textBox_depth.Enabled = this.checkBox_inputArea.Checked;
+            this.updateArea();
+            this.updatePerHectareValues();
+            this.button_ok.Enabled = true;
         }
 
         /// <summary>

@@ -25,10 +25,14 @@ namespace OWLManager.OWLControl
         private void SetupRangeBar(RangeBar rangeBar, Func<Ryuboku, float> value)
         {
             int max = this.m_ChosaData.RyubokuList.Count == 0 ? 1 : (int)Math.Ceiling(this.m_ChosaData.RyubokuList.Max(value)) + 1;
+            // the first display chooses the full range; later displays keep the chosen range and widen the limits to the data
+            if (this.m_IsInitializing)
+            {
+                rangeBar.MinValue = 0;
+                rangeBar.MaxValue = max;
+            }
             rangeBar.Minimum = 0;
-            rangeBar.Maximum = max;
-            rangeBar.MinValue = 0;
-            rangeBar.MaxValue = max;
+            rangeBar.Maximum = this.m_IsInitializing ? max : Math.Max(rangeBar.Maximum, max);
             rangeBar.Refresh();
         }
 

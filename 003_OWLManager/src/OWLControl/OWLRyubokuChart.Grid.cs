@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using OWLManager.Acquisition;
 using OWLManager.UT;
@@ -43,11 +44,42 @@ namespace OWLManager.OWLControl
                 DataGridViewColumn column = this.CreateColumn(names[i]);
                 column.Name = names[i];
                 column.HeaderText = HeaderTexts[names[i]];
-                column.SortMode = DataGridViewColumnSortMode.Automatic;
+                // Mono never raises SortCompare and sorts by the shown texts: there a header click sorts (DataGridView_ColumnHeaderMouseClick)
+                column.SortMode = Type.GetType("Mono.Runtime") == null ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.Programmatic;
                 column.ReadOnly = isReadOnly || column.ReadOnly;
                 this.dataGridView.Columns.Add(column);
             }
             this.m_Columns = this.dataGridView.Columns;
+        }
+
+        /// <summary>Mono: sorts the rows by the clicked column through DataGridView_SortCompare; a second click reverses.</summary>
+        private void DataGridView_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            DataGridViewColumn column = this.dataGridView.Columns[e.ColumnIndex];
+            if (column.SortMode != DataGridViewColumnSortMode.Programmatic)
+            {
+                return;
+            }
+            SortOrder order = column.HeaderCell.SortGlyphDirection == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+            // the comparison reads the grid's SortOrder, which only the grid's own column sort sets
+            typeof(DataGridView).GetField("sortOrder", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(this.dataGridView, order);
+            List<DataGridViewRow> rows = this.dataGridView.Rows.Cast<DataGridViewRow>().ToList();
+            rows.Sort((row1, row2) =>
+            {
+                DataGridViewSortCompareEventArgs args = new DataGridViewSortCompareEventArgs(column, row1.Cells[column.Index].Value, row2.Cells[column.Index].Value, row1.Index, row2.Index);
+                DataGridView_SortCompare(this.dataGridView, args);
+                // what the comparison leaves unhandled goes by the values, then by the rows' places, as the grid's own sort does
+                int result = args.Handled ? args.SortResult : System.Collections.Comparer.Default.Compare(args.CellValue1, args.CellValue2);
+                result = result != 0 ? result : row1.Index - row2.Index;
+                return order == SortOrder.Ascending ? result : -result;
+            });
+            Dictionary<DataGridViewRow, int> ranks = rows.Select((row, rank) => new { row, rank }).ToDictionary(x => x.row, x => x.rank);
+            this.dataGridView.Sort(Comparer<DataGridViewRow>.Create((row1, row2) => ranks[row1] - ranks[row2]));
+            foreach (DataGridViewColumn other in this.dataGridView.Columns)
+            {
+                other.HeaderCell.SortGlyphDirection = SortOrder.None;
+            }
+            column.HeaderCell.SortGlyphDirection = order;
         }
 
         private DataGridViewColumn CreateColumn(string name)
@@ -255,9 +287,10 @@ namespace OWLManager.OWLControl
             }
         }
 
-        /// <summary>Saves an edited survey into its node's file.</summary>
+        /// <summary>Saves an edited survey into its node's file, a cell's pending edit included.</summary>
         public void Save()
         {
+            this.dataGridView.EndEdit();
             if (this.m_IsEdited && this.m_ParentChosaNode != null && this.m_ChosaData != null)
             {
                 this.m_ChosaData.Save(this.m_ParentChosaNode.ChosaDataFilePath);

@@ -156,6 +156,10 @@ namespace OWLManager.OWLControl {
         /// <param name="e"></param>
         private void DataGridView_MouseDown(object sender, MouseEventArgs e) {
             DataGridView dgv = (DataGridView)sender;
+            // Mono gives the focus back to no grid that lost it (Escape, a closed dialog), and typing then starts no edit.
+            if (!dgv.ContainsFocus) {
+                dgv.Focus();
+            }
             DataGridView.HitTestInfo hti = dgv.HitTest(e.X, e.Y);
             ShowContextMenu(hti);
         }
@@ -166,6 +170,7 @@ namespace OWLManager.OWLControl {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void RyubokuList_Changed(object sender, EventArgs e) {
+            this.IsEdited = true;
             UpdateRyubokuDataGridView(false);
             are.Invalidate();
         }
