@@ -290,15 +290,31 @@ namespace Tests
         }
 
         [Fact]
-        public void Analysis_OfSeveralRegions_MakesASurveyPerRegion_BesideExistingOnes()
+        public void Import_OfSeveralRegions_MakesASurveyPerRegionWithItsOwnScanFiles_BesideExistingOnes()
         {
             Directory.CreateDirectory(Path.Combine(this.work, "[PlotNamePrefix]1(a.low)"));
-            List<DirectoryInfo> made = this.Analyse(new OWLChildNode(this.work), this.MakeScans("1"), false, new ChosaData());
+            string scans = this.MakeScans("1");
+            List<DirectoryInfo> made = null;
+            OnSta(() =>
+            {
+                using (System.Windows.Forms.Timer timer = this.AnswerDialogs())
+                using (DataImportDialog dialog = new DataImportDialog())
+                {
+                    dialog.Initialize(new OWLChildNode(this.work));
+                    OwlTests.ChartMenuTests.Field<TextBox>(dialog, "txtChosaName").Text = "plot";
+                    OwlTests.ChartMenuTests.Field<TextBox>(dialog, "txtFolderPath").Text = scans;
+                    dialog.Show();
+                    OwlTests.ChartMenuTests.Field<Button>(dialog, "btnExecute").PerformClick();
+                    made = dialog.ChosaDataDirectoryInfoList;
+                }
+            });
 
             Assert.Equal(new[] { "[PlotNamePrefix]1(a.low)_1", "[PlotNamePrefix]2(b.low)" }, made.Select(d => d.Name));
             Assert.Equal(new[] { 1, 2 }, Survey(made[0]).RyubokuList.Select(r => r.RyubokuId));
             Assert.Equal(new[] { 6 }, Survey(made[1]).RyubokuList.Select(r => r.RyubokuId));
-            Assert.Equal(new[] { "b.low" }, Survey(made[1]).DataFileNameList);
+            // the files the survey view lists
+            Assert.Equal(new[] { "a.low" }, Survey(made[0]).ImportedDataNames);
+            Assert.Equal(new[] { "b.low" }, Survey(made[1]).ImportedDataNames);
         }
 
         [Fact]

@@ -37,7 +37,8 @@ namespace OWLManager.Acquisition
         public List<PointF> ContourPointList { get; set; } = new List<PointF>();
         public List<float> ContourRadiusList { get; set; } = new List<float>();
         public List<string> DataFileNameList { get; set; } = new List<string>();
-        public List<string> ImportedDataNames { get; set; } = new List<string>();
+        /// <summary>The scan files the survey view lists: the survey's own (DataFileNameList).</summary>
+        [XmlIgnore] public List<string> ImportedDataNames { get => this.DataFileNameList; set => this.DataFileNameList = value; }
 
         // survey area: the vertices of the area, or a width x depth rectangle when IsInputArea
         public List<VertexList> GeometryInfos { get; set; } = new List<VertexList>();

@@ -70,7 +70,6 @@ namespace OWLManager.Acquisition
 
             float distance;
             this.chosaData.calcdistancebaselen = this.chkDistance.Checked && float.TryParse(this.txtDistance.Text, out distance) ? distance : 0;
-            this.chosaData.ImportedDataNames = names;
 
             using (OwlAnalysisDialog analysisDialog = new OwlAnalysisDialog())
             {
