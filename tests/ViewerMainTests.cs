@@ -1,8 +1,10 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
@@ -169,6 +171,31 @@ namespace Tests
                 Assert.Equal(3, view.SelectedTreeID);
                 var tree = view.TreeInfos[3];
                 Assert.True(PumpUntil(() => new Vector2(-view.m_Position.X - tree.X, view.m_Position.Z - tree.Y).Length < 0.1f));
+            });
+        }
+
+        [Fact]
+        public void CaptureToClipboardHoldsTheViewWithoutTheMenu()
+        {
+            string survey = MakeSurvey();
+            WithMainForm((form, view) =>
+            {
+                Assert.True(form.OpenChosaData(survey));
+                Assert.True(PumpUntil(() => !view.Running));
+                var capture = (ToolStripMenuItem)OwlTests.ChartMenuTests.Field<MenuStrip>(form, "menuStrip").Items[0];
+                capture.ShowDropDown();
+                Application.DoEvents();
+                Clipboard.Clear();
+                capture.DropDownItems[1].PerformClick();
+                // Mono's Clipboard.GetImage gives nothing back in the process that set it; its X11 driver's store holds the image
+                object store = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("Clipboard", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                Assert.True(PumpUntil(() => OwlTests.ChartMenuTests.Field<Image>(store, "image_source") != null));
+                var image = (Bitmap)OwlTests.ChartMenuTests.Field<Image>(store, "image_source");
+                // the drop-down hung over the view's top left corner, where the view shows only its sky
+                Color sky = image.GetPixel(0, 40);
+                for (int x = 0; x < 200; x++)
+                    for (int y = 0; y < 30; y++)
+                        Assert.Equal(sky, image.GetPixel(x, y));
             });
         }
 

@@ -104,7 +104,13 @@ namespace Owl.Walker
             var captureManager = new ScreenCaptureManager();
             var captureMenu = new ToolStripMenuItem("Capture");
             captureMenu.DropDownItems.Add("To file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, gz));
-            captureMenu.DropDownItems.Add("To clipboard", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, gz));
+            // The capture copies screen pixels: it waits until the drop-down has closed (under Mono it still shows when the
+            // click runs) and the view has repainted.
+            captureMenu.DropDownItems.Add("To clipboard", null, (sender, e) => BeginInvoke((MethodInvoker)(() =>
+            {
+                gz.Refresh();
+                captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, gz);
+            })));
             var helpMenu = new ToolStripMenuItem("Help");
             helpMenu.DropDownItems.Add("Help...", null, (sender, e) => new FormHelp().Show(this));
             helpMenu.DropDownItems.Add("Manual", null, (sender, e) => OpenManual());
