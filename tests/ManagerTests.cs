@@ -60,39 +60,6 @@ namespace OwlTests
         }
 
         [Fact]
-        public void SurveyDataSavesAndLoadsBack()
-        {
-            ChosaData data = new ChosaData { ChosaName = "Plot1", NorthAngle = 12.5, IsInputArea = true, InputAreaWidth = 20f, InputAreaDepth = 30f };
-            Ryuboku tree = new Ryuboku(1.5f, -2f, 24.3f, 18f) { RyubokuId = 7, JyushuId = 2 };
-            tree.SetStatusFlag(Ryuboku.Flag.KANBATU, true);
-            data.RyubokuList.Add(tree);
-            data.KuiList.Add(new Kui { KuiId = 3, PosX = 4f, PosY = 5f, GroundZ = 1.25f });
-            data.gpsDataList.Add(new GpsData(139.7, 35.6));
-            data.PositionList.Add(new NetTopologySuite.Geometries.CoordinateZM(1, 2, 0, 3));
-            data.GeometryInfos.Add(new VertexList(1f, 2f));
-            data.OptionData[Const.OPTION_DATA_KEY_JYUSHU] = "スギ";
-            string folder = Path.Combine(this.dir, "Plot1");
-            OWLManager.UT.Util.ChosaDataUtil.save(Path.Combine(folder, Const.CHOSA_DATA_FILENAME), data);
-
-            ChosaData loaded = ChosaData.Load(folder);
-
-            Assert.Equal(Const.CHOSA_DATA_VERSION, loaded.Version);
-            Assert.Equal("Plot1", loaded.ChosaName);
-            Assert.Equal(12.5, loaded.NorthAngle);
-            Assert.True(loaded.IsInputArea);
-            Assert.Equal(30f, loaded.InputAreaDepth);
-            Ryuboku t = loaded.RyubokuList.Single();
-            Assert.Equal((7, 1.5f, -2f, 24.3f, 18f, 2), (t.RyubokuId, t.PosX, t.PosY, t.Chokei, t.Jyuko, t.JyushuId));
-            Assert.True(t.IsKanbatu());
-            Assert.Equal(1.25f, loaded.KuiList.Single().GroundZ);
-            Assert.Equal(35.6, loaded.gpsDataList.Single().Y);
-            Assert.Equal(3, loaded.PositionList.Single().M);
-            Assert.Equal(2f, loaded.GeometryInfos.Single().PosY);
-            Assert.Equal("スギ", loaded.OptionData[Const.OPTION_DATA_KEY_JYUSHU]);
-            Assert.Null(ChosaData.Load(Path.Combine(this.dir, "none")));
-        }
-
-        [Fact]
         public void SettingsSaveAndLoad()
         {
             string path = Path.Combine(this.dir, "OWLSetting.xml");

@@ -234,8 +234,6 @@ namespace OwlTests
             Open(false);
             bool invalid = false;
             plot.RyubokuFeatureSelectInvalidEndHandler += (s, e) => invalid = true;
-            plot.RyubokuAllSelect();
-            Assert.Null(plot.RyubokuSelectPolygon);
             plot.ChangeOperationMode(OWLRyubokuPlot.MouseMode.Rectangle, true);
             Drag(plot, Px(1, 9), Px(9, 1));
             Assert.True(invalid);

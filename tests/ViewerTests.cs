@@ -95,7 +95,7 @@ namespace Tests
             Assert.NotNull(view.AreaLinePoints);
             WithShownView(view, form =>
             {
-                Assert.NotNull(typeof(View3D).GetField("m_Context", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view));
+                Assert.NotNull(OwlTests.ChartMenuTests.Field<object>(view, "m_Context"));
                 LookAtSurvey(view);
                 int drawn = DrawnPixels(view);
                 Assert.Equal(ErrorCode.NoError, GL.GetError());
