@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -111,11 +112,13 @@ namespace OWLManager.OWLControl
         /// </summary>
         private class IdComboBoxCell : DataGridViewComboBoxCell
         {
-            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter)
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
             {
-                List<KeyValuePair<int, string>> items = this.DataSource as List<KeyValuePair<int, string>>;
-                if (items != null && items.Any(item => item.Value == formattedValue as string))
+                List<KeyValuePair<int, string>> items = (List<KeyValuePair<int, string>>)this.DataSource;
+                if (items.Any(item => item.Value == formattedValue as string))
+                {
                     return items.First(item => item.Value == (string)formattedValue).Key;
+                }
                 return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
             }
 

@@ -506,7 +506,7 @@ namespace OWLManager.OWLControl
             foreach (VertexList v in this.m_ChosaData.getGeometryInfos())
                 (v.PosX, v.PosY) = Turn(v.PosX, v.PosY);
             foreach (CoordinateZM p in this.m_ChosaData.PositionList)
-                (p.X, p.Y) = (p.X * cos - p.Y * sin, p.X * sin + p.Y * cos);
+                (p.X, p.Y) = Turn(p.X, p.Y);
             this.m_ChosaData.NorthAngle = degree;
             this.RyubokuPlot.Invalidate();
         }

@@ -2,7 +2,8 @@ using System;
 
 namespace OWLManager.TreeNodeItem
 {
-    /// <summary>Event data the survey tree's delegates (TreeNodeItem/*EventHandler.cs) name; nothing raises these events.</summary>
+    // Event data the survey tree's delegates (TreeNodeItem/*EventHandler.cs) name; nothing raises these events.
+
     public class OWLChosaNodeDataOpenEventArgs : EventArgs { }
 
     public class OWLNodeCopyEventArgs : EventArgs { }
