@@ -289,12 +289,9 @@ namespace Tests
             Assert.Equal(new[] { 12f, 1.4f }, new[] { stakes[0].Chokei, stakes[0].Jyuko });
         }
 
-        [Fact]
-        public void Import_OfSeveralRegions_MakesASurveyPerRegionWithItsOwnScanFiles_BesideExistingOnes()
+        /// <summary>The import dialog on the work folder as the user runs it: a name, the scan folder, Execute; then after.</summary>
+        void ImportThroughTheDialog(string scans, Action<DataImportDialog> after)
         {
-            Directory.CreateDirectory(Path.Combine(this.work, "[PlotNamePrefix]1(a.low)"));
-            string scans = this.MakeScans("1");
-            List<DirectoryInfo> made = null;
             OnSta(() =>
             {
                 using (System.Windows.Forms.Timer timer = this.AnswerDialogs())
@@ -305,9 +302,17 @@ namespace Tests
                     OwlTests.ChartMenuTests.Field<TextBox>(dialog, "txtFolderPath").Text = scans;
                     dialog.Show();
                     OwlTests.ChartMenuTests.Field<Button>(dialog, "btnExecute").PerformClick();
-                    made = dialog.ChosaDataDirectoryInfoList;
+                    after(dialog);
                 }
             });
+        }
+
+        [Fact]
+        public void Import_OfSeveralRegions_MakesASurveyPerRegionWithItsOwnScanFiles_BesideExistingOnes()
+        {
+            Directory.CreateDirectory(Path.Combine(this.work, "[PlotNamePrefix]1(a.low)"));
+            List<DirectoryInfo> made = null;
+            this.ImportThroughTheDialog(this.MakeScans("1"), dialog => made = dialog.ChosaDataDirectoryInfoList);
 
             Assert.Equal(new[] { "[PlotNamePrefix]1(a.low)_1", "[PlotNamePrefix]2(b.low)" }, made.Select(d => d.Name));
             Assert.Equal(new[] { 1, 2 }, Survey(made[0]).RyubokuList.Select(r => r.RyubokuId));
@@ -321,21 +326,12 @@ namespace Tests
         public void Import_WithoutScanFiles_RunsNoAnalysis()
         {
             string empty = Directory.CreateDirectory(Path.Combine(this.work, "empty")).FullName;
-            OnSta(() =>
+            this.ImportThroughTheDialog(empty, dialog =>
             {
-                using (System.Windows.Forms.Timer timer = this.AnswerDialogs())
-                using (DataImportDialog dialog = new DataImportDialog())
-                {
-                    dialog.Initialize(new OWLChildNode(this.work));
-                    OwlTests.ChartMenuTests.Field<TextBox>(dialog, "txtChosaName").Text = "plot";
-                    OwlTests.ChartMenuTests.Field<TextBox>(dialog, "txtFolderPath").Text = empty;
-                    dialog.Show();
-                    OwlTests.ChartMenuTests.Field<Button>(dialog, "btnExecute").PerformClick();
-                    Application.DoEvents();
-                    Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
-                    Assert.Empty(dialog.ChosaDataDirectoryInfoList);
-                    dialog.DialogResult = DialogResult.OK;
-                }
+                Application.DoEvents();
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+                Assert.Empty(dialog.ChosaDataDirectoryInfoList);
+                dialog.DialogResult = DialogResult.OK;
             });
             Assert.False(Directory.Exists(Path.Combine(this.work, "plot")));
         }
