@@ -26,13 +26,17 @@ namespace OWLManager.OWLControl
         {
             int max = this.m_ChosaData.RyubokuList.Count == 0 ? 1 : (int)Math.Ceiling(this.m_ChosaData.RyubokuList.Max(value)) + 1;
             // the first display chooses the full range; later displays keep the chosen range and widen the limits to the data
+            rangeBar.Minimum = 0;
             if (this.m_IsInitializing)
             {
+                rangeBar.Maximum = max;
                 rangeBar.MinValue = 0;
                 rangeBar.MaxValue = max;
             }
-            rangeBar.Minimum = 0;
-            rangeBar.Maximum = this.m_IsInitializing ? max : Math.Max(rangeBar.Maximum, max);
+            else
+            {
+                rangeBar.Maximum = Math.Max(rangeBar.Maximum, max);
+            }
             rangeBar.Refresh();
         }
 
