@@ -178,14 +178,17 @@ namespace OwlTests
             {
                 CheckBox inputArea = Field<CheckBox>(dialog, "checkBox_inputArea");
                 TextBox width = Field<TextBox>(dialog, "textBox_width"), depth = Field<TextBox>(dialog, "textBox_depth");
+                ListViewItem area = Field<ListView>(dialog, "listView_result").Items[1];
                 inputArea.Checked = true;
-                Assert.True(width.Enabled && depth.Enabled);
+                Assert.True(width.Enabled && depth.Enabled && Field<Button>(dialog, "button_ok").Enabled);
                 width.Text = "10";
                 depth.Text = "20";
-                Assert.Equal("200.00", Field<ListView>(dialog, "listView_result").Items[1].SubItems[1].Text);
+                // unticked: no area selected; ticked again: the sizes' area
                 inputArea.Checked = false;
                 Assert.False(width.Enabled || depth.Enabled);
+                Assert.Equal("", area.SubItems[1].Text);
                 inputArea.Checked = true;
+                Assert.Equal("200.00", area.SubItems[1].Text);
                 Field<Button>(dialog, "button_ok").PerformClick();
             }, () => this.chart.SetChosaArea());
             Assert.True(this.chart.ChosaData.IsInputArea);

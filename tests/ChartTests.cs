@@ -119,6 +119,15 @@ namespace OwlTests
         }
 
         [Fact]
+        public void ACommentEditAloneIsSaved()
+        {
+            this.form.Show();
+            TypeInto(this.grid, Const.DATAGRID_COLUMN_COMMENT, 0, "zz");
+            this.MiddleClickTheFirstTab();
+            Assert.Equal("zz", Saved("Plot1").RyubokuList[0].Comment);
+        }
+
+        [Fact]
         public void AClickOnACellGivesTheGridBackTheFocusAfterEscape()
         {
             this.form.Show();
@@ -213,13 +222,15 @@ namespace OwlTests
             this.ClickHeader(Const.DATAGRID_COLUMN_CHOKEI);
             Assert.Equal(new[] { 2, 3, 1 }, this.Ids());
             Assert.Equal(SortOrder.Ascending, this.grid.Columns[Const.DATAGRID_COLUMN_CHOKEI].HeaderCell.SortGlyphDirection);
+            // trees of equal diameter keep their places
+            this.grid[Const.DATAGRID_COLUMN_CHOKEI, 1].Value = "20.5";
             this.ClickHeader(Const.DATAGRID_COLUMN_CHOKEI);
-            Assert.Equal(new[] { 2, 1, 3 }, this.Ids());
+            Assert.Equal(new[] { 2, 3, 1 }, this.Ids());
             Assert.Equal(SortOrder.Descending, this.grid.Columns[Const.DATAGRID_COLUMN_CHOKEI].HeaderCell.SortGlyphDirection);
             // a species column sorts by the species, not by the names' text as numbers
             this.grid[Const.DATAGRID_COLUMN_KAKUTEI, 0].Value = false;
             this.ClickHeader(Const.DATAGRID_COLUMN_JYUSHU);
-            Assert.Equal(new[] { 1, 3, 2 }, this.Ids());
+            Assert.Equal(new[] { 3, 1, 2 }, this.Ids());
             Assert.Equal(SortOrder.None, this.grid.Columns[Const.DATAGRID_COLUMN_CHOKEI].HeaderCell.SortGlyphDirection);
         }
 
@@ -236,8 +247,8 @@ namespace OwlTests
             Assert.Equal(6f, center.Y, 2);
         }
 
-        [Fact]
-        public void AMiddleClickOnTheTabSavesATreeMovedOnTheMap()
+        /// <summary>Moves the tree at (x0, y0) to (x1, y1) on the map with Alt+drag, as the user does.</summary>
+        void AltDrag(float x0, float y0, float x1, float y1)
         {
             this.form.Show();
             OWLRyubokuPlot plot = ChartMenuTests.Field<OWLRyubokuPlot>(this.chart, "RyubokuPlot");
@@ -245,7 +256,23 @@ namespace OwlTests
             float scale = 100 / (plot.GetPositionM(new System.Drawing.PointF(100, 0)).X - origin.X);
             Func<float, float, System.Drawing.Point> pixel = (x, y) => new System.Drawing.Point((int)Math.Round((x - origin.X) * scale), (int)Math.Round((origin.Y - y) * scale));
             ChartMenuTests.Call(plot, "OnKeyDown", new KeyEventArgs(Keys.Menu));
-            PlotTests.Drag(plot, pixel(5f, 6f), pixel(7f, 8f));
+            PlotTests.Drag(plot, pixel(x0, y0), pixel(x1, y1));
+        }
+
+        [Fact]
+        public void AMoveOnTheMapKeepsTheRangeFilterInTheGrid()
+        {
+            ChartMenuTests.Field<RangeBar>(this.chart, "rangeBar1").MinValue = 15;
+            ChartMenuTests.Field<CheckBox>(this.chart, "ExclusionCheckBox").Checked = true;
+            this.AltDrag(5f, 6f, 7f, 8f);
+            Assert.True(Math.Abs(Tree(1).PosX - 7f) < 0.2f && Math.Abs(Tree(1).PosY - 8f) < 0.2f);
+            Assert.Equal(new[] { true, true, false }, this.grid.Rows.Cast<DataGridViewRow>().Select(r => r.Visible));
+        }
+
+        [Fact]
+        public void AMiddleClickOnTheTabSavesATreeMovedOnTheMap()
+        {
+            this.AltDrag(5f, 6f, 7f, 8f);
             this.MiddleClickTheFirstTab();
             Assert.Equal(0, ChartMenuTests.Field<TabControl>(this.form, "tabControl").TabCount);
             Ryuboku saved = Saved("Plot1").RyubokuList[1];

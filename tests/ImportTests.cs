@@ -183,28 +183,30 @@ namespace Tests
         }
 
         [Fact]
-        public void ImportList_ListsTheHandMadeDataFolders()
+        public void ImportList_ListsTheDataFoldersInTheirAnalysisOrder()
         {
             string calc = Utility.GetCalcWorkFolderPath();
-            string[] folders = { Path.Combine(calc, "SinglePos_t1"), Path.Combine(calc, "SinglePos_t2"), Path.Combine(calc, "SinglePos_t3") };
+            string[] folders = Enumerable.Range(0, 13).Select(n => Path.Combine(calc, "SinglePos_" + n)).ToArray();
             try
             {
-                Directory.CreateDirectory(folders[0]);
-                File.WriteAllText(Path.Combine(folders[0], "[ProcessEndFileName]"), "7\nfirst\n");
-                Directory.CreateDirectory(folders[1]);
-                File.WriteAllText(Path.Combine(folders[1], "[ProcessEndFileName]"), "scan-x\nsecond\n");
-                Directory.CreateDirectory(folders[2]); // no info file: not a data folder
+                for (int n = 0; n < 12; n++)
+                {
+                    Directory.CreateDirectory(folders[n]);
+                    File.WriteAllText(Path.Combine(folders[n], "[ProcessEndFileName]"), (n == 11 ? "scan-x" : n.ToString()) + "\ncomment " + n + "\n");
+                }
+                Directory.CreateDirectory(folders[12]); // no info file: not a data folder
                 OnSta(() =>
                 {
                     using (DataImportDialog dialog = new DataImportDialog())
                     {
                         dialog.Initialize(new OWLChildNode(this.work));
                         DataGridView grid = OwlTests.ChartMenuTests.Field<DataGridView>(dialog, "dgvDataList");
-                        var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => ((string)r.Cells[5].Value).Contains("SinglePos_t")).ToList();
-                        Assert.Equal(new[] { "7", "scan-x" }, rows.Select(r => (string)r.Cells[2].Value).OrderBy(n => n));
-                        Assert.Equal(7, rows.Single(r => (string)r.Cells[2].Value == "7").Cells[4].Value);
-                        Assert.Equal("second", rows.Single(r => (string)r.Cells[2].Value == "scan-x").Cells[3].Value);
-                        Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.False(string.IsNullOrEmpty((string)r.Cells[1].Value)));
+                        List<DataGridViewRow> rows = grid.Rows.Cast<DataGridViewRow>().ToList();
+                        Assert.Equal(folders.Take(12).Select(Path.GetFileName), rows.Select(r => Path.GetFileName((string)r.Cells[5].Value)));
+                        Assert.Equal(7, rows[7].Cells[4].Value);
+                        Assert.Null(rows[11].Cells[4].Value);
+                        Assert.Equal("comment 11", rows[11].Cells[3].Value);
+                        Assert.All(rows, r => Assert.False(string.IsNullOrEmpty((string)r.Cells[1].Value)));
                     }
                 });
             }

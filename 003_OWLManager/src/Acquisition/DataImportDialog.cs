@@ -500,6 +500,8 @@ namespace OWLManager.Acquisition
             int dataCount = 0;
             string workFolderPath = Utility.GetCalcWorkFolderPath();
             string[] dataFolders = Directory.GetDirectories(workFolderPath, Const.CALC_SINGLEPOS_FOLDERNAME + "");
+            // the file system's order need not be the analysis order SinglePos_0, 1, 2, …, which the rows and the re-merge follow
+            Array.Sort(dataFolders, new UT.LogicalStringComparer());
             for (int i = 0; i < dataFolders.Length; i++)
             {
                 string infoFilePath = Utility.ConcatFileSystemPath(dataFolders[i], "", DataInfoFileName);

@@ -69,10 +69,10 @@ namespace OWLManager.OWLControl
             {
                 DataGridViewSortCompareEventArgs args = new DataGridViewSortCompareEventArgs(column, row1.Cells[column.Index].Value, row2.Cells[column.Index].Value, row1.Index, row2.Index);
                 DataGridView_SortCompare(this.dataGridView, args);
-                // what the comparison leaves unhandled goes by the values, then by the rows' places, as the grid's own sort does
+                // what the comparison leaves unhandled goes by the values in the chosen direction, then by the rows' places, as the grid's own sort does
                 int result = args.Handled ? args.SortResult : System.Collections.Comparer.Default.Compare(args.CellValue1, args.CellValue2);
-                result = result != 0 ? result : row1.Index - row2.Index;
-                return order == SortOrder.Ascending ? result : -result;
+                result = order == SortOrder.Ascending ? result : -result;
+                return result != 0 ? result : row1.Index - row2.Index;
             });
             Dictionary<DataGridViewRow, int> ranks = rows.Select((row, rank) => new { row, rank }).ToDictionary(x => x.row, x => x.rank);
             this.dataGridView.Sort(Comparer<DataGridViewRow>.Create((row1, row2) => ranks[row1] - ranks[row2]));

@@ -240,10 +240,11 @@ namespace OWLManager.OWLControl
                     // コメントが変更されている
                     else if (sDataGridViewName == Const.DATAGRID_COLUMN_COMMENT)
                     {
-                        // Editing a comment only stores the text on the tree record and triggers
-                        // no recalculation.
+                        // Editing a comment stores the text on the tree record and marks the
+                        // survey edited; it triggers no recalculation.
                         var ryuboku = (Ryuboku)((DataGridView)sender).Rows[iRockRow].Tag;
                         ryuboku.Comment = (string)((DataGridView)sender)[Const.DATAGRID_COLUMN_COMMENT, iRockRow].Value;
+                        IsEdited = true;
                     }
                 }
                 cellChangeEnabled = true;

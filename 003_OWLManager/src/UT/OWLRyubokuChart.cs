@@ -170,8 +170,9 @@ namespace OWLManager.OWLControl {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void RyubokuList_Changed(object sender, EventArgs e) {
-            this.IsEdited = true;
+            IsEdited = true;
             UpdateRyubokuDataGridView(false);
+            FilterRyuboku();
             are.Invalidate();
         }
 

@@ -104,8 +104,9 @@ namespace Owl.Walker
             var captureManager = new ScreenCaptureManager();
             var captureMenu = new ToolStripMenuItem("Capture");
             captureMenu.DropDownItems.Add("To file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, gz));
-            // The capture copies screen pixels: it waits until the drop-down has closed (under Mono it still shows when the
-            // click runs) and the view has repainted.
+            // The capture copies screen pixels. Under Mono the drop-down, closed before the click runs, is still on the screen
+            // then, and its pixels stay on the view until the view repaints: the capture runs once the message loop has
+            // turned (BeginInvoke) and repaints the view first.
             captureMenu.DropDownItems.Add("To clipboard", null, (sender, e) => BeginInvoke((MethodInvoker)(() =>
             {
                 gz.Refresh();
