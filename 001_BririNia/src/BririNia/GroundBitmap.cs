@@ -37,9 +37,14 @@ namespace BririNia
         /// 内部的に使われています
         /// </summary>
         private float groundMaxZ;
+        /// <summary>
+        /// グラウンドマップの生成元
+        /// </summary>
+        private GroundVtk sourceGroundVtk;
         
         internal GroundBitmap(GroundVtk groundVtk)
         {
+            sourceGroundVtk = groundVtk;
             PrepareGroundMap(groundVtk);
         }
 
@@ -51,6 +56,7 @@ namespace BririNia
         public void ChangeGroundBitmapOnePixelLength(float newOnePixelLength)
         {
             this.GroundBitmapOnePixelLength = newOnePixelLength;
+            PrepareGroundMap(sourceGroundVtk);
         }
 
         /// <summary>
