@@ -189,10 +189,14 @@ namespace OWLHeight
             var chk = jyushu;
 
             // 「スギ」に含まれる名称がないか検索
-            if (chk.Contains(StrJyushuName.Sugi) ||
+            if ((chk.Contains(StrJyushuName.Sugi) ||
                 chk.Contains(StrJyushuName.Sugi) ||
                 chk.Contains(StrJyushuName.SPFSugi) ||
-                chk.Contains(StrJyushuName.ToyamaSugi))
+                chk.Contains(StrJyushuName.ToyamaSugi)) &&
+                !(chk.Contains(StrJyushuName.SugiKari) || chk.Contains(StrJyushuName.SugiAtari) ||
+                  chk.Contains(StrJyushuName.MuroSugi) || chk.Contains(StrJyushuName.ToyamaSugi2) ||
+                  chk.Contains(StrJyushuName.ToyamaSugi3) || chk.Contains(StrJyushuName.ToyamaSugi4) ||
+                  chk.Contains(StrJyushuName.ToyamaSugi5) || chk.Contains(StrJyushuName.Sugi38)))
             {
                 // The returned standard name is also in the searched set, so calling this again on
                 // its own result gives the same name.
@@ -234,8 +238,6 @@ namespace OWLHeight
                             }
                             else
                             {
-                                // This group is reached only after every earlier group fails. A
-                                // name that also contains an earlier group's text never maps here.
                                 if (chk.Contains(StrJyushuName.ToyamaSugi2) || chk.Contains(StrJyushuName.ToyamaSugi2) ||
                                     chk.Contains(StrJyushuName.ToyamaSugi3) || chk.Contains(StrJyushuName.ToyamaSugi4) ||
                                     chk.Contains(StrJyushuName.ToyamaSugi5) || chk.Contains(StrJyushuName.Sugi38))
