@@ -439,6 +439,7 @@ namespace OwlTests
             Hosori hosori = new Hosori();
             HosoriItem item = new HosoriItem(2);
             item.TakasaChokeis.Add(new TakasaChokei(8f, 120f, 3f, 0f, 0f, 0f));
+            item.TakasaChokeis.Add(new TakasaChokei(16f, 100f, 11f, 0f, 0f, 0f));   // shown rounded as 2.8, not edited
             hosori.HosoriItems.Add(item);
             string path = Path.Combine(this.surveyFolder, Owl.Walker.FormMain.HOSORI_FILENAME);
             Serializer.Save(path, typeof(Hosori), hosori, "");
@@ -456,6 +457,7 @@ namespace OwlTests
 
             Hosori saved = (Hosori)Serializer.Deserialize(path, typeof(Hosori));
             Assert.Equal(100f, saved.HosoriItems[0].TakasaChokeis[0].JissokuChokei);
+            Assert.Equal(11f, saved.HosoriItems[0].TakasaChokeis[1].JissokuChokei);
         }
     }
 }

@@ -167,6 +167,11 @@ namespace OWLManager.Acquisition
 			hosoriItem.TakasaChokeis.ConvertAll(chokei =>
 				{
 					float result;
+					// Rows whose text still matches what was shown on load keep their stored value.
+					string shown = chokei.JissokuChokei == 3f ? string.Empty
+						: Convert.ToString((float)Math.Round(chokei.JissokuChokei / 4f, 1));
+					if (chokei.JissokuChokeiString == shown)
+						return chokei;
 					// This reverses the display scaling, so 2.5 is saved as 10. Empty or
 					// unparseable text is stored as 3, the "no value" marker.
 					if (float.TryParse(chokei.JissokuChokeiString, out result))
