@@ -169,10 +169,14 @@ namespace OWLManager.OWLControl
                                     this.UpdateMarker(ryuboku.Cnt);
                                     this.UpdateLegend(ryuboku.Kind);
 
-                                    // Sizes and volumes are copied and recalculated only when no
-                                    // text column changed. An edit that changes both text and size
-                                    // therefore keeps the old volumes.
-                                    if (!isChanged)
+                                    // Sizes and volumes are copied and recalculated when no text
+                                    // column changed or when any size value differs.
+                                    if (!isChanged
+                                        || ryuboku.Diameter != changed.Diameter
+                                        || ryuboku.CalcTypeIndex != changed.CalcTypeIndex
+                                        || ryuboku.Quantity != changed.Quantity
+                                        || ryuboku.Length != changed.Length
+                                        || !Equals(ryuboku.Grade, changed.Grade))
                                     {
                                         ryuboku.Diameter = changed.Diameter;
                                         ryuboku.CalcTypeIndex = changed.CalcTypeIndex;
