@@ -90,9 +90,9 @@ namespace OWLManager.OWLControl
         private void EnableChartOperationControls(bool enabled)
         {
             elm.Enabled = enabled;
-            // This follows the checked state of elm rather than the enabled argument, so it can
-            // stay usable while the others are disabled.
-            elw.Enabled = elm.Checked;
+            // This also follows the checked state of elm, so it is usable only when the controls
+            // are enabled and elm is checked.
+            elw.Enabled = enabled && elm.Checked;
             eln.Enabled = enabled;
             elp.Enabled = enabled;
             eme.Enabled = enabled;
