@@ -49,10 +49,12 @@ namespace OWLManager.OWLControl
 				}
 
 				if (!isEndFirst) {
-					// The grid row is read by node index i, not by the row matched above, so the
-					// grid needs at least as many rows as there are nodes. One value of zero or
-					// more is enough to sort by ejt; otherwise the sort uses ejq.
-					if (Int32.Parse(this.emb[ejt, i].Value.ToString()) >= 0) {
+					// The grid row is found through the node number in column ejo. A node with no
+					// row is skipped. One value of zero or more is enough to sort by ejt;
+					// otherwise the sort uses ejq.
+					var endRow = this.emb.Rows.Cast<DataGridViewRow>()
+						.FirstOrDefault(r => Int32.Parse(r.Cells[ejo].Value.ToString()) == node.Sta);
+					if (endRow != null && Int32.Parse(endRow.Cells[ejt].Value.ToString()) >= 0) {
 						isEndFirst = true;
 					}
 				}
