@@ -216,9 +216,9 @@ namespace OWLManager.OWLControl
             {
                 string text = e.FormattedValue as string;
                 float num;
-                float.TryParse(text, out num);
+                bool parsed = float.TryParse(text, out num);
                 // The unset sentinel is rejected as input so it stays free to mean "no value".
-                if (string.IsNullOrEmpty(text) || (text.Length > column.MaxInputLength) || (num == UnsetFloatValue) || (num < column.MinValue) || (num > column.MaxValue))
+                if (!parsed || string.IsNullOrEmpty(text) || (text.Length > column.MaxInputLength) || (num == UnsetFloatValue) || (num < column.MinValue) || (num > column.MaxValue))
                 {
                     e.Cancel = true;
                 }
@@ -231,8 +231,7 @@ namespace OWLManager.OWLControl
             string intText = e.FormattedValue as string;
             int num2;
             bool flag = int.TryParse(intText, out num2);
-            // The integer path also checks the TryParse result; the float path only relies on the
-            // range and sentinel tests.
+            // The integer path also checks the TryParse result, as the float path does.
             if (!flag || string.IsNullOrEmpty(intText) || (intText.Length > intColumn.MaxInputLength) || (num2 == UnsetIntValue) || (num2 < intColumn.MinValue) || (num2 > intColumn.MaxValue))
             {
                 e.Cancel = true;
