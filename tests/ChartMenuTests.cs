@@ -237,6 +237,11 @@ namespace OwlTests
             Assert.Equal(new[] { true, true, false }, this.chart.ChosaData.RyubokuList.Select(r => r.IsKanbatu()));
             Assert.True(this.chart.QuickChange(RyubokuQuickChangeType.OUTSIDE_CHOSA_AREA, false));
             Assert.True(this.chart.ChosaData.RyubokuList[2].IsKanbatu());
+            // the status mode sets the status chosen in its list, here "not specified" (0)
+            this.chart.ChosaData.RyubokuList[0].StatusId = 2;
+            Field<RadioButton>(panel, "onlyUsingSensorsRadioButton").Checked = true;
+            Assert.True(this.chart.QuickChange(RyubokuQuickChangeType.ALL, false));
+            Assert.Equal(0, this.chart.ChosaData.RyubokuList[0].StatusId);
         }
 
         [Fact]

@@ -24,7 +24,11 @@ namespace OWLManager.OWLControl
 		
 		public void Initialize(int defaultJyushID, ArrayList jyushuArayList)
 		{
-			this.sensorComboBox.DataSource = new DataTable();
+			DataTable sensorTable = new DataTable();
+			sensorTable.Columns.Add(Const.COLUMN_TYPE_DISPLAY, typeof(System.String));
+			sensorTable.Columns.Add(Const.COLUMN_TYPE_VALUE, typeof(System.Int32));
+			sensorTable.Rows.Add(new object[]{ "（指定しない）", 0 });
+			this.sensorComboBox.DataSource = sensorTable;
 			this.sensorComboBox.DisplayMember = Const.COLUMN_TYPE_DISPLAY;
 			this.sensorComboBox.ValueMember = Const.COLUMN_TYPE_VALUE;
 			this.sensorComboBox.SelectedValue = 0;
