@@ -181,9 +181,9 @@ namespace OWLManager.OWLControl
         /// </summary>
         private void SetOKButtonEnabled()
         {
-            // Only visible check boxes count. Disabled but checked boxes still count, so Output
-            // can be enabled when the only checked box is disabled.
-            if (this.OutputCSVFileCheckbox.Controls.OfType<CheckBox>().Count(e => e.Visible == true && e.Checked) >= 1)  //Method syntax
+            // Only enabled check boxes count. Disabled but checked boxes do not count, so Output
+            // stays disabled when the only checked box is disabled.
+            if (this.OutputCSVFileCheckbox.Controls.OfType<CheckBox>().Count(e => e.Enabled == true && e.Checked) >= 1)  //Method syntax
             {
                 this.OutputButton.Enabled = true;
             }
