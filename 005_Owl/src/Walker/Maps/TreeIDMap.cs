@@ -57,6 +57,8 @@ namespace Owl.Walker.Maps
         /// </summary>
         private static readonly int TreeRegionIndiceUndefined = -1;
         float[] dummyTreeRegionRadRatioToTreeRadArray;
+        private float[] sourceChangeHeightMaxArray;
+        private float[] resolvedChangeHeightMaxArray;
 
         private TreeIDMapCreateParameter createParameter = new TreeIDMapCreateParameter();
         #endregion Fields 
@@ -127,6 +129,7 @@ namespace Owl.Walker.Maps
         public void Create(View3D view3D)
         {
             this.CreateErrorFlag = false;
+            this.timeOutErrorFlag = false;
 
             //樹木情報が存在しない場合は作成しない。
             List<TreeInfo> treeInfos = view3D.TreeInfos;
@@ -199,10 +202,15 @@ namespace Owl.Walker.Maps
 
             //高さの上限に負の値が設定されている場合は基準の高さに置き換える
             float[] changeHeightMaxArray = this.CreateParameter.ChangeHeightMaxArray_TreeRegionRadRatio;
+            if (changeHeightMaxArray != this.resolvedChangeHeightMaxArray)
+            {
+                this.sourceChangeHeightMaxArray = changeHeightMaxArray;
+            }
+            changeHeightMaxArray = (float[])this.sourceChangeHeightMaxArray.Clone();
             int changeHeightMaxArrayLength = changeHeightMaxArray.Length;
             float heightOffset = view3D.Kyouko;
-            // Negative limits are replaced by view3D.Kyouko; this writes into the shared parameter
-            // array, so the change lasts into later calls.
+            // Negative limits are replaced by view3D.Kyouko in a copy of the given array, which
+            // then becomes the parameter array for this build.
             for (int index = 0; index < changeHeightMaxArrayLength; index++)
             {
                 if (changeHeightMaxArray[index] < 0f)
@@ -211,6 +219,7 @@ namespace Owl.Walker.Maps
                 }
             }
             this.CreateParameter.ChangeHeightMaxArray_TreeRegionRadRatio = changeHeightMaxArray;
+            this.resolvedChangeHeightMaxArray = changeHeightMaxArray;
 
             // min and max come back widened by each scaled circle radius, so the grids cover every
             // region.
