@@ -7,7 +7,7 @@ namespace OWLManager.OWLControl
 {
     /// <summary>
     /// The range filter (one job that the parts call FilterRyuboku, ResizeGraphSlots, updateRange
-    /// and setValueChanges; the body follows OWLRyubokuChart.5.cs:271 setValueChanges, which is out
+    /// and setValueChanges; the body follows OWLRyubokuChart.MapAndRanges.cs:271 setValueChanges, which is out
     /// of the build): rangeBar2 = height (ChameCheckBox), rangeBar1 = diameter (ExclusionCheckBox),
     /// rangeBar3 = camber/yadaka (NotChokeiCheckBox). A tree outside an enabled range gets its
     /// FILTER_* flag, its row is hidden and the map redrawn.

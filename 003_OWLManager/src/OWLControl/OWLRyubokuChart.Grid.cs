@@ -246,7 +246,7 @@ namespace OWLManager.OWLControl
             this.RefreshListView();
         }
 
-        /// <summary>After a recalculation (UT/OWLRyubokuChart.2.cs).</summary>
+        /// <summary>After a recalculation (OWLRyubokuChart.Recalculation.cs).</summary>
         private void NotificateZaisekiUpdate()
         {
             this.UpdateChosaStatus();

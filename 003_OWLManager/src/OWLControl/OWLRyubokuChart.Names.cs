@@ -70,7 +70,7 @@ namespace OWLManager.OWLControl
         /// <summary>True once the grid is filled, so cell changes recalculate (UT: cellChangeEnabled).</summary>
         private bool cellChangeEnabled;
 
-        // OWLRyubokuChart.6.cs:277–287 (that file is out of the build) exposes these two fields so.
+        // OWLRyubokuChart.RyubokuRows.cs:277–287 (that file is out of the build) exposes these two fields so.
         public int editedRyubokuId
         {
             get { return m_SortColumnIndex; }
@@ -83,7 +83,7 @@ namespace OWLManager.OWLControl
             set { m_RefreshCount = value; }
         }
 
-        // OWLRyubokuChart.4.cs:76 (that file is out of the build).
+        // OWLRyubokuChart.ControlHandlers.cs:78 (that file is out of the build).
         public string GetPhysicalPath()
         {
             return m_ParentChosaNode.PhysicalPath;
