@@ -144,8 +144,8 @@ namespace OWLManager.OWLControl {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void CloseHistgramDialog(object sender, EventArgs e) {
-            if (aqy != null) {
-                aqy.Close();
+            if (m_ChokeiHistgramDialog != null) {
+                m_ChokeiHistgramDialog.Close();
             }
         }
 
@@ -173,7 +173,7 @@ namespace OWLManager.OWLControl {
             IsEdited = true;
             UpdateRyubokuDataGridView(false);
             FilterRyuboku();
-            are.Invalidate();
+            RyubokuPlot.Invalidate();
         }
 
         /// <summary>
@@ -327,18 +327,18 @@ namespace OWLManager.OWLControl {
                     // The viewer is asked to open the current file first, and is restarted with it
                     // if it does not answer OK, before the new status is sent. The file is written
                     // again first: the viewer reads the flags of earlier ticks from it.
-                    aqx.OutputWalkthrough(false);
-                    if (WalkerClient.AskOpenFile(aqx.GetPhysicalPath(), 180) != WalkerClient.ansKind.OK) {
-                        Ut.WalkThroughViewer(aqx.GetPhysicalPath(), false);
+                    OutputWalkthrough(false);
+                    if (WalkerClient.AskOpenFile(GetPhysicalPath(), 180) != WalkerClient.ansKind.OK) {
+                        Ut.WalkThroughViewer(GetPhysicalPath(), false);
                     }
                     WalkerClient.SetRyubokuStatus(ryuboku.RyubokuId, (int)ryuboku.StatusFlag, 180);
                 }
                 // Kanbatu, Deleted and Pending are copied to selected list entries with the same
                 // id, but only set, never cleared. The boundary flag is not copied.
-                if (aqq.GetSelectedRyubokuCount(false) > 0 && ryuboku.IsSelected()) {
-                    int count = aqq.GetRyubokuCount();
+                if (m_ChosaData.GetSelectedRyubokuCount(false) > 0 && ryuboku.IsSelected()) {
+                    int count = m_ChosaData.GetRyubokuCount();
                     for (int i = 0; i < count; i++) {
-                        Ryuboku item = aqq.RyubokuList[i];
+                        Ryuboku item = m_ChosaData.RyubokuList[i];
                         if (item.IsSelected() && item.RyubokuId == ryuboku.RyubokuId) {
                             if (ryuboku.IsKanbatu()) {
                                 item.SetStatusFlag(Ryuboku.Flag.KANBATU, true);
@@ -356,13 +356,13 @@ namespace OWLManager.OWLControl {
                 // change so all three show the new state.
                 UpdateChosaStatus();
                 UpdateRowStyle(dgv.CurrentRow);
-                are.Invalidate();
+                RyubokuPlot.Invalidate();
                 return;
             }
             if (columnName == Const.DATAGRID_COLUMN_JYUSHU || columnName == Const.DATAGRID_COLUMN_STATUS) {
                 // Species and status combo edits are ended at once so the choice is applied
                 // without leaving the cell.
-                arp.EndEdit();
+                dataGridView.EndEdit();
             }
         }
 
@@ -379,7 +379,7 @@ namespace OWLManager.OWLControl {
                     Ryuboku ryuboku = dgv.Rows[e.RowIndex].Tag as Ryuboku;
                     // The map is centred only when the ID column is double-clicked on a data row,
                     // not on the header.
-                    are.SetCenterM(ryuboku.PosX, ryuboku.PosY, true);
+                    RyubokuPlot.SetCenterM(ryuboku.PosX, ryuboku.PosY, true);
                 }
             }
         }

@@ -4,8 +4,8 @@ using OWLManager.Acquisition;
 namespace OWLManager.OWLControl
 {
     /// <summary>
-    /// The names the UT/ parts of the chart use for the fields of OWLRyubokuChart.cs, and the values
-    /// of the static names nothing else assigns.
+    /// The fields the grid event parts of the chart use beside those of OWLRyubokuChart.cs, and the
+    /// values of the static names nothing else assigns.
     /// </summary>
     public partial class OWLRyubokuChart
     {
@@ -49,19 +49,6 @@ namespace OWLManager.OWLControl
             s_ColumnName08, s_ColumnName09, s_ColumnName10, s_ColumnName11, s_ColumnName12, s_ColumnName13, s_ColumnName14,
             s_ColumnName15, s_ColumnName16, s_ColumnName17, s_ColumnName18, s_ColumnName19, s_ColumnName20, s_ColumnName21,
             s_ColumnName22, s_ColumnName23, s_ColumnName24, s_ColumnName25, s_ColumnName26, s_ColumnName27, s_ColumnName28 };
-
-        // UT/ names → OWLRyubokuChart.cs fields
-        private OWLRyubokuPlot are => this.RyubokuPlot;
-        private OWLRyubokuPlot chartPanel => this.RyubokuPlot;
-        private OWLDataGridView arp => this.dataGridView;
-        private OWLDataGridView dgv => this.dataGridView;
-        private ChosaData aqq => this.m_ChosaData;
-        private ChosaData chosaDataBase => this.m_ChosaData;
-        private ChokeiHistgramDialog aqy => this.m_ChokeiHistgramDialog;
-        private OWLRyubokuChart aqx => this;
-        private string zaisekiCalcType => this.m_Prefecture;
-        private string zaisekiCalcTable => this.m_City;
-        private ArrayList jyushuNameList => this.m_InitList;
 
         /// <summary>Re-entry counter of the status check-box commit (UT: aqt).</summary>
         private int aqt;

@@ -127,7 +127,7 @@ namespace OWLManager.OWLControl
                         // The stored usable-diameter calculation type from the survey database
                         // decides how the measured diameter becomes the integer usable diameter.
                         int 過去活立計算種目C =
-                            chosaDataBase.UseKatuyakuType;
+                            m_ChosaData.UseKatuyakuType;
 
 
                         int iKatuyakuChokei =
@@ -161,7 +161,7 @@ namespace OWLManager.OWLControl
                         float 見収率 = Ut.Floor((float)(ryuboku.GetFloorChokei() * Math.PI), 1);
                         // The girth is the floored diameter times π, floored to one decimal. For a
                         // diameter of 20 this is 62.83…, shown as 62.8.
-                        dgv[Const.DATAGRID_COLUMN_MIKISYU, iRockRow].Value = 見収率;
+                        dataGridView[Const.DATAGRID_COLUMN_MIKISYU, iRockRow].Value = 見収率;
 
                         // Species id 0 zeroes every volume and biomass result instead of
                         // calculating them, so later rows never reuse figures left over from an
@@ -178,13 +178,13 @@ namespace OWLManager.OWLControl
                         {
                             // 材積
                             float fSakeHaba = CalcSakuHaba(ryuboku);
-                            // The species id is 1-based: jyushuNameList index 0 holds the name for
+                            // The species id is 1-based: m_InitList index 0 holds the name for
                             // id 1, so a species id of 3 reads entry 2.
-                            string jyushuName = jyushuNameList[iJyushu - 1].ToString();
+                            string jyushuName = m_InitList[iJyushu - 1].ToString();
                             // Volume is worked out twice with the same height value: once from the
                             // entered diameter and once from the usable diameter.
-                            zaisekiManager.CalcZaiseki(zaisekiCalcType, zaisekiCalcTable, jyushuName, 直径, fSakeHaba, out calcZaiseki);
-                            zaisekiManager.CalcZaiseki(zaisekiCalcType, zaisekiCalcTable, jyushuName, iKatuyakuChokei, fSakeHaba, out calcKatuyakuZaiseki);
+                            zaisekiManager.CalcZaiseki(m_Prefecture, m_City, jyushuName, 直径, fSakeHaba, out calcZaiseki);
+                            zaisekiManager.CalcZaiseki(m_Prefecture, m_City, jyushuName, iKatuyakuChokei, fSakeHaba, out calcKatuyakuZaiseki);
 
                             // バイオマス
                             zaisekiManager.CalcBiomass(calcZaiseki, 0, jyushuName, out biomass);
@@ -197,21 +197,21 @@ namespace OWLManager.OWLControl
 
                         // 立木Class側の材積・バイオマスを更新
                         ryuboku.Zaiseki = (float)calcZaiseki;
-                        dgv[Const.DATAGRID_COLUMN_ZAISEKI, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_ZAISEKI, iRockRow].Value
                             = ryuboku.GetFloorZaisekiString();
 
                         ryuboku.KatuyakuZaiseki = (float)calcKatuyakuZaiseki;
-                        dgv[Const.DATAGRID_COLUMN_KATUYAKU_ZAISEKI, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_ZAISEKI, iRockRow].Value
                             = ryuboku.GetFloorKatuyakuZaisekiString();
 
                         ryuboku.Biomass = (float)biomass;
 
-                        dgv[Const.DATAGRID_COLUMN_BIOMASS, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_BIOMASS, iRockRow].Value
                             = ryuboku.GetFloorBiomassString();
 
                         ryuboku.KatuyakuBiomass = (float)katuyakuBiomass;
 
-                        dgv[Const.DATAGRID_COLUMN_KATUYAKU_BIOMASS, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_BIOMASS, iRockRow].Value
                             = ryuboku.GetFloorKatuyakuBiomassString();
 
                         // The shape ratio is computed for both the entered diameter and the usable
@@ -221,17 +221,17 @@ namespace OWLManager.OWLControl
                         ryuboku.KatuyakuShapeRatio
                             = zaisekiManager.CalcShapeRatio(CalcSakuHaba(ryuboku), iKatuyakuChokei, 0);
 
-                        dgv[Const.DATAGRID_COLUMN_SHAPE_RATIO, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_SHAPE_RATIO, iRockRow].Value
                             = ryuboku.GetFloorShapeRatioString();
 
-                        dgv[Const.DATAGRID_COLUMN_KATUYAKU_SHAPE_RATIO, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_SHAPE_RATIO, iRockRow].Value
                             = ryuboku.GetFloorKatuyakuShapeRatioString();
 
                         // 材積修正
                         NotificateZaisekiUpdate();
 
                         // The chart is redrawn so it shows the updated tree.
-                        chartPanel.Invalidate();
+                        RyubokuPlot.Invalidate();
 
                         // ｳｫｰｸｽﾙｰ情報画面を更新する
                         WalkthroughRyubokuInfoUpdateRequest = true;
