@@ -200,7 +200,7 @@ namespace OWLManager.OWLControl {
             // The value before editing is kept in the cell's Tag so it is still available after
             // the edit has been committed.
             dgv[e.ColumnIndex, e.RowIndex].Tag = dgv[e.ColumnIndex, e.RowIndex].Value;
-            rQcns0rQcns0 = dgv.Columns[e.ColumnIndex].Name;
+            lastEditedColumnName = dgv.Columns[e.ColumnIndex].Name;
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace OWLManager.OWLControl {
                 }
                 e.ParsingApplied = true;
             }
-            rQcns0rQcns0 = dgv.Columns[e.ColumnIndex].Name;
+            lastEditedColumnName = dgv.Columns[e.ColumnIndex].Name;
         }
 
         /// <summary>
@@ -293,10 +293,10 @@ namespace OWLManager.OWLControl {
                 // CommitEdit can raise this event again while the commit is running. The counter
                 // makes those inner calls return early, so the status update below runs only once,
                 // in the outermost call.
-                aqt++;
+                statusCommitDepth++;
                 dgv.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                aqt--;
-                if (aqt != 0) {
+                statusCommitDepth--;
+                if (statusCommitDepth != 0) {
                     return;
                 }
                 // After the commit the checkbox value is a bool and the row Tag holds that row's
@@ -304,11 +304,11 @@ namespace OWLManager.OWLControl {
                 bool check = (bool)dgv.CurrentCell.Value;
                 Ryuboku ryuboku = (Ryuboku)dgv.CurrentRow.Tag;
                 if (columnName == Const.DATAGRID_COLUMN_KANBATU) {
-                    rQcns0rQcns0 = Const.DATAGRID_COLUMN_KANBATU;
+                    lastEditedColumnName = Const.DATAGRID_COLUMN_KANBATU;
                     ryuboku.SetStatusFlag(Ryuboku.Flag.KANBATU, check);
                 }
                 if (columnName == Const.DATAGRID_COLUMN_DELETE) {
-                    rQcns0rQcns0 = Const.DATAGRID_COLUMN_DELETE;
+                    lastEditedColumnName = Const.DATAGRID_COLUMN_DELETE;
                     ryuboku.SetStatusFlag(Ryuboku.Flag.DELETE, check);
                     // Only the deleted flag records the edited tree's id and its full status
                     // flags.
@@ -316,11 +316,11 @@ namespace OWLManager.OWLControl {
                     editedRyubokuFlag = ryuboku.StatusFlag;
                 }
                 if (columnName == Const.DATAGRID_COLUMN_PENDING) {
-                    rQcns0rQcns0 = Const.DATAGRID_COLUMN_PENDING;
+                    lastEditedColumnName = Const.DATAGRID_COLUMN_PENDING;
                     ryuboku.SetStatusFlag(Ryuboku.Flag.PENDING, check);
                 }
                 if (columnName == Const.DATAGRID_COLUMN_KYOKAI) {
-                    rQcns0rQcns0 = Const.DATAGRID_COLUMN_KYOKAI;
+                    lastEditedColumnName = Const.DATAGRID_COLUMN_KYOKAI;
                     ryuboku.SetStatusFlag(Ryuboku.Flag.KYOKAI, check);
                 }
                 if (Ut.IsWalkerAlive()) {

@@ -50,11 +50,11 @@ namespace OWLManager.OWLControl
             s_ColumnName15, s_ColumnName16, s_ColumnName17, s_ColumnName18, s_ColumnName19, s_ColumnName20, s_ColumnName21,
             s_ColumnName22, s_ColumnName23, s_ColumnName24, s_ColumnName25, s_ColumnName26, s_ColumnName27, s_ColumnName28 };
 
-        /// <summary>Re-entry counter of the status check-box commit (UT: aqt).</summary>
-        private int aqt;
-        /// <summary>Name of the column last edited (UT: rQcns0rQcns0).</summary>
-        private string rQcns0rQcns0;
-        /// <summary>True once the grid is filled, so cell changes recalculate (UT: cellChangeEnabled).</summary>
+        /// <summary>Re-entry counter of the status check-box commit.</summary>
+        private int statusCommitDepth;
+        /// <summary>Name of the column last edited.</summary>
+        private string lastEditedColumnName;
+        /// <summary>True once the grid is filled, so cell changes recalculate.</summary>
         private bool cellChangeEnabled;
 
         // OWLRyubokuChart.RyubokuRows.cs:277–287 (that file is out of the build) exposes these two fields so.
