@@ -312,8 +312,8 @@ namespace OWLManager.OWLControl {
                     ryuboku.SetStatusFlag(Ryuboku.Flag.DELETE, check);
                     // Only the deleted flag records the edited tree's id and its full status
                     // flags.
-                    editedRyubokuId = ryuboku.RyubokuId;
-                    editedRyubokuFlag = ryuboku.StatusFlag;
+                    m_EditedRyubokuId = ryuboku.RyubokuId;
+                    m_EditedRyubokuFlag = ryuboku.StatusFlag;
                 }
                 if (columnName == Const.DATAGRID_COLUMN_PENDING) {
                     lastEditedColumnName = Const.DATAGRID_COLUMN_PENDING;

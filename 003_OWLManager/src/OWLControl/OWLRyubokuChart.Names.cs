@@ -57,19 +57,6 @@ namespace OWLManager.OWLControl
         /// <summary>True once the grid is filled, so cell changes recalculate.</summary>
         private bool cellChangeEnabled;
 
-        // OWLRyubokuChart.RyubokuRows.cs:277–287 (that file is out of the build) exposes these two fields so.
-        public int editedRyubokuId
-        {
-            get { return m_SortColumnIndex; }
-            set { m_SortColumnIndex = value; }
-        }
-
-        public uint editedRyubokuFlag
-        {
-            get { return m_RefreshCount; }
-            set { m_RefreshCount = value; }
-        }
-
         // OWLRyubokuChart.ControlHandlers.cs:78 (that file is out of the build).
         public string GetPhysicalPath()
         {

@@ -110,8 +110,8 @@ namespace OWLManager.OWLControl
         private bool m_IsSelecting;
         private bool m_IsScrolling;
         private bool m_IsSorting;
-        private int m_SortColumnIndex;
-        private uint m_RefreshCount;
+        private int m_EditedRyubokuId;
+        private uint m_EditedRyubokuFlag;
 
 		public ChosaData ChosaData
 		{
