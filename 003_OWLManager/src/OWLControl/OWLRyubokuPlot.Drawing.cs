@@ -62,13 +62,13 @@ namespace OWLManager.OWLControl
         private PointF Xy_Zero => GetCenterM();
 
         /// <summary>The scan positions as points, for the cross marks of DrawGrid.</summary>
-        private MultiPoint PlotData => chokei_x_y.Count == 0 ? null
-            : GeometryFactory.Default.CreateMultiPointFromCoords(chokei_x_y.Select(p => new Coordinate(p.X, p.Y)).ToArray());
+        private MultiPoint PlotData => scanPosXYList.Count == 0 ? null
+            : GeometryFactory.Default.CreateMultiPointFromCoords(scanPosXYList.Select(p => new Coordinate(p.X, p.Y)).ToArray());
 
         private bool IsGridSnap => enableGridSpap;
         private bool IsScaleLimit(bool _) => mapScale >= MaxScale || mapScale <= MinZoomScale;
         private bool IsPlotOverflow(bool _) => float.IsNaN(drawOrigin.X) || float.IsInfinity(drawOrigin.X) || float.IsNaN(drawOrigin.Y) || float.IsInfinity(drawOrigin.Y);
-        private bool IsMapMovable(bool _) => sentScaleInfo == null;
+        private bool IsMapMovable(bool _) => ryubokuMoveInfo == null;
         private bool IsGridVisible(bool isOnly) => IsShiftKeyDown(isOnly);
         // Vertex add/delete and moving the whole area work while Ctrl is held.
         private bool IsImageVisible(bool isOnly) => IsControlKeyDown(isOnly);
@@ -230,19 +230,19 @@ namespace OWLManager.OWLControl
             drawOrigin = new PointF(-transform.OffsetX / mapScale, -transform.OffsetY / mapScale);
             g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
             bool withLine = owlNoShowType == OWLNO_SHOW_TYPE.FILE_NAME_WITH_LINE || owlNoShowType == OWLNO_SHOW_TYPE.SCAN_ODER_WITH_LINE;
-            if (withLine && isScanLineVisible && chokei_x_y.Count > 1)
+            if (withLine && isScanLineVisible && scanPosXYList.Count > 1)
             {
                 using (Pen pen = new Pen(EDIT_COLOR_MEN_MAIN, EDIT_WIDTH_MAIN))
-                    g.DrawLines(pen, chokei_x_y.Select(p => ConvWorldToDisplay(p)).ToArray());
+                    g.DrawLines(pen, scanPosXYList.Select(p => ConvWorldToDisplay(p)).ToArray());
             }
             DrawGrid(g);
-            for (int i = 0; i < chokei_x_y.Count; i++)
+            for (int i = 0; i < scanPosXYList.Count; i++)
             {
-                DrawPlotData(g, chokei_x_y[i]);
+                DrawPlotData(g, scanPosXYList[i]);
                 if (owlNoShowType == OWLNO_SHOW_TYPE.SCAN_ODER || owlNoShowType == OWLNO_SHOW_TYPE.SCAN_ODER_WITH_LINE)
-                    PaintText(g, chokei_x_y[i], i + 1);
+                    PaintText(g, scanPosXYList[i], i + 1);
                 else if (owlNoShowType != OWLNO_SHOW_TYPE.NONE && i < edaList.Count)
-                    PaintTextString(g, chokei_x_y[i], edaList[i]);
+                    PaintTextString(g, scanPosXYList[i], edaList[i]);
             }
             if (ShowJyukanhaba)
                 ryubokuList.ForEach(r => DrawPlottedTreeData(g, r));

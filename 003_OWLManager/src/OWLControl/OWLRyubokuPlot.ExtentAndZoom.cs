@@ -280,9 +280,9 @@ namespace OWLManager.OWLControl
             // result is kept if no plotted point lies within reach.
             PointF ptRet = GetSnapPoint(new System.Drawing.Point(x, y), mapScale > SnapScaleThreshold);
             snapPointList.Clear();
-            for (int i = 0; i < chokei_x_y.Count; i ++)
+            for (int i = 0; i < scanPosXYList.Count; i ++)
             {
-                PointF ptDisp = ConvWorldToDisplay(chokei_x_y[i].X, chokei_x_y[i].Y);
+                PointF ptDisp = ConvWorldToDisplay(scanPosXYList[i].X, scanPosXYList[i].Y);
                 // The hit test is a square with a half-width of snapRange pixels around the cursor, not
                 // a circle. A point on the edge still counts.
                 if (x - snapRange <= ptDisp.X && x + snapRange >= ptDisp.X &&

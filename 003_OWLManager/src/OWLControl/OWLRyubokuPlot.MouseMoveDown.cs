@@ -34,9 +34,9 @@ namespace OWLManager.OWLControl
                 getPointNow = GetPositionM(zahyoMovePointMove);
 
                 // 移動対象の流木情報があれば位置を更新
-                if (keyMode == 2 && sentScaleInfo != null)
+                if (keyMode == 2 && ryubokuMoveInfo != null)
                 {
-                    sentScaleInfo.SetMovingPosition(getPointNow.X, getPointNow.Y);
+                    ryubokuMoveInfo.SetMovingPosition(getPointNow.X, getPointNow.Y);
                     Refresh();
                     return;
                 }
@@ -203,8 +203,8 @@ namespace OWLManager.OWLControl
         {
             if (!IsImageVisible(true))
             {
-                verttxEditState = VERTEX_EDIT_STATE.NO_EDIT;
-                return verttxEditState;
+                vertexEditState = VERTEX_EDIT_STATE.NO_EDIT;
+                return vertexEditState;
             }
 
             if (TargetGeometry != null)
@@ -218,29 +218,29 @@ namespace OWLManager.OWLControl
                     // Within distance HIT_TEST_KYOKAI_HABA of the outline but not on a vertex means the user can
                     // insert a new corner there.
                     if (TargetGeometry.ExteriorRing.IsWithinDistance(point, HIT_TEST_KYOKAI_HABA))
-                        verttxEditState = VERTEX_EDIT_STATE.ADD_VERTEX;
+                        vertexEditState = VERTEX_EDIT_STATE.ADD_VERTEX;
                     else
-                        verttxEditState = VERTEX_EDIT_STATE.NO_EDIT;
-                    return verttxEditState;
+                        vertexEditState = VERTEX_EDIT_STATE.NO_EDIT;
+                    return vertexEditState;
                 }
 
                 // A ring of fewer than 5 coordinates is a triangle (3 corners plus the closing
                 // point), so its corners are not offered for dragging.
                 if (TargetGeometry.Coordinates.Length < 5)
                 {
-                    verttxEditState = VERTEX_EDIT_STATE.NO_EDIT;
+                    vertexEditState = VERTEX_EDIT_STATE.NO_EDIT;
                     Cursor.Current = Cursors.Default;
-                    return verttxEditState;
+                    return vertexEditState;
                 }
 
                 // 頂点上
-                verttxEditState = VERTEX_EDIT_STATE.MOVE_VERTEX;
+                vertexEditState = VERTEX_EDIT_STATE.MOVE_VERTEX;
                 Cursor.Current = Cursors.SizeAll;
-                return verttxEditState;
+                return vertexEditState;
             }
 
-            verttxEditState = VERTEX_EDIT_STATE.NO_EDIT;
-            return verttxEditState;
+            vertexEditState = VERTEX_EDIT_STATE.NO_EDIT;
+            return vertexEditState;
         }
 
         /// <summary>
@@ -264,7 +264,7 @@ namespace OWLManager.OWLControl
             {
                 List<int> hits = SearchRyubokuIndex(getPointDown, false, false);
                 if (hits.Count > 0)
-                    sentScaleInfo = new RyubokuMoveInfo(ryubokuList.First(r => r.RyubokuId == hits[0]));
+                    ryubokuMoveInfo = new RyubokuMoveInfo(ryubokuList.First(r => r.RyubokuId == hits[0]));
                 return;
             }
 

@@ -15,19 +15,19 @@ namespace OWLManager.OWLControl
         {
             this.zahyoMovePointUp = new PointF(e.X, e.Y);
             this.getPointUp = this.GetPositionM(this.zahyoMovePointUp);
-            // Selection and left-button handling is skipped only while keyMode is 2 with sentScaleInfo set. The
+            // Selection and left-button handling is skipped only while keyMode is 2 with ryubokuMoveInfo set. The
             // right-button handling below still runs.
-            if (this.keyMode == 2 && this.sentScaleInfo != null && e.Button == MouseButtons.Left)
+            if (this.keyMode == 2 && this.ryubokuMoveInfo != null && e.Button == MouseButtons.Left)
             {
                 // Releasing the moved tree puts it at the release point.
-                this.sentScaleInfo.SetNewPosition(this.getPointUp.X, this.getPointUp.Y);
+                this.ryubokuMoveInfo.SetNewPosition(this.getPointUp.X, this.getPointUp.Y);
                 RyubokuMoveEndEventArgs moveArgs = new RyubokuMoveEndEventArgs();
-                moveArgs.Ryuboku = this.sentScaleInfo.MoveRyuboku;
-                this.sentScaleInfo = null;
+                moveArgs.Ryuboku = this.ryubokuMoveInfo.MoveRyuboku;
+                this.ryubokuMoveInfo = null;
                 this.Invalidate();
                 this.RyubokuMoveEndHandler?.Invoke(this, moveArgs);
             }
-            if (this.keyMode != 2 || this.sentScaleInfo == null)
+            if (this.keyMode != 2 || this.ryubokuMoveInfo == null)
             {
                 if (this.SelectionOnly)
                 {
@@ -51,10 +51,10 @@ namespace OWLManager.OWLControl
                         }
                         else if (pointHits.Count > 0)
                         {
-                            PointF point = this.chokei_x_y[pointHits[0]];
+                            PointF point = this.scanPosXYList[pointHits[0]];
                             x = point.X;
                             y = point.Y;
-                            z = this.chokei_z[pointHits[0]];
+                            z = this.scanPosZList[pointHits[0]];
                         }
                         else if (kuiHits.Count > 0)
                         {
@@ -98,7 +98,7 @@ namespace OWLManager.OWLControl
                         // A click on a scan position reports it (positions are list indices).
                         ScanPosHitTestEventArgs scanArgs = new ScanPosHitTestEventArgs();
                         scanArgs.SelectedScanPosList = pointHits;
-                        scanArgs.ChosaXYList = pointHits.ConvertAll(i => this.chokei_x_y[i]);
+                        scanArgs.ChosaXYList = pointHits.ConvertAll(i => this.scanPosXYList[i]);
                         this.ScanPosHitTestHandler?.Invoke(this, scanArgs);
                     }
                 }
@@ -317,9 +317,9 @@ namespace OWLManager.OWLControl
                     this.Invalidate();
                     return;
                 }
-                // verttxEditState is copied first so the comparison uses the value held before
+                // vertexEditState is copied first so the comparison uses the value held before
                 // GetVertexEditState runs. The control repaints only on a change.
-                OWLRyubokuPlot.VERTEX_EDIT_STATE state = this.verttxEditState;
+                OWLRyubokuPlot.VERTEX_EDIT_STATE state = this.vertexEditState;
                 if (this.CheckNotOnGeometryBorder() != state)
                     this.Invalidate();
                 return;
@@ -366,7 +366,7 @@ namespace OWLManager.OWLControl
                     this.Invalidate();
                     return;
                 }
-                OWLRyubokuPlot.VERTEX_EDIT_STATE state = this.verttxEditState;
+                OWLRyubokuPlot.VERTEX_EDIT_STATE state = this.vertexEditState;
                 if (this.CheckNotOnGeometryBorder() != state)
                     this.Invalidate();
                 return;
@@ -377,16 +377,16 @@ namespace OWLManager.OWLControl
                 this.Invalidate();
                 return;
             }
-            // Releasing Alt leaves keyMode 2 and cancels sentScaleInfo, and only does so when keyMode is 2.
+            // Releasing Alt leaves keyMode 2 and cancels ryubokuMoveInfo, and only does so when keyMode is 2.
             if (e.KeyCode == Keys.Menu)
             {
                 if (this.keyMode != 2)
                     return;
                 this.keyMode = 0;
-                if (this.sentScaleInfo != null)
+                if (this.ryubokuMoveInfo != null)
                 {
-                    this.sentScaleInfo.ResetPosition();
-                    this.sentScaleInfo = null;
+                    this.ryubokuMoveInfo.ResetPosition();
+                    this.ryubokuMoveInfo = null;
                 }
                 this.Invalidate();
                 return;
@@ -416,12 +416,12 @@ namespace OWLManager.OWLControl
             // Measuring is ended before keyMode is reset, since the check needs the old value.
             if (this.keyMode == 4)
                 this.RemoveUnfixedMeasures(false);
-            // Leaving the control always drops back to keyMode 0 and cancels any sentScaleInfo.
+            // Leaving the control always drops back to keyMode 0 and cancels any ryubokuMoveInfo.
             this.keyMode = 0;
-            if (this.sentScaleInfo != null)
+            if (this.ryubokuMoveInfo != null)
             {
-                this.sentScaleInfo.ResetPosition();
-                this.sentScaleInfo = null;
+                this.ryubokuMoveInfo.ResetPosition();
+                this.ryubokuMoveInfo = null;
                 this.Invalidate();
             }
         }

@@ -150,14 +150,14 @@ namespace OWLManager.OWLControl
             }
 
             List<int> searchList = new List<int>();
-            for (int i = 0; i < chokei_x_y.Count; i++)
+            for (int i = 0; i < scanPosXYList.Count; i++)
             {
-                if (chokei_x_y[i].X >= minX &&
-                    chokei_x_y[i].X <= maxX &&
-                    chokei_x_y[i].Y <= maxY &&
-                    chokei_x_y[i].Y >= minY)
+                if (scanPosXYList[i].X >= minX &&
+                    scanPosXYList[i].X <= maxX &&
+                    scanPosXYList[i].Y <= maxY &&
+                    scanPosXYList[i].Y >= minY)
                 {
-                    // Adds the list position, so the result goes stale if chokei_x_y is reordered or
+                    // Adds the list position, so the result goes stale if scanPosXYList is reordered or
                     // shortened.
                     searchList.Add(i);
                 }

@@ -413,7 +413,7 @@ namespace OWLManager.OWLControl
             float maxY = float.MinValue;
 
             // データの範囲を求める
-            GetScanPosRyubokuDataExtent(chokei_x_y, ryubokuList, kuiList, out minX, out maxX, out minY, out maxY, 0f, false);
+            GetScanPosRyubokuDataExtent(scanPosXYList, ryubokuList, kuiList, out minX, out maxX, out minY, out maxY, 0f, false);
             // With nothing plotted the view keeps its extent.
             if (minX > maxX)
                 return;

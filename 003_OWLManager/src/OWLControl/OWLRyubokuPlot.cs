@@ -131,7 +131,7 @@ namespace OWLManager.OWLControl {
 
         #region Vertex編集系
         ControlMode controlMode;
-        VERTEX_EDIT_STATE verttxEditState;
+        VERTEX_EDIT_STATE vertexEditState;
         private bool isVertexEditModeCall;      // 他の関数から頂点編集モードで呼ばれたことを表すフラグ
 
         /// <summary>
@@ -142,14 +142,14 @@ namespace OWLManager.OWLControl {
 
         private bool isLeftButtonDown;                  // マウスのLeftButtonが押されているか否か
 
-        RyubokuMoveInfo sentScaleInfo;
+        RyubokuMoveInfo ryubokuMoveInfo;
 
         #endregion
 
         #region 樹木表示系
         private List<OWLManager.Acquisition.Ryuboku> ryubokuList = new List<OWLManager.Acquisition.Ryuboku>();
-        private List<PointF> chokei_x_y = new List<PointF>();
-        private List<float> chokei_z = new List<float>();
+        private List<PointF> scanPosXYList = new List<PointF>();
+        private List<float> scanPosZList = new List<float>();
         private List<GpsData> gpsData = new List<GpsData>();
         private List<string> edaList = new List<string>();
         private string tISOKU = "東経 #;東経 #.#;0";
@@ -266,9 +266,9 @@ namespace OWLManager.OWLControl {
             // leaves the list from an earlier Initialize call (or the empty default) in place, so
             // data can carry over from a previous survey.
             if (OWLManager.Acquisition.GetDataXml.GetRyubokuXOZList(chosaData) != null)
-                this.chokei_x_y = OWLManager.Acquisition.GetDataXml.GetRyubokuXOZList(chosaData);
+                this.scanPosXYList = OWLManager.Acquisition.GetDataXml.GetRyubokuXOZList(chosaData);
             if (OWLManager.Acquisition.GetDataXml.GetRyubokuDOZList(chosaData) != null)
-                this.chokei_z = OWLManager.Acquisition.GetDataXml.GetRyubokuDOZList(chosaData);
+                this.scanPosZList = OWLManager.Acquisition.GetDataXml.GetRyubokuDOZList(chosaData);
             if (OWLManager.Acquisition.GetDataXml.GetGpsDataList(chosaData) != null)
                 this.gpsData = OWLManager.Acquisition.GetDataXml.GetGpsDataList(chosaData);
             if (OWLManager.Acquisition.GetDataXml.GetKuiList(chosaData) != null)
