@@ -191,7 +191,7 @@ namespace OWLManager.OWLControl
 
         private void UpdateCursor()
         {
-            VERTEX_EDIT_STATE state = CheckNotOnGeometryBorder();
+            VERTEX_EDIT_STATE state = GetVertexEditState();
             Cursor = state == VERTEX_EDIT_STATE.MOVE_VERTEX ? Cursors.SizeAll : state == VERTEX_EDIT_STATE.ADD_VERTEX ? Cursors.Cross : Cursors.Default;
         }
 

@@ -123,7 +123,7 @@ namespace OWLManager.OWLControl
                         else
                         {
                             // GetCoordinateHeight is added to the screen Y in the same way as in
-                            // GetSnapVartexIndex, so the drawn vertices line up with the snap
+                            // GetSnapVertexIndex, so the drawn vertices line up with the snap
                             // test.
                             points.Add(new PointF(ConvWorldToDisplayX((float)TargetGeometry.Coordinates[i].X), ConvWorldToDisplayY((float)TargetGeometry.Coordinates[i].Y) + Height));
                         }
@@ -171,17 +171,17 @@ namespace OWLManager.OWLControl
         /// 描画対象のポリゴンへのスナップポイントを求めスナップ先の頂点を返します。
         /// </summary>
         /// <remarks></remarks>
-        private int GetSnapVartexIndex(PointF screenPos, Polygon targetStage, int radius = 10)
+        private int GetSnapVertexIndex(PointF screenPos, Polygon targetPolygon, int radius = 10)
         {
             // 戻り値
             int returnValue = -1;
             // 多角形の頂点数
-            int count = targetStage.Coordinates.Length;
+            int count = targetPolygon.Coordinates.Length;
             // 多角形の頂点Listのインデックス(閉じる点は除く)
             for (int i = 0; i < count - 1; i++)
             {
                 // スクリーン座標に変換
-                var vertexPoint = new PointF(ConvWorldToDisplayX((float)targetStage.Coordinates[i].X), ConvWorldToDisplayY((float)targetStage.Coordinates[i].Y) + Height);
+                var vertexPoint = new PointF(ConvWorldToDisplayX((float)targetPolygon.Coordinates[i].X), ConvWorldToDisplayY((float)targetPolygon.Coordinates[i].Y) + Height);
                 // 対象の座標が探索ポイントの上下左右radius(初期値10)px以内にあれば
                 if (vertexPoint.X >= screenPos.X - radius && vertexPoint.X <= screenPos.X + radius && vertexPoint.Y >= screenPos.Y - radius && vertexPoint.Y <= screenPos.Y + radius)
                 {
@@ -199,7 +199,7 @@ namespace OWLManager.OWLControl
         /// マウス位置が編集対象ポリゴンの頂点上・辺上にあるかを判定します。
         /// </summary>
         /// <remarks></remarks>
-        private VERTEX_EDIT_STATE CheckNotOnGeometryBorder()
+        private VERTEX_EDIT_STATE GetVertexEditState()
         {
             if (!IsImageVisible(true))
             {
@@ -209,7 +209,7 @@ namespace OWLManager.OWLControl
 
             if (TargetGeometry != null)
             {
-                int vertexIndex = GetSnapVartexIndex(zahyoMovePointMove, TargetGeometry);
+                int vertexIndex = GetSnapVertexIndex(zahyoMovePointMove, TargetGeometry);
                 if (vertexIndex < 0)
                 {
                     // 辺上かどうか判定
@@ -275,7 +275,7 @@ namespace OWLManager.OWLControl
             {
                 int count = TargetGeometry.Coordinates.Length;
                 var clickPoint = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(getPointDown.X, getPointDown.Y));
-                int vertexIndex = GetSnapVartexIndex(zahyoMovePointDown, TargetGeometry);
+                int vertexIndex = GetSnapVertexIndex(zahyoMovePointDown, TargetGeometry);
 
                 if (vertexIndex >= 0)
                 {
@@ -425,7 +425,7 @@ namespace OWLManager.OWLControl
                 getPointDown = GetPositionM(zahyoMovePointDown);
                 // The vertex under the cursor is recorded here; MouseMove then drags that vertex
                 // for as long as vertexMoveIndex stays 0 or more.
-                vertexMoveIndex = GetSnapVartexIndex(zahyoMovePointDown, TargetGeometry);
+                vertexMoveIndex = GetSnapVertexIndex(zahyoMovePointDown, TargetGeometry);
                 if (vertexMoveIndex < 0)
                     return;
                 UpdatePlot(true, false);

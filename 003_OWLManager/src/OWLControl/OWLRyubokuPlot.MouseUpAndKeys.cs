@@ -32,7 +32,7 @@ namespace OWLManager.OWLControl
                 if (this.SelectionOnly)
                 {
                     List<int> ryubokuHits = this.SearchRyubokuIndex(this.getPointUp, false, this.keyMode != 4);
-                    List<int> kuiHits = this._GetKui(false).Select(k => k.KuiId).ToList();
+                    List<int> kuiHits = this.SearchKui(false).Select(k => k.KuiId).ToList();
                     List<int> pointHits = this.SearchVertexIndex(false);
                     if (this.keyMode == 4)
                     {
@@ -223,7 +223,7 @@ namespace OWLManager.OWLControl
                                 // items left outside lose their selection.
                                 this.ryubokuList.ForEach(OWLRyubokuPlot.resetRyubokuFlagAction);
                                 this.selectedFeatureArea = (float)this.ryubokuSelectPolygon.Area;
-                                this.toShape(this.ryubokuSelectPolygon, Ryuboku.Flag.SELECTED);
+                                this.FlagRyubokuInPolygon(this.ryubokuSelectPolygon, Ryuboku.Flag.SELECTED);
                                 RyubokuFeatureSelectEndEventArgs selectArgs = new RyubokuFeatureSelectEndEventArgs();
                                 selectArgs.RyubokuList = this.ryubokuList;
                                 selectArgs.RyubokuSelectPolygon = this.ryubokuSelectPolygon;
@@ -320,7 +320,7 @@ namespace OWLManager.OWLControl
                 // vertexEditState is copied first so the comparison uses the value held before
                 // GetVertexEditState runs. The control repaints only on a change.
                 OWLRyubokuPlot.VERTEX_EDIT_STATE state = this.vertexEditState;
-                if (this.CheckNotOnGeometryBorder() != state)
+                if (this.GetVertexEditState() != state)
                     this.Invalidate();
                 return;
             }
@@ -367,7 +367,7 @@ namespace OWLManager.OWLControl
                     return;
                 }
                 OWLRyubokuPlot.VERTEX_EDIT_STATE state = this.vertexEditState;
-                if (this.CheckNotOnGeometryBorder() != state)
+                if (this.GetVertexEditState() != state)
                     this.Invalidate();
                 return;
             }

@@ -447,27 +447,27 @@ namespace OWLManager.OWLControl
         }
 
         /// <summary>
-        /// Every item in ryubokuList has flag x rewritten: true when it is within RYUBOKU_LAT_SPLIT of the
+        /// Every item in ryubokuList has the flag rewritten: true when it is within RYUBOKU_LAT_SPLIT of the
         /// polygon, false otherwise. The return value is the number set true, and is 0 for an empty
         /// list.
         /// </summary>
-        private int toShape(Polygon e, Ryuboku.Flag x)
+        private int FlagRyubokuInPolygon(Polygon polygon, Ryuboku.Flag flag)
         {
             int count = 0;
-            GeometryFactory f = GeometryFactory.Default;
+            GeometryFactory factory = GeometryFactory.Default;
 
             for (int i = 0; i < ryubokuList.Count; i++)
             {
                 // The point uses the plot's world X and Y, the axes the polygons are built in.
-                NetTopologySuite.Geometries.Point p = (NetTopologySuite.Geometries.Point)f.CreatePoint(new Coordinate(ryubokuList[i].PosX, ryubokuList[i].PosY));
-                if (e.IsWithinDistance(p, Const.RYUBOKU_LAT_SPLIT))
+                NetTopologySuite.Geometries.Point point = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(ryubokuList[i].PosX, ryubokuList[i].PosY));
+                if (polygon.IsWithinDistance(point, Const.RYUBOKU_LAT_SPLIT))
                 {
-                    ryubokuList[i].SetStatusFlag(x, true);
+                    ryubokuList[i].SetStatusFlag(flag, true);
                     count++;
                 }
                 else
                 {
-                    ryubokuList[i].SetStatusFlag(x, false);
+                    ryubokuList[i].SetStatusFlag(flag, false);
                 }
             }
 

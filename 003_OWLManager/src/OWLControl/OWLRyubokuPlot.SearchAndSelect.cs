@@ -218,7 +218,7 @@ namespace OWLManager.OWLControl
             // selection results.
             RyubokuSelectingPolygon = null;
             // A zero-area region counts as no selection, even if trees were marked.
-            if (toShape(ryubokuSelectPolygon, Ryuboku.Flag.SELECTED) > 0 &&
+            if (FlagRyubokuInPolygon(ryubokuSelectPolygon, Ryuboku.Flag.SELECTED) > 0 &&
                 ryubokuSelectPolygon.Area > 0.0)
             {
                 RyubokuFeatureSelectEndEventArgs select = new RyubokuFeatureSelectEndEventArgs();
@@ -242,7 +242,7 @@ namespace OWLManager.OWLControl
         {
             bool result = true;
             RyubokuFeatureSelectingEventArgs args = new RyubokuFeatureSelectingEventArgs();
-            int selectCount = toShape(polygon, Ryuboku.Flag.SELECTED);
+            int selectCount = FlagRyubokuInPolygon(polygon, Ryuboku.Flag.SELECTED);
             args.Area = polygon.Area;
             args.Length = polygon.Length;
 

@@ -127,7 +127,7 @@ namespace OWLManager.OWLControl
                         g.DrawEllipse(pen, new RectangleF(drawRect.X, drawRect.Y, width, height));
 
                         // 楕円を近似する多角形から選択領域の設定
-                        Polygon polygon = ExpansionPolyhon(drawRect.X, drawRect.Y, width / 2, height / 2, 18);
+                        Polygon polygon = CreateEllipsePolygonPX(drawRect.X, drawRect.Y, width / 2, height / 2, 18);
                         polygonVertexArea = (float)polygon.Area;
                         ryubokuSelectingPolygon = polygon;
                         CalcSelectRyubokuInfo(ryubokuSelectingPolygon);
@@ -216,7 +216,7 @@ namespace OWLManager.OWLControl
         }
 
         //楕円を近似する多角形の作成
-        private Polygon ExpansionPolyhon(float posX, float posY, float width, float height, int edge)
+        private Polygon CreateEllipsePolygonPX(float posX, float posY, float width, float height, int edge)
         {
             Collection<Coordinate> coordinateList = new Collection<Coordinate>();
 

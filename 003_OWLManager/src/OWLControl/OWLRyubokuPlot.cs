@@ -289,7 +289,7 @@ namespace OWLManager.OWLControl {
 
                 // In vertex-edit mode the ryuboku inside the polygon are flagged EDIT instead of
                 // SELECT.
-                toShape(this.ryubokuSelectedPolygon, isVertexEditModeCall ? OWLManager.Acquisition.Ryuboku.Flag.SELECTING : OWLManager.Acquisition.Ryuboku.Flag.SELECTED);
+                FlagRyubokuInPolygon(this.ryubokuSelectedPolygon, isVertexEditModeCall ? OWLManager.Acquisition.Ryuboku.Flag.SELECTING : OWLManager.Acquisition.Ryuboku.Flag.SELECTED);
             }
 
             // 頂点編集モードから呼ばれた場合
@@ -317,8 +317,8 @@ namespace OWLManager.OWLControl {
                 new System.Drawing.Point(0, Height),
             };
 
-            this.PreviewKeyDown -= _ps_focus;
-            this.PreviewKeyDown += _ps_focus;
+            this.PreviewKeyDown -= OWLRyubokuPlot_PreviewKeyDown;
+            this.PreviewKeyDown += OWLRyubokuPlot_PreviewKeyDown;
 
             // The Matrix constructor taking a Rectangle needs exactly three points; the fourth
             // corner is implied as a parallelogram. GDI+ refuses an empty rectangle (a control not
