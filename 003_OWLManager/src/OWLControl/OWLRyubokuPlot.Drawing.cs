@@ -52,26 +52,16 @@ namespace OWLManager.OWLControl
         public bool IsEditable { get => controlMode == ControlMode.Edit; set => controlMode = value ? ControlMode.Edit : ControlMode.Normal; }
         public bool IsContinuousSelect { get; set; }
 
-        /// <summary>The area being edited: the confirmed selection.</summary>
-        private Polygon TargetGeometry { get => ryubokuSelectPolygon; set => ryubokuSelectPolygon = value; }
-
         /// <summary>Clicks are hit tests while no area tool is chosen.</summary>
         private bool SelectionOnly => operationMode == MouseMode.Nop;
-
-        /// <summary>Current world centre of the view.</summary>
-        private PointF Xy_Zero => GetCenterM();
 
         /// <summary>The scan positions as points, for the cross marks of DrawGrid.</summary>
         private MultiPoint PlotData => scanPosXYList.Count == 0 ? null
             : GeometryFactory.Default.CreateMultiPointFromCoords(scanPosXYList.Select(p => new Coordinate(p.X, p.Y)).ToArray());
 
-        private bool IsGridSnap => enableGridSpap;
         private bool IsScaleLimit(bool _) => mapScale >= MaxScale || mapScale <= MinZoomScale;
         private bool IsPlotOverflow(bool _) => float.IsNaN(drawOrigin.X) || float.IsInfinity(drawOrigin.X) || float.IsNaN(drawOrigin.Y) || float.IsInfinity(drawOrigin.Y);
         private bool IsMapMovable(bool _) => ryubokuMoveInfo == null;
-        private bool IsGridVisible(bool isOnly) => IsShiftKeyDown(isOnly);
-        // Vertex add/delete and moving the whole area work while Ctrl is held.
-        private bool IsImageVisible(bool isOnly) => IsControlKeyDown(isOnly);
         private bool isHiddenScale(float scale) => mapScale < scale;
 
         /// <summary>

@@ -221,7 +221,7 @@ namespace OWLManager.OWLControl
         }
         public void ZoomUpDown(int delta)
         {
-            ZoomUpDown(Xy_Zero, delta);
+            ZoomUpDown(GetCenterM(), delta);
         }
         // マウスホイールによるズーム処理
         public void ZoomUpDown(PointF zoomUpDownPointM, int delta)
@@ -236,7 +236,7 @@ namespace OWLManager.OWLControl
                 return;
             if (delta > 0 && scale >= MaxScale)
                 return;
-            PointF current = Xy_Zero;
+            PointF current = GetCenterM();
             // The point under the cursor stays put: the centre moves towards it by 1 / divide.
             float x = zoomUpDownPointM.X + (current.X - zoomUpDownPointM.X) / divide;
             float y = zoomUpDownPointM.Y + (current.Y - zoomUpDownPointM.Y) / divide;
@@ -368,7 +368,7 @@ namespace OWLManager.OWLControl
         {
             PointF ptRet = new PointF(pt.X, pt.Y);
             // Without grid snap the raw cursor pixel is returned.
-            if (!IsGridSnap)
+            if (!enableGridSpap)
                 return ptRet;
             float gridSize = isFine ? 0.5f : 1f;
             int gridUnit = (int)(MaxScale * gridSize);

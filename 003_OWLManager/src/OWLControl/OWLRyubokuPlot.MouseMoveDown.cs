@@ -52,7 +52,7 @@ namespace OWLManager.OWLControl
                     return;
                 }
 
-                if (IsGridVisible(true) || IsImageVisible(true))
+                if (IsShiftKeyDown(true) || IsControlKeyDown(true))
                 {
                     Refresh();
                     return;
@@ -110,7 +110,7 @@ namespace OWLManager.OWLControl
                 // 頂点ドラッグ中
                 if (vertexMoveIndex >= 0)
                 {
-                    int count = TargetGeometry.Coordinates.Length;
+                    int count = ryubokuSelectPolygon.Coordinates.Length;
                     List<PointF> points = new List<PointF>();
                     // The last coordinate repeats the first, so it is skipped here and
                     // CreateScreenPolygon is asked to close the ring again.
@@ -125,7 +125,7 @@ namespace OWLManager.OWLControl
                             // GetCoordinateHeight is added to the screen Y in the same way as in
                             // GetSnapVertexIndex, so the drawn vertices line up with the snap
                             // test.
-                            points.Add(new PointF(ConvWorldToDisplayX((float)TargetGeometry.Coordinates[i].X), ConvWorldToDisplayY((float)TargetGeometry.Coordinates[i].Y) + Height));
+                            points.Add(new PointF(ConvWorldToDisplayX((float)ryubokuSelectPolygon.Coordinates[i].X), ConvWorldToDisplayY((float)ryubokuSelectPolygon.Coordinates[i].Y) + Height));
                         }
                     }
                     RyubokuSelectingPolygon = GetRyubokuPointsPX(points, true);
@@ -150,18 +150,18 @@ namespace OWLManager.OWLControl
             float moveX = getPointNow.X - getPointBeen.X;
             float moveY = getPointNow.Y - getPointBeen.Y;
             List<PointF> movedPoints = new List<PointF>();
-            int coordinateCount = TargetGeometry.Coordinates.Length;
+            int coordinateCount = ryubokuSelectPolygon.Coordinates.Length;
             for (int i = 0; i < coordinateCount; i++)
             {
                 // The closing coordinate is shifted as well, because the loop runs over all
                 // coordinates, and the ring stays closed only if it moves by the same delta as the
                 // first point.
-                TargetGeometry.Coordinates[i].X += moveX;
-                TargetGeometry.Coordinates[i].Y += moveY;
-                movedPoints.Add(new PointF(ConvWorldToDisplayX((float)TargetGeometry.Coordinates[i].X), ConvWorldToDisplayY((float)TargetGeometry.Coordinates[i].Y) + Height));
+                ryubokuSelectPolygon.Coordinates[i].X += moveX;
+                ryubokuSelectPolygon.Coordinates[i].Y += moveY;
+                movedPoints.Add(new PointF(ConvWorldToDisplayX((float)ryubokuSelectPolygon.Coordinates[i].X), ConvWorldToDisplayY((float)ryubokuSelectPolygon.Coordinates[i].Y) + Height));
             }
             // The coordinates were moved in place, so the cached envelope is dropped.
-            TargetGeometry.GeometryChanged();
+            ryubokuSelectPolygon.GeometryChanged();
             RyubokuSelectingPolygon = GetRyubokuPointsPX(movedPoints, true);
             CalcSelectRyubokuInfo(ryubokuSelectingPolygon);
             UpdatePlot(true, false);
@@ -201,15 +201,15 @@ namespace OWLManager.OWLControl
         /// <remarks></remarks>
         private VERTEX_EDIT_STATE GetVertexEditState()
         {
-            if (!IsImageVisible(true))
+            if (!IsControlKeyDown(true))
             {
                 vertexEditState = VERTEX_EDIT_STATE.NO_EDIT;
                 return vertexEditState;
             }
 
-            if (TargetGeometry != null)
+            if (ryubokuSelectPolygon != null)
             {
-                int vertexIndex = GetSnapVertexIndex(zahyoMovePointMove, TargetGeometry);
+                int vertexIndex = GetSnapVertexIndex(zahyoMovePointMove, ryubokuSelectPolygon);
                 if (vertexIndex < 0)
                 {
                     // 辺上かどうか判定
@@ -217,7 +217,7 @@ namespace OWLManager.OWLControl
                     var point = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(getPointNow.X, getPointNow.Y));
                     // Within distance HIT_TEST_KYOKAI_HABA of the outline but not on a vertex means the user can
                     // insert a new corner there.
-                    if (TargetGeometry.ExteriorRing.IsWithinDistance(point, HIT_TEST_KYOKAI_HABA))
+                    if (ryubokuSelectPolygon.ExteriorRing.IsWithinDistance(point, HIT_TEST_KYOKAI_HABA))
                         vertexEditState = VERTEX_EDIT_STATE.ADD_VERTEX;
                     else
                         vertexEditState = VERTEX_EDIT_STATE.NO_EDIT;
@@ -226,7 +226,7 @@ namespace OWLManager.OWLControl
 
                 // A ring of fewer than 5 coordinates is a triangle (3 corners plus the closing
                 // point), so its corners are not offered for dragging.
-                if (TargetGeometry.Coordinates.Length < 5)
+                if (ryubokuSelectPolygon.Coordinates.Length < 5)
                 {
                     vertexEditState = VERTEX_EDIT_STATE.NO_EDIT;
                     Cursor.Current = Cursors.Default;
@@ -271,11 +271,11 @@ namespace OWLManager.OWLControl
             GeometryFactory factory = GeometryFactory.Default;
 
             // 頂点編集
-            if (IsImageVisible(true) && TargetGeometry != null)
+            if (IsControlKeyDown(true) && ryubokuSelectPolygon != null)
             {
-                int count = TargetGeometry.Coordinates.Length;
+                int count = ryubokuSelectPolygon.Coordinates.Length;
                 var clickPoint = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(getPointDown.X, getPointDown.Y));
-                int vertexIndex = GetSnapVertexIndex(zahyoMovePointDown, TargetGeometry);
+                int vertexIndex = GetSnapVertexIndex(zahyoMovePointDown, ryubokuSelectPolygon);
 
                 if (vertexIndex >= 0)
                 {
@@ -291,7 +291,7 @@ namespace OWLManager.OWLControl
                     {
                         if (i != vertexIndex)
                         {
-                            coordinates[index] = new Coordinate(TargetGeometry.Coordinates[i]);
+                            coordinates[index] = new Coordinate(ryubokuSelectPolygon.Coordinates[i]);
                             index += 1;
                         }
                     }
@@ -308,8 +308,8 @@ namespace OWLManager.OWLControl
                     // 1 square unit.
                     if (newPolygon.IsValid && newPolygon.Area >= 1.0)
                     {
-                        TargetGeometry = (Polygon)factory.CreatePolygon(coordinates);
-                        CalcSelectRyubokuInfo(TargetGeometry);
+                        ryubokuSelectPolygon = (Polygon)factory.CreatePolygon(coordinates);
+                        CalcSelectRyubokuInfo(ryubokuSelectPolygon);
                         Refresh();
                         return;
                     }
@@ -321,7 +321,7 @@ namespace OWLManager.OWLControl
                 getPointDown = GetPositionM(zahyoMovePointDown);
 
                 // 辺上なら頂点を追加
-                if (TargetGeometry.ExteriorRing.IsWithinDistance(clickPoint, HIT_TEST_KYOKAI_HABA))
+                if (ryubokuSelectPolygon.ExteriorRing.IsWithinDistance(clickPoint, HIT_TEST_KYOKAI_HABA))
                 {
                     int insertIndex = 0;
                     int nearestSegment = -1;
@@ -329,11 +329,11 @@ namespace OWLManager.OWLControl
                     LineString segment = null;
                     NetTopologySuite.Geometries.Point insertPoint = null;
                     Coordinate[] segmentCoordinates = null;
-                    for (int i = 0; i < TargetGeometry.Coordinates.Length - 1; i++)
+                    for (int i = 0; i < ryubokuSelectPolygon.Coordinates.Length - 1; i++)
                     {
                         segmentCoordinates = new Coordinate[2];
-                        segmentCoordinates[0] = new Coordinate(TargetGeometry.Coordinates[i]);
-                        segmentCoordinates[1] = new Coordinate(TargetGeometry.Coordinates[i + 1]);
+                        segmentCoordinates[0] = new Coordinate(ryubokuSelectPolygon.Coordinates[i]);
+                        segmentCoordinates[1] = new Coordinate(ryubokuSelectPolygon.Coordinates[i + 1]);
                         segment = new LineString(segmentCoordinates);
                         // Of all the edges within HIT_TEST_KYOKAI_HABA of the click, the nearest one receives the
                         // new vertex.
@@ -355,9 +355,9 @@ namespace OWLManager.OWLControl
                     // One more slot than before: the original corners, the inserted corner, and
                     // the closing point set after the loop.
                     Coordinate[] newCoordinates = new Coordinate[count + 1];
-                    for (int i = 0; i < TargetGeometry.Coordinates.Length - 1; i++)
+                    for (int i = 0; i < ryubokuSelectPolygon.Coordinates.Length - 1; i++)
                     {
-                        newCoordinates[insertIndex] = new Coordinate(TargetGeometry.Coordinates[i]);
+                        newCoordinates[insertIndex] = new Coordinate(ryubokuSelectPolygon.Coordinates[i]);
                         insertIndex += 1;
                         if (nearestSegment == i)
                         {
@@ -367,8 +367,8 @@ namespace OWLManager.OWLControl
                     }
                     // The ring is closed again by copying the first coordinate into the last slot.
                     newCoordinates[insertIndex] = new Coordinate(newCoordinates[0]);
-                    TargetGeometry = (Polygon)factory.CreatePolygon(newCoordinates);
-                    CalcSelectRyubokuInfo(TargetGeometry);
+                    ryubokuSelectPolygon = (Polygon)factory.CreatePolygon(newCoordinates);
+                    CalcSelectRyubokuInfo(ryubokuSelectPolygon);
                     Refresh();
                     return;
                 }
@@ -381,7 +381,7 @@ namespace OWLManager.OWLControl
 
             if (OperationMode == MouseMode.POINT_EDIT_MAP_MODEL || OperationMode == MouseMode.POINT_EDIT_BASE)
             {
-                if (TargetGeometry == null)
+                if (ryubokuSelectPolygon == null)
                 {
                     isLeftButtonDown = true;
                     UpdatePlot(true, false);
@@ -425,7 +425,7 @@ namespace OWLManager.OWLControl
                 getPointDown = GetPositionM(zahyoMovePointDown);
                 // The vertex under the cursor is recorded here; MouseMove then drags that vertex
                 // for as long as vertexMoveIndex stays 0 or more.
-                vertexMoveIndex = GetSnapVertexIndex(zahyoMovePointDown, TargetGeometry);
+                vertexMoveIndex = GetSnapVertexIndex(zahyoMovePointDown, ryubokuSelectPolygon);
                 if (vertexMoveIndex < 0)
                     return;
                 UpdatePlot(true, false);

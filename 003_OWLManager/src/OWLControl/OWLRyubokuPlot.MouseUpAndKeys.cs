@@ -199,7 +199,7 @@ namespace OWLManager.OWLControl
                     {
                         if (this.vertexMoveIndex >= 0)
                         {
-                            int count = this.TargetGeometry.Coordinates.Length;
+                            int count = this.ryubokuSelectPolygon.Coordinates.Length;
                             List<PointF> points = new List<PointF>();
                             // The closed ring repeats its first coordinate at the end, so the last
                             // one is dropped. Points are rebuilt in screen space, and only the
@@ -209,14 +209,14 @@ namespace OWLManager.OWLControl
                                 if (i == this.vertexMoveIndex)
                                     points.Add(new PointF(this.zahyoMovePointUp.X, this.zahyoMovePointUp.Y));
                                 else
-                                    points.Add(new PointF(this.ConvWorldToDisplayX((float)this.TargetGeometry.Coordinates[i].X), this.ConvWorldToDisplayY((float)this.TargetGeometry.Coordinates[i].Y) + this.Height));
+                                    points.Add(new PointF(this.ConvWorldToDisplayX((float)this.ryubokuSelectPolygon.Coordinates[i].X), this.ConvWorldToDisplayY((float)this.ryubokuSelectPolygon.Coordinates[i].Y) + this.Height));
                             }
                             Polygon polygon = this.GetRyubokuPointsPX(points, true);
                             // An invalid reshaped polygon is discarded and the area keeps its old
                             // shape. vertexMoveIndex is reset either way.
                             if (polygon.IsValid)
                             {
-                                this.TargetGeometry = this.GetRyubokuPointsPX(points, true);
+                                this.ryubokuSelectPolygon = this.GetRyubokuPointsPX(points, true);
                                 if (OWLRyubokuPlot.resetRyubokuFlagAction == null)
                                     OWLRyubokuPlot.resetRyubokuFlagAction = new Action<Ryuboku>(OWLRyubokuPlot.ResetRyubokuFlag);
                                 // Every flag is cleared before flagging those inside the area, so
