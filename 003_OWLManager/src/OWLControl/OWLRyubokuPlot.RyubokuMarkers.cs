@@ -309,16 +309,16 @@ namespace OWLManager.OWLControl
             // The correction halo is scaled from the clamped size, not the requested one.
             float outer_size = size * Const.RYUBOKU_CORRECTION_RATE;
             float outer_radius = outer_size / 2;
-            float tm = 2;
+            float shadowOffset = 2;
             Pen border = new Pen(owlSetting.CorrectionLineColor);
             border.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             border.Width = 2;
-            Color m = Color.FromArgb(opaque ? Const.RYUBOKU_ALPHA : ghostAlpha, owlSetting.RyubokuEdgeColor);
-            SolidBrush b = new SolidBrush(c);
-            SolidBrush b2 = new SolidBrush(Color.FromArgb(ghostAlpha, owlSetting.RyubokuEdgeColor));
+            Color edgeColor = Color.FromArgb(opaque ? Const.RYUBOKU_ALPHA : ghostAlpha, owlSetting.RyubokuEdgeColor);
+            SolidBrush fillBrush = new SolidBrush(c);
+            SolidBrush shadowBrush = new SolidBrush(Color.FromArgb(ghostAlpha, owlSetting.RyubokuEdgeColor));
             // The halo outline width grows with the marker radius.
-            Pen aa = new Pen(m, radius / Const.RYUBOKU_LOST_WIDTH_RATE);
-            Pen a = new Pen(Color.White, Const.RYUBOKU_LOST_EDGE_WIDTH);
+            Pen haloPen = new Pen(edgeColor, radius / Const.RYUBOKU_LOST_WIDTH_RATE);
+            Pen lostPen = new Pen(Color.White, Const.RYUBOKU_LOST_EDGE_WIDTH);
             float left, top;
 
             if (shape == 0)
@@ -330,20 +330,20 @@ namespace OWLManager.OWLControl
                 {
                     if (correction)
                     {
-                        Brush c2 = new SolidBrush(m);
-                        g.FillEllipse(c2, x - outer_radius, y - outer_radius, outer_size, outer_size);
+                        Brush haloBrush = new SolidBrush(edgeColor);
+                        g.FillEllipse(haloBrush, x - outer_radius, y - outer_radius, outer_size, outer_size);
                         // Correction crosshairs span the whole control through the item's centre.
                         g.DrawLine(border, 0, y, Width, y);
                         g.DrawLine(border, x, 0, x, Height);
-                        c2.Dispose();
+                        haloBrush.Dispose();
                     }
                     else if (owlSetting.IsShadow && opaque)
                     {
-                        // The shadow is the same shape offset by tm (2 px) down-right, filled
+                        // The shadow is the same shape offset by shadowOffset (2 px) down-right, filled
                         // before the marker so that it lies underneath.
-                        g.FillEllipse(b2, left + tm, top + tm, size, size);
+                        g.FillEllipse(shadowBrush, left + shadowOffset, top + shadowOffset, size, size);
                     }
-                    g.FillEllipse(b, left, top, size, size);
+                    g.FillEllipse(fillBrush, left, top, size, size);
                     if (opaque)
                     {
                         // The black outline is drawn only for opaque shapes, which keeps
@@ -354,54 +354,54 @@ namespace OWLManager.OWLControl
                 else
                 {
                     // A lost item is drawn as a white outline only, with no fill, halo or shadow.
-                    g.DrawEllipse(a, left, top, size, size);
+                    g.DrawEllipse(lostPen, left, top, size, size);
                 }
             }
             else if (shape == 1)
             {
-                PointF[] pp = new PointF[4];
-                pp[0] = new PointF(x, y - radius);
-                pp[1] = new PointF(x + radius, y + radius);
-                pp[2] = new PointF(x - radius, y + radius);
+                PointF[] triangle = new PointF[4];
+                triangle[0] = new PointF(x, y - radius);
+                triangle[1] = new PointF(x + radius, y + radius);
+                triangle[2] = new PointF(x - radius, y + radius);
                 // The last point repeats the first to close the triangle.
-                pp[3] = new PointF(pp[0].X, pp[0].Y);
+                triangle[3] = new PointF(triangle[0].X, triangle[0].Y);
 
                 if (!lost)
                 {
                     if (correction)
                     {
-                        PointF[] pp3 = new PointF[4];
-                        pp3[0] = new PointF(x, y - outer_radius);
+                        PointF[] haloTriangle = new PointF[4];
+                        haloTriangle[0] = new PointF(x, y - outer_radius);
                         // The halo's lower corners are raised by the lost-edge width.
-                        pp3[1] = new PointF(x + outer_radius, y + outer_radius - Const.RYUBOKU_LOST_EDGE_WIDTH);
-                        pp3[2] = new PointF(x - outer_radius, y + outer_radius - Const.RYUBOKU_LOST_EDGE_WIDTH);
-                        pp3[3] = new PointF(pp3[0].X, pp3[0].Y);
-                        g.DrawPolygon(aa, pp3);
+                        haloTriangle[1] = new PointF(x + outer_radius, y + outer_radius - Const.RYUBOKU_LOST_EDGE_WIDTH);
+                        haloTriangle[2] = new PointF(x - outer_radius, y + outer_radius - Const.RYUBOKU_LOST_EDGE_WIDTH);
+                        haloTriangle[3] = new PointF(haloTriangle[0].X, haloTriangle[0].Y);
+                        g.DrawPolygon(haloPen, haloTriangle);
                         g.DrawLine(border, 0, y, Width, y);
                         g.DrawLine(border, x, 0, x, Height);
                     }
                     else if (owlSetting.IsShadow && opaque)
                     {
-                        // x and y are moved only for the shadow. The marker points in pp were
+                        // x and y are moved only for the shadow. The marker points in triangle were
                         // built before this shift.
-                        x += tm;
-                        y += tm;
-                        PointF[] pa = new PointF[4];
-                        pa[0] = new PointF(x, y - radius);
-                        pa[1] = new PointF(x + radius, y + radius);
-                        pa[2] = new PointF(x - radius, y + radius);
-                        pa[3] = new PointF(pa[0].X, pa[0].Y);
-                        g.FillPolygon(b2, pa);
+                        x += shadowOffset;
+                        y += shadowOffset;
+                        PointF[] shadowTriangle = new PointF[4];
+                        shadowTriangle[0] = new PointF(x, y - radius);
+                        shadowTriangle[1] = new PointF(x + radius, y + radius);
+                        shadowTriangle[2] = new PointF(x - radius, y + radius);
+                        shadowTriangle[3] = new PointF(shadowTriangle[0].X, shadowTriangle[0].Y);
+                        g.FillPolygon(shadowBrush, shadowTriangle);
                     }
-                    g.FillPolygon(b, pp);
+                    g.FillPolygon(fillBrush, triangle);
                     if (opaque)
                     {
-                        g.DrawPolygon(Pens.Black, pp);
+                        g.DrawPolygon(Pens.Black, triangle);
                     }
                 }
                 else
                 {
-                    g.DrawPolygon(a, pp);
+                    g.DrawPolygon(lostPen, triangle);
                 }
             }
             else if (shape == 2)
@@ -412,15 +412,15 @@ namespace OWLManager.OWLControl
                 {
                     if (correction)
                     {
-                        g.DrawRectangle(aa, x - outer_radius, y - outer_radius, outer_size, outer_size);
+                        g.DrawRectangle(haloPen, x - outer_radius, y - outer_radius, outer_size, outer_size);
                         g.DrawLine(border, 0, y, Width, y);
                         g.DrawLine(border, x, 0, x, Height);
                     }
                     else if (owlSetting.IsShadow && opaque)
                     {
-                        g.FillRectangle(b2, left + tm, top + tm, size, size);
+                        g.FillRectangle(shadowBrush, left + shadowOffset, top + shadowOffset, size, size);
                     }
-                    g.FillRectangle(b, left, top, size, size);
+                    g.FillRectangle(fillBrush, left, top, size, size);
                     if (opaque)
                     {
                         g.DrawRectangle(Pens.Black, left, top, size, size);
@@ -428,22 +428,22 @@ namespace OWLManager.OWLControl
                 }
                 else
                 {
-                    g.DrawRectangle(a, left, top, size, size);
+                    g.DrawRectangle(lostPen, left, top, size, size);
                 }
             }
             else if (shape == 3 && !lost)
             {
-                Pen pp2 = new Pen(c);
-                pp2.Width = 2;
-                g.DrawLine(pp2, x - radius, y - radius, x + radius, y + radius);
-                g.DrawLine(pp2, x - radius, y + radius, x + radius, y - radius);
-                pp2.Dispose();
+                Pen crossPen = new Pen(c);
+                crossPen.Width = 2;
+                g.DrawLine(crossPen, x - radius, y - radius, x + radius, y + radius);
+                g.DrawLine(crossPen, x - radius, y + radius, x + radius, y - radius);
+                crossPen.Dispose();
             }
-            aa.Dispose();
-            a.Dispose();
+            haloPen.Dispose();
+            lostPen.Dispose();
             border.Dispose();
-            b.Dispose();
-            b2.Dispose();
+            fillBrush.Dispose();
+            shadowBrush.Dispose();
         }
 
         /// <summary>
