@@ -54,7 +54,7 @@ namespace OWLManager.OWLControl
 
         private TabPage m_ParentTabPage;
         private ChosaData m_ChosaData;
-        private ChosaData MasterMeasurem_ChosaData;
+        private ChosaData m_MasterMeasureChosaData;
         private int m_PageIndex;
         private bool m_IsEdited;
         private string m_Prefecture;
@@ -119,8 +119,8 @@ namespace OWLManager.OWLControl
         }
         public ChosaData MasterMeasureChosaData
         {
-            get { return this.MasterMeasurem_ChosaData; }
-            set { this.MasterMeasurem_ChosaData = value; }
+            get { return this.m_MasterMeasureChosaData; }
+            set { this.m_MasterMeasureChosaData = value; }
         }
         public bool IsEdited
         {
