@@ -31,74 +31,74 @@ namespace OWLManager.OWLControl
                 cellChangeEnabled = false;
                 // RowIndex and ColumnIndex can be -1 for header cells. Only the column is checked
                 // here, so the row index is used as it arrives.
-                var iRockCol = e.ColumnIndex;
-                var iRockRow = e.RowIndex;
+                var columnIndex = e.ColumnIndex;
+                var rowIndex = e.RowIndex;
 
-                if (iRockCol >= 0)
+                if (columnIndex >= 0)
                 {
-                    var sDataGridViewName = ((DataGridView)sender).Columns[iRockCol].Name;
+                    var columnName = ((DataGridView)sender).Columns[columnIndex].Name;
 
                     // An edit to any of these input columns rereads every measurement in the row,
                     // so the tree record and the derived cells are always rebuilt from one
                     // consistent set of values.
-                    if (sDataGridViewName == Const.DATAGRID_COLUMN_JYUKO ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_HOSEI_JYUKO ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_CHOKEI ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_JYUSHU ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_YADAKA ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_STATUS ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_MEASURED_CHOKEI ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_RINJYAKU_CHO ||
-                        sDataGridViewName == Const.DATAGRID_COLUMN_RINJYAKU_TAN)
+                    if (columnName == Const.DATAGRID_COLUMN_JYUKO ||
+                        columnName == Const.DATAGRID_COLUMN_HOSEI_JYUKO ||
+                        columnName == Const.DATAGRID_COLUMN_CHOKEI ||
+                        columnName == Const.DATAGRID_COLUMN_JYUSHU ||
+                        columnName == Const.DATAGRID_COLUMN_YADAKA ||
+                        columnName == Const.DATAGRID_COLUMN_STATUS ||
+                        columnName == Const.DATAGRID_COLUMN_MEASURED_CHOKEI ||
+                        columnName == Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI ||
+                        columnName == Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO ||
+                        columnName == Const.DATAGRID_COLUMN_RINJYAKU_CHO ||
+                        columnName == Const.DATAGRID_COLUMN_RINJYAKU_TAN)
                     {
 
                         float 直径 = 0;
                         // An empty cell is filled from its own Tag (its value before the edit) before
                         // it is parsed.
-                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value))
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, rowIndex].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, rowIndex].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, rowIndex].Tag;
                         }
                         // If parsing fails, the value stays 0 and is still written to the tree
                         // record as the diameter.
-                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, iRockRow].Value, out 直径);
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_CHOKEI, rowIndex].Value, out 直径);
 
-                        float 樹幅 = 0;
-                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value))
+                        float jyuko = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, rowIndex].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, rowIndex].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, rowIndex].Tag;
                         }
-                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, iRockRow].Value, out 樹幅);
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUKO, rowIndex].Value, out jyuko);
 
-                        float 補正樹幅 = 0;
-                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value))
+                        float hoseiJyuko = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, rowIndex].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, rowIndex].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, rowIndex].Tag;
                         }
-                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, iRockRow].Value, out 補正樹幅);
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_HOSEI_JYUKO, rowIndex].Value, out hoseiJyuko);
 
-                        float 樹高 = 0;
-                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value))
+                        float yadaka = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, rowIndex].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, rowIndex].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, rowIndex].Tag;
                         }
-                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, iRockRow].Value, out 樹高);
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YADAKA, rowIndex].Value, out yadaka);
 
-                        float 実測計測 = 0;
-                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value))
+                        float measuredChokei = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, rowIndex].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, rowIndex].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, rowIndex].Tag;
                         }
-                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, iRockRow].Value, out 実測計測);
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_MEASURED_CHOKEI, rowIndex].Value, out measuredChokei);
 
                         int 野帳立木NO = -1;
-                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value))
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, rowIndex].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, rowIndex].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, rowIndex].Tag;
                         }
-                        if (!Int32.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value, out 野帳立木NO))
+                        if (!Int32.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, rowIndex].Value, out 野帳立木NO))
                         {
                             野帳立木NO = -1;
                         }
@@ -107,61 +107,61 @@ namespace OWLManager.OWLControl
                         if (野帳立木NO < -1)
                         {
                             野帳立木NO = -1;
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, iRockRow].Value = Const.NDEF_STRING_INT;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_YACHO_RYUBOKU_NO, rowIndex].Value = Const.NDEF_STRING_INT;
                         }
 
-                        float 林床直高 = 0;
-                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value))
+                        float rinjyakuCho = 0;
+                        if (string.IsNullOrEmpty((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, rowIndex].Value))
                         {
-                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Tag;
+                            ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, rowIndex].Value = ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, rowIndex].Tag;
                         }
-                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, iRockRow].Value, out 林床直高);
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_CHO, rowIndex].Value, out rinjyakuCho);
 
-                        float 林床短高 = 0;
-                        if (string.IsNullOrEmpty((string)(((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value)))
+                        float rinjyakuTan = 0;
+                        if (string.IsNullOrEmpty((string)(((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, rowIndex].Value)))
                         {
-                            (((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value) = ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Tag;
+                            (((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, rowIndex].Value) = ((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, rowIndex].Tag;
                         }
-                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, iRockRow].Value, out 林床短高);
+                        float.TryParse((string)((DataGridView)sender)[Const.DATAGRID_COLUMN_RINJYAKU_TAN, rowIndex].Value, out rinjyakuTan);
 
                         // The stored usable-diameter calculation type from the survey database
                         // decides how the measured diameter becomes the integer usable diameter.
-                        int 過去活立計算種目C =
+                        int useKatuyakuType =
                             m_ChosaData.UseKatuyakuType;
 
 
                         int iKatuyakuChokei =
                             Ryuboku.CalcKatuyakuChokei(直径,
-                                (Ryuboku.KatuyakuType)過去活立計算種目C);
+                                (Ryuboku.KatuyakuType)useKatuyakuType);
 
                         // 活立直径
-                        (((DataGridView)sender)[Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI, iRockRow]).Value = iKatuyakuChokei;
+                        (((DataGridView)sender)[Const.DATAGRID_COLUMN_KATUYAKU_CHOKEI, rowIndex]).Value = iKatuyakuChokei;
 
                         // The species and status cells are cast straight to int, so they must hold
                         // boxed ints; a string or null here throws.
-                        int iJyushu = (int)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUSHU, iRockRow].Value;
-                        int iStatus = (int)((DataGridView)sender)[Const.DATAGRID_COLUMN_STATUS, iRockRow].Value;
+                        int iJyushu = (int)((DataGridView)sender)[Const.DATAGRID_COLUMN_JYUSHU, rowIndex].Value;
+                        int iStatus = (int)((DataGridView)sender)[Const.DATAGRID_COLUMN_STATUS, rowIndex].Value;
 
                         // 立木DataBaseの樹幅・直径の値を更新する
-                        var ryuboku = (Ryuboku)((DataGridView)sender).Rows[iRockRow].Tag;
+                        var ryuboku = (Ryuboku)((DataGridView)sender).Rows[rowIndex].Tag;
                         // The tree record is updated before girth, volume and shape ratio are
                         // worked out, because those calls read their inputs from the record.
-                        ryuboku.Jyuko = 樹幅;
-                        ryuboku.HoseiJyuko = 補正樹幅;
-                        ryuboku.Yadaka = 樹高;
+                        ryuboku.Jyuko = jyuko;
+                        ryuboku.HoseiJyuko = hoseiJyuko;
+                        ryuboku.Yadaka = yadaka;
                         ryuboku.JyushuId = iJyushu;
                         ryuboku.StatusId = iStatus;
                         ryuboku.Chokei = 直径;
-                        ryuboku.MeasuredChokei = 実測計測;
+                        ryuboku.MeasuredChokei = measuredChokei;
                         ryuboku.YachoRyubokuNo = 野帳立木NO;
-                        ryuboku.RinjyakuCho = 林床直高;
-                        ryuboku.RinjyakuTan = 林床短高;
+                        ryuboku.RinjyakuCho = rinjyakuCho;
+                        ryuboku.RinjyakuTan = rinjyakuTan;
 
                         // 幹周をセルに
-                        float 見収率 = Ut.Floor((float)(ryuboku.GetFloorChokei() * Math.PI), 1);
+                        float mikisyu = Ut.Floor((float)(ryuboku.GetFloorChokei() * Math.PI), 1);
                         // The girth is the floored diameter times π, floored to one decimal. For a
                         // diameter of 20 this is 62.83…, shown as 62.8.
-                        dataGridView[Const.DATAGRID_COLUMN_MIKISYU, iRockRow].Value = 見収率;
+                        dataGridView[Const.DATAGRID_COLUMN_MIKISYU, rowIndex].Value = mikisyu;
 
                         // Species id 0 zeroes every volume and biomass result instead of
                         // calculating them, so later rows never reuse figures left over from an
@@ -197,21 +197,21 @@ namespace OWLManager.OWLControl
 
                         // 立木Class側の材積・バイオマスを更新
                         ryuboku.Zaiseki = (float)calcZaiseki;
-                        dataGridView[Const.DATAGRID_COLUMN_ZAISEKI, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_ZAISEKI, rowIndex].Value
                             = ryuboku.GetFloorZaisekiString();
 
                         ryuboku.KatuyakuZaiseki = (float)calcKatuyakuZaiseki;
-                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_ZAISEKI, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_ZAISEKI, rowIndex].Value
                             = ryuboku.GetFloorKatuyakuZaisekiString();
 
                         ryuboku.Biomass = (float)biomass;
 
-                        dataGridView[Const.DATAGRID_COLUMN_BIOMASS, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_BIOMASS, rowIndex].Value
                             = ryuboku.GetFloorBiomassString();
 
                         ryuboku.KatuyakuBiomass = (float)katuyakuBiomass;
 
-                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_BIOMASS, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_BIOMASS, rowIndex].Value
                             = ryuboku.GetFloorKatuyakuBiomassString();
 
                         // The shape ratio is computed for both the entered diameter and the usable
@@ -221,10 +221,10 @@ namespace OWLManager.OWLControl
                         ryuboku.KatuyakuShapeRatio
                             = zaisekiManager.CalcShapeRatio(CalcSakuHaba(ryuboku), iKatuyakuChokei, 0);
 
-                        dataGridView[Const.DATAGRID_COLUMN_SHAPE_RATIO, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_SHAPE_RATIO, rowIndex].Value
                             = ryuboku.GetFloorShapeRatioString();
 
-                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_SHAPE_RATIO, iRockRow].Value
+                        dataGridView[Const.DATAGRID_COLUMN_KATUYAKU_SHAPE_RATIO, rowIndex].Value
                             = ryuboku.GetFloorKatuyakuShapeRatioString();
 
                         // 材積修正
@@ -238,12 +238,12 @@ namespace OWLManager.OWLControl
 
                     }
                     // コメントが変更されている
-                    else if (sDataGridViewName == Const.DATAGRID_COLUMN_COMMENT)
+                    else if (columnName == Const.DATAGRID_COLUMN_COMMENT)
                     {
                         // Editing a comment stores the text on the tree record and marks the
                         // survey edited; it triggers no recalculation.
-                        var ryuboku = (Ryuboku)((DataGridView)sender).Rows[iRockRow].Tag;
-                        ryuboku.Comment = (string)((DataGridView)sender)[Const.DATAGRID_COLUMN_COMMENT, iRockRow].Value;
+                        var ryuboku = (Ryuboku)((DataGridView)sender).Rows[rowIndex].Tag;
+                        ryuboku.Comment = (string)((DataGridView)sender)[Const.DATAGRID_COLUMN_COMMENT, rowIndex].Value;
                         IsEdited = true;
                     }
                 }
