@@ -333,7 +333,7 @@ namespace OWLManager.OWLControl
             }
             if (e.KeyCode == Keys.G)
             {
-                if ((int)this.owlNoShowType == 1 || (int)this.owlNoShowType == 3)
+                if (this.owlNoShowType == OWLRyubokuPlot.OWLNO_SHOW_TYPE.FILE_NAME_WITH_LINE || this.owlNoShowType == OWLRyubokuPlot.OWLNO_SHOW_TYPE.SCAN_ODER_WITH_LINE)
                 {
                     this.isScanLineVisible = !this.isScanLineVisible;
                     this.Invalidate();
