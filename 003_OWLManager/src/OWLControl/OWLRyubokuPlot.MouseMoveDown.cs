@@ -214,7 +214,7 @@ namespace OWLManager.OWLControl
                 {
                     // 辺上かどうか判定
                     GeometryFactory factory = GeometryFactory.Default;
-                    var point = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(getPointNow.X, getPointNow.Y));
+                    var point = factory.CreatePoint(new Coordinate(getPointNow.X, getPointNow.Y));
                     // Within distance HIT_TEST_KYOKAI_HABA of the outline but not on a vertex means the user can
                     // insert a new corner there.
                     if (ryubokuSelectPolygon.ExteriorRing.IsWithinDistance(point, HIT_TEST_KYOKAI_HABA))
@@ -274,7 +274,7 @@ namespace OWLManager.OWLControl
             if (IsControlKeyDown(true) && ryubokuSelectPolygon != null)
             {
                 int count = ryubokuSelectPolygon.Coordinates.Length;
-                var clickPoint = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(getPointDown.X, getPointDown.Y));
+                var clickPoint = factory.CreatePoint(new Coordinate(getPointDown.X, getPointDown.Y));
                 int vertexIndex = GetSnapVertexIndex(zahyoMovePointDown, ryubokuSelectPolygon);
 
                 if (vertexIndex >= 0)
@@ -303,12 +303,12 @@ namespace OWLManager.OWLControl
                         coordinates[index - 1] = new Coordinate(coordinates[0]);
                     }
 
-                    var newPolygon = (Polygon)factory.CreatePolygon(coordinates);
+                    var newPolygon = factory.CreatePolygon(coordinates);
                     // The removal is rejected if the result self-intersects or encloses less than
                     // 1 square unit.
                     if (newPolygon.IsValid && newPolygon.Area >= 1.0)
                     {
-                        ryubokuSelectPolygon = (Polygon)factory.CreatePolygon(coordinates);
+                        ryubokuSelectPolygon = factory.CreatePolygon(coordinates);
                         CalcSelectRyubokuInfo(ryubokuSelectPolygon);
                         Refresh();
                         return;
@@ -367,7 +367,7 @@ namespace OWLManager.OWLControl
                     }
                     // The ring is closed again by copying the first coordinate into the last slot.
                     newCoordinates[insertIndex] = new Coordinate(newCoordinates[0]);
-                    ryubokuSelectPolygon = (Polygon)factory.CreatePolygon(newCoordinates);
+                    ryubokuSelectPolygon = factory.CreatePolygon(newCoordinates);
                     CalcSelectRyubokuInfo(ryubokuSelectPolygon);
                     Refresh();
                     return;

@@ -342,12 +342,11 @@ namespace OWLManager.OWLControl
         {
             PointF PointStar = ConvWorldToDisplay(x, y);
             Font TreeBarFont = new Font(fontName, FontSize, FontStyle.Bold);
-            var TreeID = Text;
 
-            Size PosSizeAsc = TextRenderer.MeasureText(TreeID, TreeBarFont);
+            Size PosSizeAsc = TextRenderer.MeasureText(Text, TreeBarFont);
             // Both axes are centred on the point, unlike PaintTextString, which places the text
             // below it.
-            TextRenderer.DrawText(graphics, TreeID, TreeBarFont,
+            TextRenderer.DrawText(graphics, Text, TreeBarFont,
                                   new Point((int)PointStar.X - PosSizeAsc.Width / 2 + 2, (int)PointStar.Y - PosSizeAsc.Height / 2 + 2),
                                   Color.Black, Color.Transparent);
 
@@ -369,10 +368,9 @@ namespace OWLManager.OWLControl
         {
             PointF PointStar = ConvWorldToDisplay(x, y);
             Font TreeBarFont = new Font(fontName, FontSize, FontStyle.Bold);
-            var TreeID = Text;
 
-            Size PosSizeAsc = TextRenderer.MeasureText(TreeID, TreeBarFont);
-            TextRenderer.DrawText(graphics, TreeID, TreeBarFont,
+            Size PosSizeAsc = TextRenderer.MeasureText(Text, TreeBarFont);
+            TextRenderer.DrawText(graphics, Text, TreeBarFont,
                                   new Point((int)PointStar.X - PosSizeAsc.Width / 2 + 2, (int)PointStar.Y - PosSizeAsc.Height / 2 + 2),
                                   LineColor, Color.Transparent);
 

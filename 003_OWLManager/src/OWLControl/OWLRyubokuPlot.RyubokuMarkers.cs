@@ -459,7 +459,7 @@ namespace OWLManager.OWLControl
             for (int i = 0; i < ryubokuList.Count; i++)
             {
                 // The point uses the plot's world X and Y, the axes the polygons are built in.
-                NetTopologySuite.Geometries.Point point = (NetTopologySuite.Geometries.Point)factory.CreatePoint(new Coordinate(ryubokuList[i].PosX, ryubokuList[i].PosY));
+                NetTopologySuite.Geometries.Point point = factory.CreatePoint(new Coordinate(ryubokuList[i].PosX, ryubokuList[i].PosY));
                 if (polygon.IsWithinDistance(point, Const.RYUBOKU_LAT_SPLIT))
                 {
                     ryubokuList[i].SetStatusFlag(flag, true);

@@ -255,7 +255,7 @@ namespace OWLManager.OWLControl
             coordinates = new Coordinate[pointList.Count + (ringFlag ? 1 : 0)];
             for (int index = 0; index < pointList.Count; index++)
             {
-                coordinates[index] = new Coordinate((double)pointList[index].X, (double)pointList[index].Y);
+                coordinates[index] = new Coordinate(pointList[index].X, pointList[index].Y);
             }
 
             if (ringFlag)
@@ -263,7 +263,7 @@ namespace OWLManager.OWLControl
                 coordinates[coordinates.Length - 1] = new Coordinate(coordinates[0].X, coordinates[0].Y);
             }
 
-            return (Polygon)geometryFactory.CreatePolygon(coordinates);
+            return geometryFactory.CreatePolygon(coordinates);
         }
 
         //緯度経度から多角形の作成
@@ -275,7 +275,7 @@ namespace OWLManager.OWLControl
             for (int i = 0; i < vertexList.Count(); i++)
             {
                 // X holds longitude and Y latitude, matching the usual lon/lat axis order.
-                coordinates[i] = new Coordinate((double)vertexList[i].Lon, (double)vertexList[i].Lat);
+                coordinates[i] = new Coordinate(vertexList[i].Lon, vertexList[i].Lat);
             }
 
             if (ringFlag)
@@ -283,7 +283,7 @@ namespace OWLManager.OWLControl
                 coordinates[coordinates.Length - 1] = new Coordinate(coordinates[0].X, coordinates[0].Y);
             }
 
-            return (Polygon)geometryFactory.CreatePolygon(coordinates);
+            return geometryFactory.CreatePolygon(coordinates);
         }
 
         //画面座標から多角形の作成
@@ -298,7 +298,7 @@ namespace OWLManager.OWLControl
                 // Screen points are converted to metric before the polygon is built, unlike
                 // GetRyubokuPointsPF which uses the values as given.
                 PointF pointF = GetPositionM(pointList[i]);
-                coordinates[i] = new Coordinate((double)pointF.X, (double)pointF.Y);
+                coordinates[i] = new Coordinate(pointF.X, pointF.Y);
             }
 
             if (ringFlag)
@@ -306,7 +306,7 @@ namespace OWLManager.OWLControl
                 coordinates[coordinates.Length - 1] = new Coordinate(coordinates[0].X, coordinates[0].Y);
             }
 
-            return (Polygon)geometryFactory.CreatePolygon(coordinates);
+            return geometryFactory.CreatePolygon(coordinates);
         }
 
         /// <summary>
