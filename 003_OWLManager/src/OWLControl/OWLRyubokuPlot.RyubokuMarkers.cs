@@ -155,53 +155,53 @@ namespace OWLManager.OWLControl
             }
 
             // In verify mode an item with a negative Verified value gets no number prefix.
-            String tex = "";
+            String prefix = "";
             if (IsVerifyMode)
             {
                 if (r.MarkCount >= 0)
                 {
-                    tex = r.MarkCount + "-";
+                    prefix = r.MarkCount + "-";
                 }
                 else
                 {
-                    tex = "";
+                    prefix = "";
                 }
             }
             else
             {
-                int f = isShowYachoRyubokuNo && r.YachoRyubokuNo > 0 ? r.YachoRyubokuNo : r.RyubokuId;
-                tex = f + "-";
+                int number = isShowYachoRyubokuNo && r.YachoRyubokuNo > 0 ? r.YachoRyubokuNo : r.RyubokuId;
+                prefix = number + "-";
             }
 
-            String type = "";
-            String tex2 = "";
+            String label = "";
+            String secondLine = "";
 
             if (_RyubokuViewState == RyubokuView.Number)
             {
-                type = tex;
+                label = prefix;
             }
             else if (_RyubokuViewState == RyubokuView.Diameter)
             {
-                type = tex + String.Format("{0:#}cm", r.Chokei);
+                label = prefix + String.Format("{0:#}cm", r.Chokei);
             }
             else if (_RyubokuViewState == RyubokuView.Volume)
             {
                 if (IsShowVolume || role.CurrentMode == Owl.Walker.Role.RoleManager.MODE_DEVELOP)
                 {
-                    type = tex + String.Format("{0:0.00}m3", r.Zaiseki);
+                    label = prefix + String.Format("{0:0.00}m3", r.Zaiseki);
                 }
                 else
                 {
-                    type = tex + String.Format("{0:#}cm", r.Chokei);
+                    label = prefix + String.Format("{0:#}cm", r.Chokei);
                 }
             }
             else if (_RyubokuViewState == RyubokuView.Length)
             {
-                type = tex + String.Format("{0:0.0}m", r.Jyuko);
+                label = prefix + String.Format("{0:0.0}m", r.Jyuko);
             }
             else if (_RyubokuViewState == RyubokuView.Measured)
             {
-                type = tex + String.Format("{0:#}cm", r.MeasuredChokei);
+                label = prefix + String.Format("{0:#}cm", r.MeasuredChokei);
             }
             else if (_RyubokuViewState == RyubokuView.Difference)
             {
@@ -220,7 +220,7 @@ namespace OWLManager.OWLControl
                             c = Color.Red;
                         }
                     }
-                    type = tex + diff.ToString("+0;-0");
+                    label = prefix + diff.ToString("+0;-0");
                 }
             }
             else if (_RyubokuViewState == RyubokuView.Verify)
@@ -234,54 +234,54 @@ namespace OWLManager.OWLControl
                 {
                     size = String.Format("{0:#}cm", r.Chokei);
                 }
-                type = tex;
+                label = prefix;
                 // Users without the verify role always see size and length. Verify-role users see
                 // the previous measurement, count and date only in verify mode and only when
                 // LastMenseki is above zero.
                 if (!role.RoleCheck(Owl.Walker.Role.RoleManager.ROLE_ENABLE_VERIFY))
                 {
-                    tex2 = size;
-                    tex2 = tex2 + String.Format(" {0:0.0}m", r.Jyuko);
+                    secondLine = size;
+                    secondLine = secondLine + String.Format(" {0:0.0}m", r.Jyuko);
                 }
                 else if (IsVerifyMode)
                 {
                     float last = r.MeasuredChokei;
                     if (last > 0)
                     {
-                        type = type + size;
-                        tex2 = String.Format("{0:#}cm", r.MeasuredChokei);
-                        tex2 = tex2 + String.Format(" {0}", r.MarkCount);
-                        tex2 = tex2 + String.Format(" {0}", r.Comment);
+                        label = label + size;
+                        secondLine = String.Format("{0:#}cm", r.MeasuredChokei);
+                        secondLine = secondLine + String.Format(" {0}", r.MarkCount);
+                        secondLine = secondLine + String.Format(" {0}", r.Comment);
                     }
                 }
                 else
                 {
-                    tex2 = size;
-                    tex2 = tex2 + String.Format(" {0:0.0}m", r.Jyuko);
+                    secondLine = size;
+                    secondLine = secondLine + String.Format(" {0:0.0}m", r.Jyuko);
                 }
             }
 
             // The label starts 2 px below the bottom edge of the marker.
             p.Y = p.Y + (shape_radius + 2);
-            Font f2 = new Font(fontName, owlSetting.FontSize, FontStyle.Bold);
+            Font font = new Font(fontName, owlSetting.FontSize, FontStyle.Bold);
             // Lost items are labelled in the edge colour, because the marker itself is only an
             // outline.
-            Color cu = lost ? owlSetting.RyubokuEdgeColor : c;
+            Color labelColor = lost ? owlSetting.RyubokuEdgeColor : c;
 
-            Size tSize = TextRenderer.MeasureText(type, f2);
-            Size t2Size = TextRenderer.MeasureText(tex2, f2);
+            Size tSize = TextRenderer.MeasureText(label, font);
+            Size t2Size = TextRenderer.MeasureText(secondLine, font);
 
             // Correction items draw their label with the ghostAlpha alpha instead of the normal one.
-            Brush b2 = new SolidBrush(Color.FromArgb(r.IsMoving() ? ghostAlpha : Const.RYUBOKU_ALPHA, cu));
-            g.DrawString(type, f2, b2, new System.Drawing.Point((int)p.X - tSize.Width / 2 + 2, (int)p.Y));
-            if (!string.IsNullOrEmpty(tex2))
+            Brush labelBrush = new SolidBrush(Color.FromArgb(r.IsMoving() ? ghostAlpha : Const.RYUBOKU_ALPHA, labelColor));
+            g.DrawString(label, font, labelBrush, new System.Drawing.Point((int)p.X - tSize.Width / 2 + 2, (int)p.Y));
+            if (!string.IsNullOrEmpty(secondLine))
             {
                 // The second line goes one text height lower, overlapping the first by 1 px.
-                g.DrawString(tex2, f2, b2, new System.Drawing.Point((int)p.X - t2Size.Width / 2, (int)p.Y + t2Size.Height - 1));
+                g.DrawString(secondLine, font, labelBrush, new System.Drawing.Point((int)p.X - t2Size.Width / 2, (int)p.Y + t2Size.Height - 1));
             }
             // The brush and font are created on every call, so they are disposed here.
-            b2.Dispose();
-            f2.Dispose();
+            labelBrush.Dispose();
+            font.Dispose();
         }
 
         /// <summary>
