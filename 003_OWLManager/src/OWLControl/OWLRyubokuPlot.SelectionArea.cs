@@ -220,8 +220,6 @@ namespace OWLManager.OWLControl
         {
             Collection<Coordinate> coordinateList = new Collection<Coordinate>();
 
-            float ew = width;
-            float eh = height;
             double index = 0;
             // Each step covers a quarter turn divided by edge, and 4 * edge steps make a full
             // circle; with edge 18 that is 72 vertices five degrees apart.
@@ -231,7 +229,7 @@ namespace OWLManager.OWLControl
             {
                 // The centre is the box corner plus the radii, and each point is converted from
                 // screen to metric coordinates before storing.
-                PointF pointF = GetPositionM(new PointF((float)((posX + ew) + (Math.Cos(index) * width)), (float)((posY + eh) + (Math.Sin(index) * height))));
+                PointF pointF = GetPositionM(new PointF((float)((posX + width) + (Math.Cos(index) * width)), (float)((posY + height) + (Math.Sin(index) * height))));
                 Point point = new Point(pointF.X, pointF.Y);
                 coordinateList.Add(point.Coordinate);
                 index += widthStep;
