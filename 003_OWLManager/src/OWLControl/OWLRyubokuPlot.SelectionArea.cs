@@ -220,19 +220,19 @@ namespace OWLManager.OWLControl
         {
             Collection<Coordinate> coordinateList = new Collection<Coordinate>();
 
-            double index = 0;
+            double angle = 0;
             // Each step covers a quarter turn divided by edge, and 4 * edge steps make a full
             // circle; with edge 18 that is 72 vertices five degrees apart.
-            double widthStep = (Math.PI / 2) / edge;
+            double angleStep = (Math.PI / 2) / edge;
             int count = 4 * edge;
             for (int i = 0; i < count; i++)
             {
                 // The centre is the box corner plus the radii, and each point is converted from
                 // screen to metric coordinates before storing.
-                PointF pointF = GetPositionM(new PointF((float)((posX + width) + (Math.Cos(index) * width)), (float)((posY + height) + (Math.Sin(index) * height))));
+                PointF pointF = GetPositionM(new PointF((float)((posX + width) + (Math.Cos(angle) * width)), (float)((posY + height) + (Math.Sin(angle) * height))));
                 Point point = new Point(pointF.X, pointF.Y);
                 coordinateList.Add(point.Coordinate);
-                index += widthStep;
+                angle += angleStep;
             }
 
             // The first coordinate is repeated at the end because a LinearRing must be closed.
