@@ -91,11 +91,11 @@ namespace OWLManager.OWLControl
             }
 
             // Marker size
-            float MakerSize = owlSetting.GraphLineWidth;
+            float MarkerSize = owlSetting.GraphLineWidth;
 
             // Draw a cross
-            g.DrawLine(MyPen, pointScreen.X - MakerSize, pointScreen.Y - MakerSize, pointScreen.X + MakerSize, pointScreen.Y + MakerSize);
-            g.DrawLine(MyPen, pointScreen.X - MakerSize, pointScreen.Y + MakerSize, pointScreen.X + MakerSize, pointScreen.Y - MakerSize);
+            g.DrawLine(MyPen, pointScreen.X - MarkerSize, pointScreen.Y - MarkerSize, pointScreen.X + MarkerSize, pointScreen.Y + MarkerSize);
+            g.DrawLine(MyPen, pointScreen.X - MarkerSize, pointScreen.Y + MarkerSize, pointScreen.X + MarkerSize, pointScreen.Y - MarkerSize);
         }
 
         /// <summary>
@@ -296,12 +296,12 @@ namespace OWLManager.OWLControl
                 return;
             }
 
-            PointF PointStar = ConvWorldToDisplay(XY.X, XY.Y);
+            PointF pointScreen = ConvWorldToDisplay(XY.X, XY.Y);
             // The label is pushed down past the marker's half-size plus a 2-pixel gap, so text
             // does not overlap the cross.
-            PointStar.Y = PointStar.Y + (owlSetting.GraphLineWidth + 2);
+            pointScreen.Y = pointScreen.Y + (owlSetting.GraphLineWidth + 2);
 
-            PaintTextString(graphics, PointStar.X, PointStar.Y, Text, owlSetting.TextSizeMarkerDataNumber);
+            PaintTextString(graphics, pointScreen.X, pointScreen.Y, Text, owlSetting.TextSizeMarkerDataNumber);
         }
 
         /// <summary>
@@ -340,14 +340,14 @@ namespace OWLManager.OWLControl
         /// <param name="FontSize"></param>
         void PaintAxisTextString(Graphics graphics, float x, float y, string Text, float FontSize)
         {
-            PointF PointStar = ConvWorldToDisplay(x, y);
+            PointF pointScreen = ConvWorldToDisplay(x, y);
             Font TreeBarFont = new Font(fontName, FontSize, FontStyle.Bold);
 
-            Size PosSizeAsc = TextRenderer.MeasureText(Text, TreeBarFont);
+            Size TextSize = TextRenderer.MeasureText(Text, TreeBarFont);
             // Both axes are centred on the point, unlike PaintTextString, which places the text
             // below it.
             TextRenderer.DrawText(graphics, Text, TreeBarFont,
-                                  new Point((int)PointStar.X - PosSizeAsc.Width / 2 + 2, (int)PointStar.Y - PosSizeAsc.Height / 2 + 2),
+                                  new Point((int)pointScreen.X - TextSize.Width / 2 + 2, (int)pointScreen.Y - TextSize.Height / 2 + 2),
                                   Color.Black, Color.Transparent);
 
             // Fonts are created per call and disposed right after to avoid leaking GDI handles
@@ -366,12 +366,12 @@ namespace OWLManager.OWLControl
         /// <param name="LineColor"></param>
         void PaintTextString(Graphics graphics, float x, float y, string Text, float FontSize, Color LineColor)
         {
-            PointF PointStar = ConvWorldToDisplay(x, y);
+            PointF pointScreen = ConvWorldToDisplay(x, y);
             Font TreeBarFont = new Font(fontName, FontSize, FontStyle.Bold);
 
-            Size PosSizeAsc = TextRenderer.MeasureText(Text, TreeBarFont);
+            Size TextSize = TextRenderer.MeasureText(Text, TreeBarFont);
             TextRenderer.DrawText(graphics, Text, TreeBarFont,
-                                  new Point((int)PointStar.X - PosSizeAsc.Width / 2 + 2, (int)PointStar.Y - PosSizeAsc.Height / 2 + 2),
+                                  new Point((int)pointScreen.X - TextSize.Width / 2 + 2, (int)pointScreen.Y - TextSize.Height / 2 + 2),
                                   LineColor, Color.Transparent);
 
             TreeBarFont.Dispose();
