@@ -13,9 +13,9 @@ namespace OWLHeight
             Primary,
             Secondary
         }
-        internal static bool IsPrimary(int n)
+        internal static bool IsPrimary(int mode)
         {
-            return (n == (int)HeightModeCheck.Mode.Primary);
+            return (mode == (int)HeightModeCheck.Mode.Primary);
         }
     }
 }
