@@ -149,8 +149,8 @@ namespace BririNia
                 // Numbering starts at 1 so that no triangle is painted the same as the black
                 // background. Only the low three bytes become the colour.
                 byte[] by = BitConverter.GetBytes(groundNumber);
-                SolidBrush sba = new SolidBrush(Color.FromArgb(255, by[0], by[1], by[2]));
-                g.FillPolygon(sba, pArray);
+                SolidBrush brush = new SolidBrush(Color.FromArgb(255, by[0], by[1], by[2]));
+                g.FillPolygon(brush, pArray);
                 groundNumber += 1;
             }
             g.Dispose();

@@ -261,20 +261,20 @@ namespace BririNia
         public bool CheckReadGroundVtkData()
         {
             var isValid = true;
-            int ct = 0;
-            while (ct < 3)
+            int step = 0;
+            while (step < 3)
             {
-                switch (ct)
+                switch (step)
                 {
                     case 0:
 
                         // points and indices must be not null
                         isValid &= (this.points == null) ? false : true;
-                        ct = 1;
+                        step = 1;
                         break;
                     case 1:
                         isValid &= (this.Indices == null) ? false : true;
-                        ct = 2;
+                        step = 2;
                         break;
                     case 2:
                         return isValid;

@@ -16,8 +16,8 @@ namespace OWLManager.OWLControl
         public MapRotateDialog(OWLRyubokuChart owlRyubokuChart)
         {
             int angle;
-            int nowroCount;
-            int trujiroCount;
+            int index;
+            int validCount;
             List<GpsData> gpsList;
 
             InitializeComponent();
@@ -35,19 +35,19 @@ namespace OWLManager.OWLControl
             trackBar1.ValueChanged += new EventHandler(trackBar1_ValueChanged);
             trackBarKakudo.ValueChanged += new EventHandler(trackBarKakudo_ValueChanged);
 
-            nowroCount = 0;
-            trujiroCount = 0;
+            index = 0;
+            validCount = 0;
 
             gpsList = ryubokuChart.ChosaData.gpsDataList;
 
             // Counts points whose latitude and longitude are both nonzero; the count is not used
             // afterwards.
-            for (nowroCount = 0; nowroCount < gpsList.Count; nowroCount++)
+            for (index = 0; index < gpsList.Count; index++)
             {
-                if (gpsList[nowroCount].Y == 0.0 || gpsList[nowroCount].X == 0.0)
+                if (gpsList[index].Y == 0.0 || gpsList[index].X == 0.0)
                     continue;
 
-                trujiroCount++;
+                validCount++;
             }
         }
 

@@ -468,18 +468,18 @@ namespace OWLManager.OWLControl
         {
             if (ThumbMouseUp != null)
             {
-                RangeBarThumbMouseUpEventArgs rertmue = new RangeBarThumbMouseUpEventArgs();
+                RangeBarThumbMouseUpEventArgs args = new RangeBarThumbMouseUpEventArgs();
                 if (isMinThumbClicked)
                 {
-                    rertmue.Thumb = RangeBarThumbMouseUpEventArgs.ThumbType.Min;
-                    rertmue.Value = this.MinValue;
+                    args.Thumb = RangeBarThumbMouseUpEventArgs.ThumbType.Min;
+                    args.Value = this.MinValue;
                 }
                 else if (isMaxThumbClicked)
                 {
-                    rertmue.Thumb = RangeBarThumbMouseUpEventArgs.ThumbType.Max;
-                    rertmue.Value = this.MaxValue;
+                    args.Thumb = RangeBarThumbMouseUpEventArgs.ThumbType.Max;
+                    args.Value = this.MaxValue;
                 }
-                ThumbMouseUp(this, rertmue);
+                ThumbMouseUp(this, args);
 
             }
         }
