@@ -70,10 +70,8 @@ namespace BririNia
             return TryRayHit(x, y, out distance);
         }
 
-        internal static float PlaneDistance(Vector3[] x, Vector3 y)
+        internal static float PlaneDistance(Vector3[] points, Vector3 point)
         {
-            Vector3[] points = x;
-            Vector3 point = y;
             Vector3 edge = Vector3.Subtract(points[1], points[0]);
             // A near-vertical edge in X would make the X slope blow up, so the Z axis is used
             // instead. If the edge is also flat in Z, the float division gives Infinity or NaN
@@ -87,11 +85,8 @@ namespace BririNia
             return points[0].Y + slopeX * (point.X - points[0].X);
         }
 
-        internal static float PolygonDepth(Vector3[] x, Vector3 y)
+        internal static float PolygonDepth(Vector3[] points, Vector3 point)
         {
-            Vector3[] points = x;
-            Vector3 point = y;
-
             // Each Y component here is a 2D cross product in XZ, a.Z*b.X - a.X*b.Z, so the weights
             // below are area ratios of the triangle's footprint.
             Vector3 crossSecond = CrossProduct(
