@@ -12,14 +12,14 @@ namespace BririNia
         /// The first edge that contains the point wins, so a point on a shared vertex is measured
         /// along the earlier edge. If no edge contains it, the height comes from the whole face.
         /// </summary>
-        internal static float ClipPolygonDistance(Vector3[] x, Vector3 y)
+        internal static float ClipPolygonDistance(Vector3[] triangle, Vector3 point)
         {
             Vector3[] points = new Vector3[3];
-            // x must have at least as many elements as points, or the copy throws
+            // triangle must have at least as many elements as points, or the copy throws
             // IndexOutOfRangeException.
             for (int i = 0; i < points.Length; i += 1)
             {
-                points[i] = x[i];
+                points[i] = triangle[i];
             }
 
             Vector3[] firstEdge = new Vector3[2];
@@ -34,40 +34,40 @@ namespace BririNia
             thirdEdge[0] = points[2];
             thirdEdge[1] = points[0];
 
-            bool onFirst = Intersects(firstEdge, y);
-            bool onSecond = Intersects(secondEdge, y);
-            bool onThird = Intersects(thirdEdge, y);
+            bool onFirst = Intersects(firstEdge, point);
+            bool onSecond = Intersects(secondEdge, point);
+            bool onThird = Intersects(thirdEdge, point);
 
             if (onFirst)
             {
-                return PlaneDistance(firstEdge, y);
+                return PlaneDistance(firstEdge, point);
             }
             if (onSecond)
             {
-                return PlaneDistance(secondEdge, y);
+                return PlaneDistance(secondEdge, point);
             }
             if (onThird)
             {
-                return PlaneDistance(thirdEdge, y);
+                return PlaneDistance(thirdEdge, point);
             }
-            return PolygonDepth(points, y);
+            return PolygonDepth(points, point);
         }
 
-        internal static bool TryRayHit(Vector3[] x, Vector3 y, out float distance)
+        internal static bool TryRayHit(Vector3[] points, Vector3 point, out float distance)
         {
-            Vector3 edge = Vector3.Subtract(x[1], x[0]);
-            Vector3 offset = Vector3.Subtract(y, x[0]);
+            Vector3 edge = Vector3.Subtract(points[1], points[0]);
+            Vector3 offset = Vector3.Subtract(point, points[0]);
             // This is the cross product of the edge and the offset projected onto the XZ plane. It
-            // is near zero when y lies on the line through the edge, seen from above.
+            // is near zero when point lies on the line through the edge, seen from above.
             distance = edge.X * offset.Z - edge.Z * offset.X;
             return Math.Abs(distance) < Tolerance;
         }
 
-        internal static bool Intersects(Vector3[] x, Vector3 y)
+        internal static bool Intersects(Vector3[] points, Vector3 point)
         {
             float distance = 0f;
             // Only the hit result is returned. The distance that TryRayHit writes is discarded.
-            return TryRayHit(x, y, out distance);
+            return TryRayHit(points, point, out distance);
         }
 
         internal static float PlaneDistance(Vector3[] points, Vector3 point)
@@ -114,12 +114,12 @@ namespace BririNia
             return points[0].Y + offset;
         }
 
-        internal static Vector3 CrossProduct(Vector3 x, Vector3 y)
+        internal static Vector3 CrossProduct(Vector3 a, Vector3 b)
         {
             // Right-handed result, e.g. (1,0,0) x (0,1,0) = (0,0,1).
-            float crossX = x.Y * y.Z - x.Z * y.Y;
-            float crossY = x.Z * y.X - x.X * y.Z;
-            float crossZ = x.X * y.Y - x.Y * y.X;
+            float crossX = a.Y * b.Z - a.Z * b.Y;
+            float crossY = a.Z * b.X - a.X * b.Z;
+            float crossZ = a.X * b.Y - a.Y * b.X;
             return new Vector3(crossX, crossY, crossZ);
         }
     }
