@@ -58,15 +58,15 @@ namespace OWLManager.Acquisition
             // 18 shows as 4.5.
             hosoriItem.TakasaChokeis.ConvertAll(chokei =>
             {
-                float x = (float)Math.Round(chokei.Takasa / 4f, 0),
-                    y = (float)Math.Round(chokei.Chokei / 4f, 1),
-                    z = (float)Math.Round(chokei.JissokuChokei / 4f, 1);
-                chokei.TakasaString = Convert.ToString(x);
-                chokei.ChokeiString = Convert.ToString(y);
+                float takasa = (float)Math.Round(chokei.Takasa / 4f, 0),
+                    chokeiValue = (float)Math.Round(chokei.Chokei / 4f, 1),
+                    jissokuChokei = (float)Math.Round(chokei.JissokuChokei / 4f, 1);
+                chokei.TakasaString = Convert.ToString(takasa);
+                chokei.ChokeiString = Convert.ToString(chokeiValue);
                 // A JissokuChokei of 3 means "no value" and is shown as empty in both derived
                 // columns. With the numbers above, the difference column shows 4.5 - 2.5 = 2.
-                chokei.JissokuChokeiString = chokei.JissokuChokei == 3f ? string.Empty : Convert.ToString(z);
-                chokei.ChokeiSa = chokei.JissokuChokei == 3f ? string.Empty : Convert.ToString(y - z);
+                chokei.JissokuChokeiString = chokei.JissokuChokei == 3f ? string.Empty : Convert.ToString(jissokuChokei);
+                chokei.ChokeiSa = chokei.JissokuChokei == 3f ? string.Empty : Convert.ToString(chokeiValue - jissokuChokei);
                 return chokei;
             });
 
@@ -85,15 +85,15 @@ namespace OWLManager.Acquisition
 
 		private void dataGridViewChosaData_CellValueChanged(Object sender, DataGridViewCellEventArgs e)
 		{
-            float z;
+            float jissokuChokei;
             // Only edits to the JissokuChokeiString column recalculate the difference.
             if (e.ColumnIndex != 2)
                 return;
-            float y = float.Parse(Convert.ToString(this.dataGridViewChosaData[1, e.RowIndex].Value));
+            float chokeiValue = float.Parse(Convert.ToString(this.dataGridViewChosaData[1, e.RowIndex].Value));
             // An entered value of 3, or text that does not parse, leaves the difference empty, the
             // same as on load.
-            if (float.TryParse(Convert.ToString(this.dataGridViewChosaData[2, e.RowIndex].Value), out z))
-                this.dataGridViewChosaData[3, e.RowIndex].Value = z != 3f ? Convert.ToString(y - z) : string.Empty;
+            if (float.TryParse(Convert.ToString(this.dataGridViewChosaData[2, e.RowIndex].Value), out jissokuChokei))
+                this.dataGridViewChosaData[3, e.RowIndex].Value = jissokuChokei != 3f ? Convert.ToString(chokeiValue - jissokuChokei) : string.Empty;
             else
                 this.dataGridViewChosaData[3, e.RowIndex].Value = string.Empty;
             // This flag is set only after the grid has been bound to a found item, so
@@ -108,16 +108,16 @@ namespace OWLManager.Acquisition
 
 		private void dataGridViewChosaData_CellValidating(Object sender, DataGridViewCellValidatingEventArgs e)
 		{
-            float z = 0;
-            DataGridView y = (DataGridView)sender;
-            if (e.RowIndex == y.NewRowIndex || !y.IsCurrentCellInEditMode)
+            float number = 0;
+            DataGridView grid = (DataGridView)sender;
+            if (e.RowIndex == grid.NewRowIndex || !grid.IsCurrentCellInEditMode)
                 return;
             string value = Convert.ToString(e.FormattedValue);
             if (value == string.Empty)
                 return;
             // An invalid number keeps the cell in edit mode. An empty entry is accepted, and it is
             // later saved as the "no value" marker.
-            if (!float.TryParse(value, out z))
+            if (!float.TryParse(value, out number))
                 e.Cancel = true;
         }
 

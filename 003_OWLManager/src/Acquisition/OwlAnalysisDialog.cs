@@ -571,9 +571,9 @@ namespace OWLManager.Acquisition
         /// 樹木重複除去解析の終了
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
-        /// <param name="x">イベント情報</param>
+        /// <param name="completedArgs">イベント情報</param>
         private void workerTanbokuProcess_RunWorkerCompleted(
-            object sender, RunWorkerCompletedEventArgs x)
+            object sender, RunWorkerCompletedEventArgs completedArgs)
         {
             // The tanboku time is stored in whole seconds, and the start tick is reset so the
             // merge time is measured from this point.
@@ -583,11 +583,11 @@ namespace OWLManager.Acquisition
 
             // Errors from DoWork land here rather than being thrown. The dialog is closed through
             // notifyDataMergeEnd before the message is shown.
-            if (x.Error != null)
+            if (completedArgs.Error != null)
             {
                 this._tanbokuAnalyzeTime = 0;
                 this.notifyDataMergeEnd(false, true);
-                MessageBox.Show(x.Error.ToString());
+                MessageBox.Show(completedArgs.Error.ToString());
                 return;
             }
 
@@ -595,7 +595,7 @@ namespace OWLManager.Acquisition
             {
                 Application.DoEvents();
 
-                if (x.Cancelled)
+                if (completedArgs.Cancelled)
                 {
                     this._tanbokuAnalyzeTime = 0;
                     this.notifyDataMergeEnd(true, false);
@@ -671,17 +671,17 @@ namespace OWLManager.Acquisition
         /// データマージ解析の終了
         /// </summary>
         /// <param name="sender">イベント発生オブジェクト</param>
-        /// <param name="x">イベント情報</param>
+        /// <param name="completedArgs">イベント情報</param>
         private void workerDataMerge_RunWorkerCompleted(
-            object sender, RunWorkerCompletedEventArgs x)
+            object sender, RunWorkerCompletedEventArgs completedArgs)
         {
             this._dataMergeEndTickCount = Environment.TickCount;
 
-            if (x.Error != null)
+            if (completedArgs.Error != null)
             {
                 this._mergeAnalyzeTime = 0;
                 this.notifyDataMergeEnd(false, true);
-                MessageBox.Show(x.Error.ToString());
+                MessageBox.Show(completedArgs.Error.ToString());
                 return;
             }
 
@@ -689,7 +689,7 @@ namespace OWLManager.Acquisition
             {
                 Application.DoEvents();
 
-                if (x.Cancelled)
+                if (completedArgs.Cancelled)
                 {
                     this._mergeAnalyzeTime = 0;
                     this.notifyDataMergeEnd(true, false);
