@@ -25,10 +25,6 @@ namespace OWLManager
             return path;
         }
 
-        /// <summary>Same rule as Ut.setNumericTextBox.</summary>
-        public static void SetNumericTextBox(TextBox textBox, int intDigits, bool isMinus, bool isDecimal, bool isEmpty)
-            => Ut.setNumericTextBox(textBox, intDigits, isMinus, isDecimal, isEmpty);
-
         /// <summary>Folder in which the analysis leaves its per-position results: the program's folder.</summary>
         public static string GetCalcWorkFolderPath()
         {

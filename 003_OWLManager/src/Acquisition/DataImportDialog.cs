@@ -352,7 +352,7 @@ namespace OWLManager.Acquisition
                 this.chkToggleView.Visible = this.LoadDataList() > 0;
 
                 OWLSetting importSetting = OWLSetting.Load();
-                Utility.SetNumericTextBox(this.txtDistance, 3, false, false, false);
+                UT.Ut.setNumericTextBox(this.txtDistance, 3, false, false, false);
                 float distance = importSetting.DistanceBaseLength;
                 this.txtDistance.Text = distance.ToString("");
                 this.chosaData.ImportLimit = 32767;
