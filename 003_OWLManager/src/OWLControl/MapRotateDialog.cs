@@ -84,9 +84,9 @@ namespace OWLManager.OWLControl
         void trackBar1_ValueChanged(object sender, EventArgs e)
         {
             double degree; // 度
-            TrackBar trackBar2 = (TrackBar)sender;
+            TrackBar trackBar = (TrackBar)sender;
 
-            degree = trackBar2.Value + (double)trackBarKakudo.Value / 10;
+            degree = trackBar.Value + (double)trackBarKakudo.Value / 10;
             ryubokuChart.RotateLayer(degree);
 
             // RotateEnded runs only while the left mouse button is held down.
@@ -102,9 +102,9 @@ namespace OWLManager.OWLControl
         void trackBarKakudo_ValueChanged(object sender, EventArgs e)
         {
             double degree;
-            TrackBar trackBar2 = (TrackBar)sender;
+            TrackBar trackBar = (TrackBar)sender;
 
-            degree = trackBar1.Value + (double)trackBar2.Value / 10;
+            degree = trackBar1.Value + (double)trackBar.Value / 10;
             ryubokuChart.RotateLayer(degree);
 
             if ((Control.MouseButtons & MouseButtons.Left) == MouseButtons.Left)
