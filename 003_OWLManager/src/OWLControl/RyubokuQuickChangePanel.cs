@@ -147,40 +147,40 @@ namespace OWLManager.OWLControl
 			// With no subscriber, a click on a status button does nothing.
 			if( this.RyubokuQuickChangeEventHandler != null)
 			{
-				RyubokuQuickChangeEventArgs q;
-				q = new RyubokuQuickChangeEventArgs();
-				q.Type = RyubokuQuickChangeType.ALL;
-				this.RyubokuQuickChangeEventHandler( this, q);
+				RyubokuQuickChangeEventArgs args;
+				args = new RyubokuQuickChangeEventArgs();
+				args.Type = RyubokuQuickChangeType.ALL;
+				this.RyubokuQuickChangeEventHandler( this, args);
 			}
 		}
 		void OnStopButtonClicked(object sender, EventArgs e)
 		{
 			if( this.RyubokuQuickChangeEventHandler != null)
 			{
-				RyubokuQuickChangeEventArgs q;
-				q = new RyubokuQuickChangeEventArgs();
-				q.Type = RyubokuQuickChangeType.INSIDE_CHOSA_AREA;
-				this.RyubokuQuickChangeEventHandler( this, q);
+				RyubokuQuickChangeEventArgs args;
+				args = new RyubokuQuickChangeEventArgs();
+				args.Type = RyubokuQuickChangeType.INSIDE_CHOSA_AREA;
+				this.RyubokuQuickChangeEventHandler( this, args);
 			}
 		}
 		void OnRightSideNormalButtonClicked(object sender, EventArgs e)
 		{
 			if( this.RyubokuQuickChangeEventHandler != null)
 			{
-				RyubokuQuickChangeEventArgs q;
-				q = new RyubokuQuickChangeEventArgs();
-				q.Type = RyubokuQuickChangeType.OUTSIDE_CHOSA_AREA;
-				this.RyubokuQuickChangeEventHandler( this, q);
+				RyubokuQuickChangeEventArgs args;
+				args = new RyubokuQuickChangeEventArgs();
+				args.Type = RyubokuQuickChangeType.OUTSIDE_CHOSA_AREA;
+				this.RyubokuQuickChangeEventHandler( this, args);
 			}
 		}
 		void OnBackSideNormalButtonClicked(object sender, EventArgs e)
 		{
 			if( this.RyubokuQuickChangeEventHandler != null)
 			{
-				RyubokuQuickChangeEventArgs q;
-				q = new RyubokuQuickChangeEventArgs();
-				q.Type = RyubokuQuickChangeType.FILTER;
-				this.RyubokuQuickChangeEventHandler( this, q);
+				RyubokuQuickChangeEventArgs args;
+				args = new RyubokuQuickChangeEventArgs();
+				args.Type = RyubokuQuickChangeType.FILTER;
+				this.RyubokuQuickChangeEventHandler( this, args);
 			}
 		}
 		
@@ -189,10 +189,10 @@ namespace OWLManager.OWLControl
 		{
 			if( this.RyubokuQuickChangeEventHandler != null)
 			{
-				RyubokuQuickChangeEventArgs q;
-				q = new RyubokuQuickChangeEventArgs();
-				q.Type = RyubokuQuickChangeType.OUTOF_FILTER;
-				this.RyubokuQuickChangeEventHandler( this, q);
+				RyubokuQuickChangeEventArgs args;
+				args = new RyubokuQuickChangeEventArgs();
+				args.Type = RyubokuQuickChangeType.OUTOF_FILTER;
+				this.RyubokuQuickChangeEventHandler( this, args);
 			}
 		}
 
