@@ -1128,7 +1128,7 @@ namespace OWLManager.Acquisition
                 items[Index_CountPerHa].SubItems[1].Text = (args.RyubokuNum / hectare).ToString("0.0");
                 // Rounds volume half up to four decimals before use. For example, 1.23456 →
                 // 12346.1 → 12346 → 1.2346.
-                args.ZaisekiSum = (double)(int)((args.ZaisekiSum + 0.00005) * hectareUnit) / (double)hectareUnit;
+                args.ZaisekiSum = (int)((args.ZaisekiSum + 0.00005) * hectareUnit) / (double)hectareUnit;
                 items[Index_VolumePerHa].SubItems[1].Text = ((float)args.ZaisekiSum / hectare).ToString("0.000");
             }
             else

@@ -491,7 +491,7 @@ namespace OWLManager.OWLControl
             // With the default width of 358 and a scale of 0..60: (358 - 56) / 60 ≈ 5.03 pixels
             // per value. Maximum equal to Minimum gives a division by zero in double, which yields
             // infinity rather than an exception.
-            pixelsPerValue = (double)barWidth / (double)(Maximum - Minimum);
+            pixelsPerValue = (double)barWidth / (Maximum - Minimum);
         }
         private int calculateThumbX(double value)
         {
@@ -629,8 +629,8 @@ namespace OWLManager.OWLControl
                 // Display value = value × ValueRatio / 10^ToolTipDecimal. For example, value 45
                 // with ratio 1.0 and 1 decimal shows 4.5.
                 double divisor = Math.Pow(10.0, ToolTipDecimal);
-                double minDisplayValue = (double)(MinValue * ValueRatio) / divisor;
-                double maxDisplayValue = (double)(MaxValue * ValueRatio) / divisor;
+                double minDisplayValue = MinValue * ValueRatio / divisor;
+                double maxDisplayValue = MaxValue * ValueRatio / divisor;
                 string fullText = string.Concat(minDisplayValue.ToString(ToolTipFormat), " ~ ",
                     maxDisplayValue.ToString(ToolTipFormat), ToolTipUnit);
                 Size size = TextRenderer.MeasureText(fullText, Font);
@@ -651,13 +651,13 @@ namespace OWLManager.OWLControl
             if (!isMaxThumbClicked && (isMouseOverMinThumb || isMinThumbClicked))
             {
                 thumbX = calculateThumbX(MinValue);
-                double displayValue = (double)(MinValue * ValueRatio) / divisor;
+                double displayValue = MinValue * ValueRatio / divisor;
                 toolTipText = string.Concat(displayValue.ToString(ToolTipFormat), ToolTipUnit);
             }
             else if (!isMinThumbClicked && (isMouseOverMaxThumb || isMaxThumbClicked))
             {
                 thumbX = calculateThumbX(MaxValue);
-                double displayValue = (double)(MaxValue * ValueRatio) / divisor;
+                double displayValue = MaxValue * ValueRatio / divisor;
                 toolTipText = string.Concat(displayValue.ToString(ToolTipFormat), ToolTipUnit);
             }
 
