@@ -1,7 +1,7 @@
 namespace a
 {internal class StateCheck
     {internal static bool IsActive(int state)
-        {return state == 1;
+        {return state == (int)State.Active;
         }private enum State
         {None = 0,Active = 1,Other = 2
         }}}
