@@ -130,8 +130,7 @@ namespace BririNia
             // The index was read from the image built from this same groundVtk, so it must come
             // from the same GroundData.
             Vector3[] nowTriangleArray = groundVtk.GetTriangle(triangleIndex);
-            float groundhight = MathFunction.ClipPolygonDistance(nowTriangleArray, nowPosition);
-            return groundhight;
+            return MathFunction.ClipPolygonDistance(nowTriangleArray, nowPosition);
         }
     }
 }

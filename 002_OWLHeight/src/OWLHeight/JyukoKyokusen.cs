@@ -265,10 +265,9 @@ namespace OWLHeight
             for (int i = 0; i < cnt; i++)
             {
                 string name = JyushuNameList[i];
-                string tname = NameNormalizer.NormalizeName(name);
 
                 // 変更がある場合は変更を行う
-                JyushuNameList[i] = tname;
+                JyushuNameList[i] = NameNormalizer.NormalizeName(name);
             }
         }
 

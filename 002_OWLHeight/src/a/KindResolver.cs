@@ -14,7 +14,7 @@ namespace a
         /// first or an alternative spelling falls to Other. The other standard names Normalize can
         /// produce, such as m.em() or m.fb(), also give Other.
         /// </summary>
-        static bool Contains(List<string> names, string name) { bool found = names.IndexOf(name) >= 0; return found; }internal static string Normalize(string name)
+        static bool Contains(List<string> names, string name) { return names.IndexOf(name) >= 0; }internal static string Normalize(string name)
         {string result = name;
 // Groups are tried top to bottom and the first match wins, so a spelling listed in two groups maps
 // to the earlier group's standard name. Every Compare method is a plain ordinal ==, so case or
