@@ -15,7 +15,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Import list, analysis through the engine stand-in, survey view (issue 9). One class: the
+    /// Import list, analysis through the engine stand-in, survey view. One class: the
     /// analysis works in the program folder, so these run one after another.
     /// </summary>
     public class ImportTests : IDisposable
