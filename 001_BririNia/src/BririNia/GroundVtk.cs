@@ -77,7 +77,6 @@ namespace BririNia
             string[] elements = null;
             string strData = null;
             float val1, val2, val3;
-            eVtkDataType eVDTdataDef = eVtkDataType.NOTDATA;
             try
             {
                 StreamReader sr = File.OpenText(path);
@@ -95,8 +94,7 @@ namespace BririNia
                             // Lines naming no known block, such as the version, title, ASCII and
                             // DATASET lines, leave isHeadered false and are skipped.
                             isHeadered = !(eVDT == eVtkDataType.NOTDATA);
-                            eVDTdataDef = eVDT;
-                            switch (eVDTdataDef)
+                            switch (eVDT)
                             {
                                 case eVtkDataType.POINTS:
                                     // The second token is the count of lines in the block. The
