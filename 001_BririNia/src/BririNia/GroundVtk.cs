@@ -72,7 +72,7 @@ namespace BririNia
         {
             char[] splitter = new char[] { ' ' };
             bool isHeadered = false;
-            eVtkDataType eVDT = eVtkDataType.NOTDATA;
+            eVtkDataType dataType = eVtkDataType.NOTDATA;
             int numPoint = 0;
             string[] elements = null;
             string strData = null;
@@ -90,11 +90,11 @@ namespace BririNia
                             data = sr.ReadLine().Trim();
                             elements = data.Split(splitter);
                             strData = elements[0].Trim();
-                            eVDT = this.GetVtkDataType(strData);
+                            dataType = this.GetVtkDataType(strData);
                             // Lines naming no known block, such as the version, title, ASCII and
                             // DATASET lines, leave isHeadered false and are skipped.
-                            isHeadered = !(eVDT == eVtkDataType.NOTDATA);
-                            switch (eVDT)
+                            isHeadered = !(dataType == eVtkDataType.NOTDATA);
+                            switch (dataType)
                             {
                                 case eVtkDataType.POINTS:
                                     // The second token is the count of lines in the block. The
@@ -112,7 +112,7 @@ namespace BririNia
                         }
                         else
                         {
-                            switch (eVDT)
+                            switch (dataType)
                             {
                                 case eVtkDataType.POINTS:
                                     var points = new Vector3[numPoint];
@@ -141,7 +141,7 @@ namespace BririNia
                                 case eVtkDataType.TRIANGLE_STRIPS:
                                 case eVtkDataType.POLYGONS:
                                     int numVertex = 0;
-                                    if (eVDT == eVtkDataType.TRIANGLE_STRIPS)
+                                    if (dataType == eVtkDataType.TRIANGLE_STRIPS)
                                     {
                                         numVertex = 3;
                                     }
@@ -153,7 +153,7 @@ namespace BririNia
                                         elements = data.Split(splitter, StringSplitOptions.RemoveEmptyEntries);
                                         // The vertex count is taken from the first polygon only,
                                         // and every later line is read with that same count.
-                                        if (eVDT == eVtkDataType.POLYGONS && i == 0)
+                                        if (dataType == eVtkDataType.POLYGONS && i == 0)
                                         {
                                             numVertex = int.Parse(elements[0]);
                                         }
@@ -237,19 +237,19 @@ namespace BririNia
         /// </summary>
         private eVtkDataType GetVtkDataType(string str)
         {
-            eVtkDataType eVDT = eVtkDataType.NOTDATA;
+            eVtkDataType dataType = eVtkDataType.NOTDATA;
             int i;
             int length = Enum.GetNames(typeof(eVtkDataType)).Length;
             for (i = 0; i < length; i++)
             {
                 if (i != 0 && str.Contains(stringDataType[i]))
                 {
-                    eVDT = (eVtkDataType)i;
+                    dataType = (eVtkDataType)i;
                     break;
                 }
             }
 
-            return eVDT;
+            return dataType;
         }
 
         /// <summary>
