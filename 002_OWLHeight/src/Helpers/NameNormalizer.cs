@@ -25,14 +25,14 @@ namespace Helpers
         /// <summary>
         /// 樹種チェッカー
         /// </summary>
-        /// <param name="tj">対象樹種名</param>
+        /// <param name="specieName">対象樹種名</param>
         /// <returns>対象とは一致しません: Other</returns>
-        internal static NameGroup ClassifyName(string tj)
+        internal static NameGroup ClassifyName(string specieName)
         {
             // Only the representative name of each group is listed here, so an alias is classified
             // as Other unless it was passed through NormalizeName first.
             List<string> primaryNameList = new List<string>() { (string)StringTable.DecodedString08() };
-            bool isPrimary = IsKnownSpecieName(primaryNameList, tj);
+            bool isPrimary = IsKnownSpecieName(primaryNameList, specieName);
 
             // The groups are tested in order Primary, Secondary, Tertiary. The first match wins.
             if (isPrimary == true)
@@ -42,7 +42,7 @@ namespace Helpers
             else
             {
                 List<string> secondaryNameList = new List<string>() { (string)StringTable.DecodedString11() };
-                bool isSecondary = IsKnownSpecieName(secondaryNameList, tj);
+                bool isSecondary = IsKnownSpecieName(secondaryNameList, specieName);
                 if (isSecondary == true)
                 {
                     return NameGroup.Secondary;
@@ -50,7 +50,7 @@ namespace Helpers
                 else
                 {
                     List<string> tertiaryNameList = new List<string>() { (string)StringTable.DecodedString19() };
-                    bool isTertiary = IsKnownSpecieName(tertiaryNameList, tj);
+                    bool isTertiary = IsKnownSpecieName(tertiaryNameList, specieName);
                     if (isTertiary == true)
                     {
                         return NameGroup.Tertiary;
@@ -68,13 +68,13 @@ namespace Helpers
         /// 知られた樹種の名前であるかの判断
         /// </summary>
         /// <param name="nameList">名前のリスト</param>
-        /// <param name="tj">確認対象の樹種名</param>
+        /// <param name="specieName">確認対象の樹種名</param>
         /// <returns>true: 知られた樹種の名前である。false: それ以外</returns>
-        private static bool IsKnownSpecieName(List<string> nameList, string tj)
+        private static bool IsKnownSpecieName(List<string> nameList, string specieName)
         {
             // IndexOf uses the default string equality, which is ordinal and case-sensitive, so
             // names differing only in case or width do not match.
-            int idx = nameList.IndexOf(tj);
+            int idx = nameList.IndexOf(specieName);
             bool isKnown = idx >= 0;
 
             return isKnown;

@@ -275,9 +275,9 @@ namespace OWLHeight
         /// The comparison is exact and case-sensitive, so names should be normalized on both sides
         /// first. This throws if JyushuNameList was never set.
         /// </summary>
-        internal bool ContainsName(string tj)
+        internal bool ContainsName(string specieName)
         {
-            int idx = JyushuNameList.IndexOf(tj);
+            int idx = JyushuNameList.IndexOf(specieName);
             bool ret = idx >= 0;
             
             return ret;
