@@ -88,7 +88,7 @@ namespace Helpers
         {
             // The input is returned unchanged when no alias group matches. A null input never
             // equals a table entry, so it also comes back as null.
-            string tj = specieName;
+            string normalizedName = specieName;
 
             // Each group maps its aliases onto its first entry. The branches are tested top to
             // bottom, so a string listed in two groups would map to the earlier group.
@@ -99,14 +99,14 @@ namespace Helpers
             {
                 // Representative name of the first group. ClassifyName compares against this same
                 // entry.
-                tj = (string)StringTable.DecodedString08();
+                normalizedName = (string)StringTable.DecodedString08();
             }
             else if (specieName == (string)StringTable.DecodedString11() ||
                      specieName == (string)StringTable.DecodedString11() ||
                      specieName == (string)StringTable.DecodedString12() ||
                      specieName == (string)StringTable.DecodedString13())
             {
-                tj = (string)StringTable.DecodedString11();
+                normalizedName = (string)StringTable.DecodedString11();
             }
             else if (specieName == (string)StringTable.DecodedString14() ||
                      specieName == (string)StringTable.DecodedString14() ||
@@ -115,7 +115,7 @@ namespace Helpers
                      specieName == (string)StringTable.DecodedString17() ||
                      specieName == (string)StringTable.DecodedString18())
             {
-                tj = (string)StringTable.DecodedString14();
+                normalizedName = (string)StringTable.DecodedString14();
             }
             else if (specieName == (string)StringTable.DecodedString19() ||
                      specieName == (string)StringTable.DecodedString19() ||
@@ -124,7 +124,7 @@ namespace Helpers
                      specieName == (string)StringTable.DecodedString22() ||
                      specieName == (string)StringTable.DecodedString23())
             {
-                tj = (string)StringTable.DecodedString19();
+                normalizedName = (string)StringTable.DecodedString19();
             }
             else if (specieName == (string)StringTable.DecodedString24() ||
                      specieName == (string)StringTable.DecodedString24() ||
@@ -133,7 +133,7 @@ namespace Helpers
                      specieName == (string)StringTable.DecodedString27() ||
                      specieName == (string)StringTable.DecodedString28())
             {
-                tj = (string)StringTable.DecodedString24();
+                normalizedName = (string)StringTable.DecodedString24();
             }
             else if (specieName == (string)StringTable.DecodedString29() ||
                      specieName == (string)StringTable.DecodedString29() ||
@@ -142,11 +142,11 @@ namespace Helpers
                      specieName == (string)StringTable.DecodedString32() ||
                      specieName == (string)StringTable.DecodedString33())
             {
-                tj = (string)StringTable.DecodedString29();
+                normalizedName = (string)StringTable.DecodedString29();
             }
 
             // The result is either one of the six representative names or the untouched input.
-            return tj;
+            return normalizedName;
         }
     }
 }
