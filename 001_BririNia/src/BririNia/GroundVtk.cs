@@ -72,12 +72,11 @@ namespace BririNia
         {
             char[] splitter = new char[] { ' ' };
             bool isHeadered = false;
-            eVtkDataType eVDT = eVtkDataType.NOTDATA;
+            eVtkDataType dataType = eVtkDataType.NOTDATA;
             int numPoint = 0;
             string[] elements = null;
             string strData = null;
             float val1, val2, val3;
-            eVtkDataType eVDTdataDef = eVtkDataType.NOTDATA;
             try
             {
                 StreamReader sr = File.OpenText(path);
@@ -91,12 +90,11 @@ namespace BririNia
                             data = sr.ReadLine().Trim();
                             elements = data.Split(splitter);
                             strData = elements[0].Trim();
-                            eVDT = this.GetVtkDataType(strData);
+                            dataType = this.GetVtkDataType(strData);
                             // Lines naming no known block, such as the version, title, ASCII and
                             // DATASET lines, leave isHeadered false and are skipped.
-                            isHeadered = !(eVDT == eVtkDataType.NOTDATA);
-                            eVDTdataDef = eVDT;
-                            switch (eVDTdataDef)
+                            isHeadered = !(dataType == eVtkDataType.NOTDATA);
+                            switch (dataType)
                             {
                                 case eVtkDataType.POINTS:
                                     // The second token is the count of lines in the block. The
@@ -114,7 +112,7 @@ namespace BririNia
                         }
                         else
                         {
-                            switch (eVDT)
+                            switch (dataType)
                             {
                                 case eVtkDataType.POINTS:
                                     var points = new Vector3[numPoint];
@@ -143,7 +141,7 @@ namespace BririNia
                                 case eVtkDataType.TRIANGLE_STRIPS:
                                 case eVtkDataType.POLYGONS:
                                     int numVertex = 0;
-                                    if (eVDT == eVtkDataType.TRIANGLE_STRIPS)
+                                    if (dataType == eVtkDataType.TRIANGLE_STRIPS)
                                     {
                                         numVertex = 3;
                                     }
@@ -155,7 +153,7 @@ namespace BririNia
                                         elements = data.Split(splitter, StringSplitOptions.RemoveEmptyEntries);
                                         // The vertex count is taken from the first polygon only,
                                         // and every later line is read with that same count.
-                                        if (eVDT == eVtkDataType.POLYGONS && i == 0)
+                                        if (dataType == eVtkDataType.POLYGONS && i == 0)
                                         {
                                             numVertex = int.Parse(elements[0]);
                                         }
@@ -239,19 +237,19 @@ namespace BririNia
         /// </summary>
         private eVtkDataType GetVtkDataType(string str)
         {
-            eVtkDataType eVDT = eVtkDataType.NOTDATA;
+            eVtkDataType dataType = eVtkDataType.NOTDATA;
             int i;
             int length = Enum.GetNames(typeof(eVtkDataType)).Length;
             for (i = 0; i < length; i++)
             {
                 if (i != 0 && str.Contains(stringDataType[i]))
                 {
-                    eVDT = (eVtkDataType)i;
+                    dataType = (eVtkDataType)i;
                     break;
                 }
             }
 
-            return eVDT;
+            return dataType;
         }
 
         /// <summary>
@@ -261,20 +259,20 @@ namespace BririNia
         public bool CheckReadGroundVtkData()
         {
             var isValid = true;
-            int ct = 0;
-            while (ct < 3)
+            int step = 0;
+            while (step < 3)
             {
-                switch (ct)
+                switch (step)
                 {
                     case 0:
 
                         // points and indices must be not null
                         isValid &= (this.points == null) ? false : true;
-                        ct = 1;
+                        step = 1;
                         break;
                     case 1:
                         isValid &= (this.Indices == null) ? false : true;
-                        ct = 2;
+                        step = 2;
                         break;
                     case 2:
                         return isValid;

@@ -25,14 +25,14 @@ namespace Helpers
         /// <summary>
         /// 樹種チェッカー
         /// </summary>
-        /// <param name="tj">対象樹種名</param>
+        /// <param name="specieName">対象樹種名</param>
         /// <returns>対象とは一致しません: Other</returns>
-        internal static NameGroup ClassifyName(string tj)
+        internal static NameGroup ClassifyName(string specieName)
         {
             // Only the representative name of each group is listed here, so an alias is classified
             // as Other unless it was passed through NormalizeName first.
             List<string> primaryNameList = new List<string>() { (string)StringTable.DecodedString08() };
-            bool isPrimary = IsKnownSpecieName(primaryNameList, tj);
+            bool isPrimary = IsKnownSpecieName(primaryNameList, specieName);
 
             // The groups are tested in order Primary, Secondary, Tertiary. The first match wins.
             if (isPrimary == true)
@@ -42,7 +42,7 @@ namespace Helpers
             else
             {
                 List<string> secondaryNameList = new List<string>() { (string)StringTable.DecodedString11() };
-                bool isSecondary = IsKnownSpecieName(secondaryNameList, tj);
+                bool isSecondary = IsKnownSpecieName(secondaryNameList, specieName);
                 if (isSecondary == true)
                 {
                     return NameGroup.Secondary;
@@ -50,7 +50,7 @@ namespace Helpers
                 else
                 {
                     List<string> tertiaryNameList = new List<string>() { (string)StringTable.DecodedString19() };
-                    bool isTertiary = IsKnownSpecieName(tertiaryNameList, tj);
+                    bool isTertiary = IsKnownSpecieName(tertiaryNameList, specieName);
                     if (isTertiary == true)
                     {
                         return NameGroup.Tertiary;
@@ -68,13 +68,13 @@ namespace Helpers
         /// 知られた樹種の名前であるかの判断
         /// </summary>
         /// <param name="nameList">名前のリスト</param>
-        /// <param name="tj">確認対象の樹種名</param>
+        /// <param name="specieName">確認対象の樹種名</param>
         /// <returns>true: 知られた樹種の名前である。false: それ以外</returns>
-        private static bool IsKnownSpecieName(List<string> nameList, string tj)
+        private static bool IsKnownSpecieName(List<string> nameList, string specieName)
         {
             // IndexOf uses the default string equality, which is ordinal and case-sensitive, so
             // names differing only in case or width do not match.
-            int idx = nameList.IndexOf(tj);
+            int idx = nameList.IndexOf(specieName);
             bool isKnown = idx >= 0;
 
             return isKnown;
@@ -88,7 +88,7 @@ namespace Helpers
         {
             // The input is returned unchanged when no alias group matches. A null input never
             // equals a table entry, so it also comes back as null.
-            string tj = specieName;
+            string normalizedName = specieName;
 
             // Each group maps its aliases onto its first entry. The branches are tested top to
             // bottom, so a string listed in two groups would map to the earlier group.
@@ -99,14 +99,14 @@ namespace Helpers
             {
                 // Representative name of the first group. ClassifyName compares against this same
                 // entry.
-                tj = (string)StringTable.DecodedString08();
+                normalizedName = (string)StringTable.DecodedString08();
             }
             else if (specieName == (string)StringTable.DecodedString11() ||
                      specieName == (string)StringTable.DecodedString11() ||
                      specieName == (string)StringTable.DecodedString12() ||
                      specieName == (string)StringTable.DecodedString13())
             {
-                tj = (string)StringTable.DecodedString11();
+                normalizedName = (string)StringTable.DecodedString11();
             }
             else if (specieName == (string)StringTable.DecodedString14() ||
                      specieName == (string)StringTable.DecodedString14() ||
@@ -115,7 +115,7 @@ namespace Helpers
                      specieName == (string)StringTable.DecodedString17() ||
                      specieName == (string)StringTable.DecodedString18())
             {
-                tj = (string)StringTable.DecodedString14();
+                normalizedName = (string)StringTable.DecodedString14();
             }
             else if (specieName == (string)StringTable.DecodedString19() ||
                      specieName == (string)StringTable.DecodedString19() ||
@@ -124,7 +124,7 @@ namespace Helpers
                      specieName == (string)StringTable.DecodedString22() ||
                      specieName == (string)StringTable.DecodedString23())
             {
-                tj = (string)StringTable.DecodedString19();
+                normalizedName = (string)StringTable.DecodedString19();
             }
             else if (specieName == (string)StringTable.DecodedString24() ||
                      specieName == (string)StringTable.DecodedString24() ||
@@ -133,7 +133,7 @@ namespace Helpers
                      specieName == (string)StringTable.DecodedString27() ||
                      specieName == (string)StringTable.DecodedString28())
             {
-                tj = (string)StringTable.DecodedString24();
+                normalizedName = (string)StringTable.DecodedString24();
             }
             else if (specieName == (string)StringTable.DecodedString29() ||
                      specieName == (string)StringTable.DecodedString29() ||
@@ -142,11 +142,11 @@ namespace Helpers
                      specieName == (string)StringTable.DecodedString32() ||
                      specieName == (string)StringTable.DecodedString33())
             {
-                tj = (string)StringTable.DecodedString29();
+                normalizedName = (string)StringTable.DecodedString29();
             }
 
             // The result is either one of the six representative names or the untouched input.
-            return tj;
+            return normalizedName;
         }
     }
 }

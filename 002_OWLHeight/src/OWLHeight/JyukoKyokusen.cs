@@ -265,10 +265,9 @@ namespace OWLHeight
             for (int i = 0; i < cnt; i++)
             {
                 string name = JyushuNameList[i];
-                string tname = NameNormalizer.NormalizeName(name);
 
                 // 変更がある場合は変更を行う
-                JyushuNameList[i] = tname;
+                JyushuNameList[i] = NameNormalizer.NormalizeName(name);
             }
         }
 
@@ -276,9 +275,9 @@ namespace OWLHeight
         /// The comparison is exact and case-sensitive, so names should be normalized on both sides
         /// first. This throws if JyushuNameList was never set.
         /// </summary>
-        internal bool ContainsName(string tj)
+        internal bool ContainsName(string specieName)
         {
-            int idx = JyushuNameList.IndexOf(tj);
+            int idx = JyushuNameList.IndexOf(specieName);
             bool ret = idx >= 0;
             
             return ret;

@@ -16,8 +16,8 @@ namespace OWLManager.OWLControl
         public MapRotateDialog(OWLRyubokuChart owlRyubokuChart)
         {
             int angle;
-            int nowroCount;
-            int trujiroCount;
+            int index;
+            int validCount;
             List<GpsData> gpsList;
 
             InitializeComponent();
@@ -35,19 +35,19 @@ namespace OWLManager.OWLControl
             trackBar1.ValueChanged += new EventHandler(trackBar1_ValueChanged);
             trackBarKakudo.ValueChanged += new EventHandler(trackBarKakudo_ValueChanged);
 
-            nowroCount = 0;
-            trujiroCount = 0;
+            index = 0;
+            validCount = 0;
 
             gpsList = ryubokuChart.ChosaData.gpsDataList;
 
             // Counts points whose latitude and longitude are both nonzero; the count is not used
             // afterwards.
-            for (nowroCount = 0; nowroCount < gpsList.Count; nowroCount++)
+            for (index = 0; index < gpsList.Count; index++)
             {
-                if (gpsList[nowroCount].Y == 0.0 || gpsList[nowroCount].X == 0.0)
+                if (gpsList[index].Y == 0.0 || gpsList[index].X == 0.0)
                     continue;
 
-                trujiroCount++;
+                validCount++;
             }
         }
 
@@ -84,9 +84,9 @@ namespace OWLManager.OWLControl
         void trackBar1_ValueChanged(object sender, EventArgs e)
         {
             double degree; // 度
-            TrackBar trackBar2 = (TrackBar)sender;
+            TrackBar trackBar = (TrackBar)sender;
 
-            degree = trackBar2.Value + (double)trackBarKakudo.Value / 10;
+            degree = trackBar.Value + (double)trackBarKakudo.Value / 10;
             ryubokuChart.RotateLayer(degree);
 
             // RotateEnded runs only while the left mouse button is held down.
@@ -102,9 +102,9 @@ namespace OWLManager.OWLControl
         void trackBarKakudo_ValueChanged(object sender, EventArgs e)
         {
             double degree;
-            TrackBar trackBar2 = (TrackBar)sender;
+            TrackBar trackBar = (TrackBar)sender;
 
-            degree = trackBar1.Value + (double)trackBar2.Value / 10;
+            degree = trackBar1.Value + (double)trackBar.Value / 10;
             ryubokuChart.RotateLayer(degree);
 
             if ((Control.MouseButtons & MouseButtons.Left) == MouseButtons.Left)
