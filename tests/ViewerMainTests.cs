@@ -73,7 +73,7 @@ namespace Tests
                 {
                     form.Show();
                     Application.DoEvents();
-                    body(form, OwlTests.ChartMenuTests.Field<View3D>(form, "gz"));
+                    body(form, OwlTests.ChartMenuTests.Field<View3D>(form, "view3D"));
                     form.Close();
                 }
             });
@@ -165,9 +165,9 @@ namespace Tests
             {
                 Assert.True(form.OpenChosaData(survey));
                 // jx cannot fill the combo (its column names are hidden strings), so the ids are listed here
-                var hw = OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "hw");
-                hw.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
-                hw.SelectedIndex = 3;
+                var ryubokuIDComboBox = OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "ryubokuIDComboBox");
+                ryubokuIDComboBox.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
+                ryubokuIDComboBox.SelectedIndex = 3;
                 Assert.Equal(3, view.SelectedTreeID);
                 var tree = view.TreeInfos[3];
                 Assert.True(PumpUntil(() => new Vector2(-view.m_Position.X - tree.X, view.m_Position.Z - tree.Y).Length < 0.1f));
@@ -239,7 +239,7 @@ namespace Tests
                 // the read-error message comes from the hidden message table, so the open stops there
                 Assert.False(form.OpenChosaData(survey));
                 Assert.Empty(view.TreeInfos);
-                Assert.False(OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "hw").Enabled);
+                Assert.False(OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "ryubokuIDComboBox").Enabled);
 
                 File.Delete(Path.Combine(survey, "ground.vtk"));
                 MakeSurvey(ground: false);
@@ -281,11 +281,11 @@ namespace Tests
             {
                 WithMainForm((form, view) =>
                 {
-                    var treeOperation = (FormTreeOperation)OwlTests.ChartMenuTests.Field<Owl.Walker.SideMenu.SideMenuContainer>(form, "gy").FormTreeOperation;
+                    var treeOperation = (FormTreeOperation)OwlTests.ChartMenuTests.Field<Owl.Walker.SideMenu.SideMenuContainer>(form, "sideMenuContainer").FormTreeOperation;
                     Assert.True(form.OpenChosaData(survey));
-                    var hw = OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "hw");
-                    hw.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
-                    hw.SelectedIndex = 2;
+                    var ryubokuIDComboBox = OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "ryubokuIDComboBox");
+                    ryubokuIDComboBox.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
+                    ryubokuIDComboBox.SelectedIndex = 2;
                     var textBoxHeight = OwlTests.ChartMenuTests.Field<TextBox>(treeOperation, "textBoxHeight");
                     Assert.Equal(view.TreeInfos[2].Height.ToString("0.00"), textBoxHeight.Text);
                     // the user turns to the tree-operation tab

@@ -47,26 +47,25 @@ namespace Owl.Walker
 
         public delegate void InvokeLogMessageDelegate(string message);
 
-        private View3D gz;
-        private SideMenuContainer gy;
-        private SideMenuContainer AnStlAnStl { get { return gy; } }
+        private View3D view3D;
+        private SideMenuContainer sideMenuContainer;
         private MenuStrip menuStrip;
         private ToolStrip toolStrip;
-        private ToolStripComboBox hw;
-        private ToolStripComboBox C9vIpC9vIp;
-        private ToolStripComboBox hu;
-        private ToolStripComboBox WaCAV0WaCAV0;
+        private ToolStripComboBox ryubokuIDComboBox;
+        private ToolStripComboBox shortTreeComboBox;
+        private ToolStripComboBox scanPosComboBox;
+        private ToolStripComboBox ryubokuSelectComboBox;
         private StatusStrip statusStrip;
         private ToolStripStatusLabel statusLabel;
         /// <summary>THETA画像ビューア (stand-in; may be null)</summary>
-        private THETAViewer ha;
+        private THETAViewer thetaViewer;
         private ImageReadParameter ThetaImageReadParameter;
         private ServiceHost serviceHost;
 
         /// <summary>地面VTKファイル名</summary>
-        private string gx = "ground.vtk";
+        private string groundVtkFileName = "ground.vtk";
         /// <summary>読み込み済みの地面VTKのパス</summary>
-        private string hd = "";
+        private string loadedGroundVtkPath = "";
         private bool ComboSelectEventFlag = true;
 
         /// <summary>起動時に開く計測データフォルダ (command line)</summary>
@@ -75,42 +74,42 @@ namespace Owl.Walker
         public FormMain()
         {
             InitializeComponent();
-            ha = new THETAViewer();
+            thetaViewer = new THETAViewer();
         }
 
         private void InitializeComponent()
         {
-            gz = new View3D { Dock = DockStyle.Fill };
-            gy = new SideMenuContainer(gz) { Dock = DockStyle.Right, Width = 300 };
-            var formTreeOperation = gy.FormTreeOperation as FormTreeOperation;
-            gz.SetFormMainFunction(ReflectSelectedScanPosIndexToComboBox, AddTempTreeToComboBox, DeleteTempTreeFromComboBox,
+            view3D = new View3D { Dock = DockStyle.Fill };
+            sideMenuContainer = new SideMenuContainer(view3D) { Dock = DockStyle.Right, Width = 300 };
+            var formTreeOperation = sideMenuContainer.FormTreeOperation as FormTreeOperation;
+            view3D.SetFormMainFunction(ReflectSelectedScanPosIndexToComboBox, AddTempTreeToComboBox, DeleteTempTreeFromComboBox,
                 formTreeOperation == null ? null : new Action<int, FormTreeOperation.eTreeChangeableParameter>(formTreeOperation.UpdateTreeWindowParameter));
-            gz.KeyDown += jt;
-            gz.KeyUp += b5eJI0;
+            view3D.KeyDown += jt;
+            view3D.KeyUp += b5eJI0;
 
-            hw = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
-            C9vIpC9vIp = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
-            WaCAV0WaCAV0 = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
-            WaCAV0WaCAV0.Items.AddRange(new RyubokuSelectComboBoxItems().TextArray);
-            hu = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
-            hw.SelectedIndexChanged += kd;
-            C9vIpC9vIp.SelectedIndexChanged += ke;
-            hu.SelectedIndexChanged += ScanPosComboBox_SelectedIndexChanged;
+            ryubokuIDComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            shortTreeComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            ryubokuSelectComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            ryubokuSelectComboBox.Items.AddRange(new RyubokuSelectComboBoxItems().TextArray);
+            scanPosComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+            ryubokuIDComboBox.SelectedIndexChanged += kd;
+            shortTreeComboBox.SelectedIndexChanged += ke;
+            scanPosComboBox.SelectedIndexChanged += ScanPosComboBox_SelectedIndexChanged;
             toolStrip = new ToolStrip();
             toolStrip.Items.AddRange(new ToolStripItem[] {
-                new ToolStripLabel("Tree ID"), hw, new ToolStripLabel("No."), C9vIpC9vIp, WaCAV0WaCAV0,
-                new ToolStripSeparator(), new ToolStripLabel("Scan position"), hu });
+                new ToolStripLabel("Tree ID"), ryubokuIDComboBox, new ToolStripLabel("No."), shortTreeComboBox, ryubokuSelectComboBox,
+                new ToolStripSeparator(), new ToolStripLabel("Scan position"), scanPosComboBox });
 
             var captureManager = new ScreenCaptureManager();
             var captureMenu = new ToolStripMenuItem("Capture");
-            captureMenu.DropDownItems.Add("To file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, gz));
+            captureMenu.DropDownItems.Add("To file...", null, (sender, e) => captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.File, view3D));
             // The capture copies screen pixels. Under Mono the drop-down, closed before the click runs, is still on the screen
             // then, and its pixels stay on the view until the view repaints: the capture runs once the message loop has
             // turned (BeginInvoke) and repaints the view first.
             captureMenu.DropDownItems.Add("To clipboard", null, (sender, e) => BeginInvoke((MethodInvoker)(() =>
             {
-                gz.Refresh();
-                captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, gz);
+                view3D.Refresh();
+                captureManager.ScreenCapture(ScreenCaptureManager.OutputSakiType.Clipboard, view3D);
             })));
             var helpMenu = new ToolStripMenuItem("Help");
             helpMenu.DropDownItems.Add("Help...", null, (sender, e) => new FormHelp().Show(this));
@@ -123,8 +122,8 @@ namespace Owl.Walker
             statusStrip.Items.Add(statusLabel);
 
             SuspendLayout();
-            Controls.Add(gz);
-            Controls.Add(gy);
+            Controls.Add(view3D);
+            Controls.Add(sideMenuContainer);
             Controls.Add(toolStrip);
             Controls.Add(menuStrip);
             Controls.Add(statusStrip);
@@ -159,7 +158,7 @@ namespace Owl.Walker
 
         private void FormMain_Shown(object sender, EventArgs e)
         {
-            gz.Select();
+            view3D.Select();
             if (RoleManager.GetInstance().RoleCheck(RoleManager.ROLE_USE_DEMO_MODE_MANUAL))
             {
                 OpenManual();
@@ -172,8 +171,8 @@ namespace Owl.Walker
 
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            gz.MainformClose = true;
-            gy.FormViewSetting.SaveViewSettingParametersToFile();
+            view3D.MainformClose = true;
+            sideMenuContainer.FormViewSetting.SaveViewSettingParametersToFile();
             if (serviceHost != null)
             {
                 serviceHost.Abort();
@@ -193,7 +192,7 @@ namespace Owl.Walker
                     return false;
                 }
                 jz(chousaDataFullPath);
-                gz.threadStart();
+                view3D.threadStart();
                 return true;
             }
             catch (Exception exception)
@@ -227,7 +226,7 @@ namespace Owl.Walker
         /// <summary>立木のステータスフラグ (Ryuboku.Flag bits) を設定し、その立木を描き直す</summary>
         private void kh(int id, int flag)
         {
-            List<TreeInfo> treeInfos = gz.TreeInfos;
+            List<TreeInfo> treeInfos = view3D.TreeInfos;
             if (treeInfos == null)
             {
                 return;
@@ -237,12 +236,12 @@ namespace Owl.Walker
                 if (treeInfos[i].Id == id)
                 {
                     treeInfos[i].StatusFlag = flag;
-                    gz.UpdateTreeOneTree(i);
+                    view3D.UpdateTreeOneTree(i);
                 }
             }
-            if (!gz.Running)
+            if (!view3D.Running)
             {
-                gz.threadStart();
+                view3D.threadStart();
             }
         }
         #endregion
@@ -255,18 +254,18 @@ namespace Owl.Walker
         {
             if (string.IsNullOrEmpty(ryubokuInfoPath) || !File.Exists(ryubokuInfoPath))
             {
-                gz.TreeInfos = new List<TreeInfo>();
+                view3D.TreeInfos = new List<TreeInfo>();
                 return false;
             }
             try
             {
-                gz.TreeInfos = kc(ryubokuInfoPath);
+                view3D.TreeInfos = kc(ryubokuInfoPath);
                 return true;
             }
             catch (Exception exception)
             {
                 SetLogMessage(exception.Message);
-                gz.TreeInfos = new List<TreeInfo>();
+                view3D.TreeInfos = new List<TreeInfo>();
                 return false;
             }
         }
@@ -364,15 +363,15 @@ namespace Owl.Walker
         /// <summary>選択中の立木の10m以下コンボのインデックス (-1 when not listed)</summary>
         private int kf()
         {
-            List<TreeInfo> treeInfos = gz.TreeInfos;
-            int selectedTreeId = gz.SelectedTreeID;
+            List<TreeInfo> treeInfos = view3D.TreeInfos;
+            int selectedTreeId = view3D.SelectedTreeID;
             if (treeInfos == null || selectedTreeId < 0 || selectedTreeId >= treeInfos.Count)
             {
                 return -1;
             }
-            for (int i = 0; i < C9vIpC9vIp.Items.Count; i++)
+            for (int i = 0; i < shortTreeComboBox.Items.Count; i++)
             {
-                if (RowValue<TreeInfo>(C9vIpC9vIp.Items[i]) == treeInfos[selectedTreeId])
+                if (RowValue<TreeInfo>(shortTreeComboBox.Items[i]) == treeInfos[selectedTreeId])
                 {
                     return i;
                 }
@@ -383,17 +382,17 @@ namespace Owl.Walker
         /// <summary>10m以下コンボで選ばれた立木の立木IDコンボのインデックス</summary>
         private int SkptZ()
         {
-            TreeInfo treeInfo = RowValue<TreeInfo>(C9vIpC9vIp.SelectedItem);
-            return treeInfo == null || gz.TreeInfos == null ? -1 : gz.TreeInfos.IndexOf(treeInfo);
+            TreeInfo treeInfo = RowValue<TreeInfo>(shortTreeComboBox.SelectedItem);
+            return treeInfo == null || view3D.TreeInfos == null ? -1 : view3D.TreeInfos.IndexOf(treeInfo);
         }
 
         /// <summary>スキャン位置のインデックスに当たるスキャン位置コンボのインデックス</summary>
         private int js(int scanPosIndex)
         {
-            ScanPosition scanPosition = gz.ScanPositions[scanPosIndex];
-            for (int i = 0; i < hu.Items.Count; i++)
+            ScanPosition scanPosition = view3D.ScanPositions[scanPosIndex];
+            for (int i = 0; i < scanPosComboBox.Items.Count; i++)
             {
-                if (RowValue<ScanPosition>(hu.Items[i]) == scanPosition)
+                if (RowValue<ScanPosition>(scanPosComboBox.Items[i]) == scanPosition)
                 {
                     return i;
                 }
@@ -415,40 +414,40 @@ namespace Owl.Walker
 
         private void ScanPosComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (ComboSelectEventFlag == false || gz.ScanPositions == null)
+            if (ComboSelectEventFlag == false || view3D.ScanPositions == null)
             {
                 return;
             }
-            ScanPosition scanPosition = RowValue<ScanPosition>(hu.SelectedItem);
-            int index = gz.ScanPositions.IndexOf(scanPosition);
+            ScanPosition scanPosition = RowValue<ScanPosition>(scanPosComboBox.SelectedItem);
+            int index = view3D.ScanPositions.IndexOf(scanPosition);
             if (index < 0)
             {
                 return;
             }
-            gz.SelectedScanPositionIndex = index;
-            gz.KeyPressed = View3D.eKeyOpe.MOVE_SCANPOS;
-            if (!gz.Running)
+            view3D.SelectedScanPositionIndex = index;
+            view3D.KeyPressed = View3D.eKeyOpe.MOVE_SCANPOS;
+            if (!view3D.Running)
             {
-                gz.threadStart();
+                view3D.threadStart();
             }
         }
 
         /// <summary>ビューの選択スキャン位置をコンボボックスに反映する</summary>
         private void ReflectSelectedScanPosIndexToComboBox(bool comboSelectEventFlag)
         {
-            if (gz.ScanPositions == null || gz.SelectedScanPositionIndex < 0 || gz.SelectedScanPositionIndex >= gz.ScanPositions.Count)
+            if (view3D.ScanPositions == null || view3D.SelectedScanPositionIndex < 0 || view3D.SelectedScanPositionIndex >= view3D.ScanPositions.Count)
             {
                 return;
             }
             ComboSelectEventFlag = comboSelectEventFlag;
-            FormFunction.SetComboBoxSelectedIndex(hu.ComboBox, js(gz.SelectedScanPositionIndex));
+            FormFunction.SetComboBoxSelectedIndex(scanPosComboBox.ComboBox, js(view3D.SelectedScanPositionIndex));
             ComboSelectEventFlag = true;
         }
 
         private void ChangeRyubokuIDComboBoxSelectedIndex(int newTreeIDSelectedIndex, bool comboBoxSelectEventFlag)
         {
             ComboSelectEventFlag = comboBoxSelectEventFlag;
-            FormFunction.SetComboBoxSelectedIndex(hw.ComboBox, newTreeIDSelectedIndex);
+            FormFunction.SetComboBoxSelectedIndex(ryubokuIDComboBox.ComboBox, newTreeIDSelectedIndex);
             ComboSelectEventFlag = true;
         }
 
@@ -466,27 +465,27 @@ namespace Owl.Walker
         /// <summary>立木IDを step だけ進める (F1/F2)</summary>
         private void kg(int step)
         {
-            int index = hw.SelectedIndex + step;
-            if (0 <= index && index < hw.Items.Count)
+            int index = ryubokuIDComboBox.SelectedIndex + step;
+            if (0 <= index && index < ryubokuIDComboBox.Items.Count)
             {
-                FormFunction.SetComboBoxSelectedIndex(hw.ComboBox, index);
+                FormFunction.SetComboBoxSelectedIndex(ryubokuIDComboBox.ComboBox, index);
             }
         }
 
         /// <summary>10m以下コンボで立木を一つ進める (Shift+P; wraps to the first)</summary>
         private void kp(int selectModeFlag)
         {
-            int count = C9vIpC9vIp.Items.Count;
+            int count = shortTreeComboBox.Items.Count;
             if (count > 0)
             {
-                FormFunction.SetComboBoxSelectedIndex(C9vIpC9vIp.ComboBox, (C9vIpC9vIp.SelectedIndex + selectModeFlag + count) % count);
+                FormFunction.SetComboBoxSelectedIndex(shortTreeComboBox.ComboBox, (shortTreeComboBox.SelectedIndex + selectModeFlag + count) % count);
             }
         }
 
         /// <summary>保存した視点へ戻る (Ctrl+Z)</summary>
         private void ky()
         {
-            gz.KeyPressed = View3D.eKeyOpe.POSITION_LOAD;
+            view3D.KeyPressed = View3D.eKeyOpe.POSITION_LOAD;
         }
         #endregion
     }

@@ -44,10 +44,10 @@ namespace Owl.Walker
             }
 
             //選択スキャン位置Indexを取得
-            int selectedScanPosIndex = this.gz.SelectedScanPositionIndex;
+            int selectedScanPosIndex = this.view3D.SelectedScanPositionIndex;
 
             int comboBoxSelectedId;
-            FormViewSetting formViewSetting = gy.FormViewSetting;
+            FormViewSetting formViewSetting = sideMenuContainer.FormViewSetting;
             var selectModeFlag = 1;
             var roleManager = RoleManager.GetInstance();
             var changeRyubokuStatusFlag = roleManager.RoleCheck(RoleManager.ROLE_ENABLE_CHANGE_RYUBOKU_STATUS);
@@ -62,68 +62,68 @@ namespace Owl.Walker
             {
                 //視点を上下左右移動
                 case Keys.I:
-                    if(!AnStlAnStl.IsShowTreeOperationTab()) gz.KeyPressed = View3D.eKeyOpe.CAMERA_UP;
+                    if(!sideMenuContainer.IsShowTreeOperationTab()) view3D.KeyPressed = View3D.eKeyOpe.CAMERA_UP;
                     break;
                 case Keys.J:
                     if (e.Shift) {
-                        gz.ShowJyukoPos = !gz.ShowJyukoPos;
-                    } else if (!AnStlAnStl.IsShowTreeOperationTab()) {
-                        gz.KeyPressed = View3D.eKeyOpe.CAMERA_LEFT;
+                        view3D.ShowJyukoPos = !view3D.ShowJyukoPos;
+                    } else if (!sideMenuContainer.IsShowTreeOperationTab()) {
+                        view3D.KeyPressed = View3D.eKeyOpe.CAMERA_LEFT;
                     }
                     break;
                 case Keys.K:
-                    if (!AnStlAnStl.IsShowTreeOperationTab()) gz.KeyPressed = View3D.eKeyOpe.CAMERA_RIGHT;
+                    if (!sideMenuContainer.IsShowTreeOperationTab()) view3D.KeyPressed = View3D.eKeyOpe.CAMERA_RIGHT;
                     break;
                 case Keys.M:
                     // With tree operation allowed, the mouse on the tree-info band and the move
                     // key down, M belongs to tree moving and the camera stays put.
                     if (true &&
                         treeOperationFlag &&
-                        gz.IsMouseOnTreeInfoBand &&
-                        gz.PressTreeMoveKey
+                        view3D.IsMouseOnTreeInfoBand &&
+                        view3D.PressTreeMoveKey
                         )
                         break;
-                    if(!gz.IsTreeMoving && !AnStlAnStl.IsShowTreeOperationTab()) gz.KeyPressed = View3D.eKeyOpe.CAMERA_DOWN;
+                    if(!view3D.IsTreeMoving && !sideMenuContainer.IsShowTreeOperationTab()) view3D.KeyPressed = View3D.eKeyOpe.CAMERA_DOWN;
                     break;
                 case Keys.O:
-                    gz.KeyPressed = View3D.eKeyOpe.CAMERA_ORIGINAL;
+                    view3D.KeyPressed = View3D.eKeyOpe.CAMERA_ORIGINAL;
                     break;
                 case Keys.W:
                     //地上歩行
-                    if (gz.Status == View3D.eStatus.PREPARE)
+                    if (view3D.Status == View3D.eStatus.PREPARE)
                     {
-                        gz.KeyPressed = View3D.eKeyOpe.MOVE_FORWARD_ALONG_GROUND;
-                        gz.MoveUnitVec = new Vector3(0f, 0f, 1f);
-                        gz.CursorKeyMove = false;
-                        gz.MoveForwardAlongGroundKey = Key.W;
+                        view3D.KeyPressed = View3D.eKeyOpe.MOVE_FORWARD_ALONG_GROUND;
+                        view3D.MoveUnitVec = new Vector3(0f, 0f, 1f);
+                        view3D.CursorKeyMove = false;
+                        view3D.MoveForwardAlongGroundKey = Key.W;
                     }
                     break;
                 case Keys.Z:
-                    if (!e.Control) gz.KeyPressed = View3D.eKeyOpe.WALK_BACKWARD;
+                    if (!e.Control) view3D.KeyPressed = View3D.eKeyOpe.WALK_BACKWARD;
                     break;
                 case Keys.A:
-                    gz.KeyPressed = View3D.eKeyOpe.TURN_LEFT;
+                    view3D.KeyPressed = View3D.eKeyOpe.TURN_LEFT;
                     break;
                 case Keys.S:
-                    gz.KeyPressed = View3D.eKeyOpe.TURN_RIGHT;
+                    view3D.KeyPressed = View3D.eKeyOpe.TURN_RIGHT;
                     break;
                 case Keys.X:
-                    if (gz.Status == View3D.eStatus.PREPARE)
+                    if (view3D.Status == View3D.eStatus.PREPARE)
                     {
-                        gz.KeyPressed = View3D.eKeyOpe.POSITION_ORIGINAL;
+                        view3D.KeyPressed = View3D.eKeyOpe.POSITION_ORIGINAL;
                     }
                     break;
                 case Keys.R:
-                    if (!e.Shift && gz.Status == View3D.eStatus.PREPARE)
+                    if (!e.Shift && view3D.Status == View3D.eStatus.PREPARE)
                     {
-                        gz.KeyPressed = View3D.eKeyOpe.RUN;
+                        view3D.KeyPressed = View3D.eKeyOpe.RUN;
                         formViewSetting.SetPauseImage_WalkThroughPlayAndStopButton();
                     }
                     break;
                 case Keys.P:
                     if (e.Shift && e.Control)
                     {
-                        gz.ShowHosoriPipe = !gz.ShowHosoriPipe;
+                        view3D.ShowHosoriPipe = !view3D.ShowHosoriPipe;
                         break;
                     }
                     else if (e.Shift)
@@ -136,56 +136,56 @@ namespace Owl.Walker
                     else
                     {
                         // PAUSE toggles in both directions; only the button image differs.
-                        if (gz.WalkThroughIsRun())
+                        if (view3D.WalkThroughIsRun())
                         {
                             //一時停止にする
-                            gz.KeyPressed = View3D.eKeyOpe.PAUSE;
+                            view3D.KeyPressed = View3D.eKeyOpe.PAUSE;
                             formViewSetting.SetPlayImage_WalkThroughPlayAndStopButton();
                         }
-                        if (gz.WalkThroughIsPause())
+                        if (view3D.WalkThroughIsPause())
                         {
                             //再生にする
-                            gz.KeyPressed = View3D.eKeyOpe.PAUSE;
+                            view3D.KeyPressed = View3D.eKeyOpe.PAUSE;
                             formViewSetting.SetPauseImage_WalkThroughPlayAndStopButton();
                         }
                     }
                     break;
                 case Keys.E:
-                    gz.KeyPressed = View3D.eKeyOpe.STOP;
+                    view3D.KeyPressed = View3D.eKeyOpe.STOP;
                     formViewSetting.SetPlayImage_WalkThroughPlayAndStopButton();
                     break;
                 case Keys.G:
-                    gz.EnableGrid = !gz.EnableGrid;
+                    view3D.EnableGrid = !view3D.EnableGrid;
                     break;
                 case Keys.F:
                     //上昇気流
-                    if (gz.Status == View3D.eStatus.PREPARE)
+                    if (view3D.Status == View3D.eStatus.PREPARE)
                     {
-                        gz.KeyPressed = View3D.eKeyOpe.MOVE_UP;
+                        view3D.KeyPressed = View3D.eKeyOpe.MOVE_UP;
                         // Up is negative Y in this view; V uses +Y.
-                        gz.MoveUnitVec = new Vector3(0f, -1f, 0f);
-                        gz.CursorKeyMove = false;
-                        gz.MoveUpKey = Key.F;
+                        view3D.MoveUnitVec = new Vector3(0f, -1f, 0f);
+                        view3D.CursorKeyMove = false;
+                        view3D.MoveUpKey = Key.F;
                     }
                     break;
                 case Keys.V:
                     //下降気流
-                    if (gz.Status == View3D.eStatus.PREPARE)
+                    if (view3D.Status == View3D.eStatus.PREPARE)
                     {
-                        gz.KeyPressed = View3D.eKeyOpe.MOVE_DOWN;
-                        gz.MoveUnitVec = new Vector3(0f, 1f, 0f);
-                        gz.CursorKeyMove = false;
-                        gz.MoveDownKey = Key.V;
+                        view3D.KeyPressed = View3D.eKeyOpe.MOVE_DOWN;
+                        view3D.MoveUnitVec = new Vector3(0f, 1f, 0f);
+                        view3D.CursorKeyMove = false;
+                        view3D.MoveDownKey = Key.V;
                     }
                     break;
                 case Keys.C:
                     if (e.Shift)
                     {
-                        gz.ShowOWLManagerZahyouZiku = !gz.ShowOWLManagerZahyouZiku;
+                        view3D.ShowOWLManagerZahyouZiku = !view3D.ShowOWLManagerZahyouZiku;
                     }
-                    else if (gz.Status == View3D.eStatus.PREPARE)
+                    else if (view3D.Status == View3D.eStatus.PREPARE)
                     {
-                        gz.KeyPressed = View3D.eKeyOpe.MOVE_GROUNDPOINT;
+                        view3D.KeyPressed = View3D.eKeyOpe.MOVE_GROUNDPOINT;
                     }
                     break;
                 case Keys.N:
@@ -193,52 +193,52 @@ namespace Owl.Walker
                     {
                         // Cycles through the near-clip presets. Example: with 3 presets, index 2
                         // wraps to 0.
-                        int nextClipIndex = gz.NearClipIndex + 1;
-                        if (nextClipIndex == gz.NearClip.Length)
+                        int nextClipIndex = view3D.NearClipIndex + 1;
+                        if (nextClipIndex == view3D.NearClip.Length)
                             nextClipIndex = 0;
                         formViewSetting.UpdateNearClip(nextClipIndex);
                         // The track bar reads back the index UpdateNearClip stored rather than
                         // nextClipIndex.
-                        formViewSetting.SetNearClipTrackBarValue(gz.NearClipIndex);
+                        formViewSetting.SetNearClipTrackBarValue(view3D.NearClipIndex);
                     }
                     break;
                 case Keys.T:
-                    bool isTreeAddable = gz.IsTreeAddable();
+                    bool isTreeAddable = view3D.IsTreeAddable();
                     // Without a tree add to start, T toggles scan-position connect lines, but not
                     // while a tree is being added.
-                    if (isTreeAddable && gz.PressTreeAddKey)
+                    if (isTreeAddable && view3D.PressTreeAddKey)
                     {
-                        gz.StartTreeAdd();
+                        view3D.StartTreeAdd();
                     }
-                    else if (!gz.IsTreeAdding)
+                    else if (!view3D.IsTreeAdding)
                     {
                         formViewSetting.ClickShowScanPosConnectLineCheckBox();
                     }
 
                     break;
                 case Keys.H:
-                    if (e.Control && e.Shift && gz.Hosori != null)
+                    if (e.Control && e.Shift && view3D.Hosori != null)
                     {
                         //補正断面線と元断面線を切り替える
                         jy();
                         break;
                     }
-                    if (e.Shift && !gz.CameraVerticalAngleLockFlag)
+                    if (e.Shift && !view3D.CameraVerticalAngleLockFlag)
                     {
-                        if (!gz.Show2D)
-                            gz.ToViewMashita();
+                        if (!view3D.Show2D)
+                            view3D.ToViewMashita();
                         else
-                            gz.RevertToViewMashita();
+                            view3D.RevertToViewMashita();
                     }
                     // Reached by plain H and by Shift+H, so Shift+H also toggles the projection
                     // unless it is locked.
-                    if(!gz.OrthoLockFlag)
+                    if(!view3D.OrthoLockFlag)
                         formViewSetting.ClickProjectionMethodCheckBox();
                     break;
                 case Keys.D:
                     if (e.Shift)
                     {
-                        gz.DeleteNon = !gz.DeleteNon;
+                        view3D.DeleteNon = !view3D.DeleteNon;
                     }
                     break;
                 //立木IDを1つ少なくする
@@ -255,25 +255,25 @@ namespace Owl.Walker
                 case Keys.F3:
                     // Changes status only when the role allows it and the current position is a
                     // tree.
-                    if (changeRyubokuStatusFlag && gz.CurrentPositionType == View3D.eCurrentPositionType.Tree)
+                    if (changeRyubokuStatusFlag && view3D.CurrentPositionType == View3D.eCurrentPositionType.Tree)
                     {
-                        gz.ChangeRyubokuStatus();
+                        view3D.ChangeRyubokuStatus();
                     }
                     break;
                 case Keys.F5:
                     //選択スキャン位置を一つ前に
-                    if(gz.Status == View3D.eStatus.PREPARE)
+                    if(view3D.Status == View3D.eStatus.PREPARE)
                     {
-                        gz.ChangeSelectedScanPosToPrevious();
+                        view3D.ChangeSelectedScanPosToPrevious();
                         // Keeps the scan-position combo in step with the view's new selection.
                         ReflectSelectedScanPosIndexToComboBox(true);
                     }
                     break;
                 case Keys.F6:
                     //選択スキャン位置を一つ後ろに
-                    if (gz.Status == View3D.eStatus.PREPARE)
+                    if (view3D.Status == View3D.eStatus.PREPARE)
                     {
-                        gz.ChangeSelectedScanPosToNext();
+                        view3D.ChangeSelectedScanPosToNext();
                         ReflectSelectedScanPosIndexToComboBox(true);
                     }
                     break;
@@ -282,18 +282,18 @@ namespace Owl.Walker
                     // is in progress.
                     if (true &&
                         treeOperationFlag &&
-                        gz.IsMouseOnTreeInfoBand &&
-                        !gz.IsTreeOprating
+                        view3D.IsMouseOnTreeInfoBand &&
+                        !view3D.IsTreeOprating
                         )
-                        gz.DeleteTempTreeUnderMouse();
+                        view3D.DeleteTempTreeUnderMouse();
                     break;
             }
 
             //キーイベントがあったらPC負荷削減のためレンダリング停止を解除(スレッドのスタート)
-            if (!gz.Running)
+            if (!view3D.Running)
             {
                 // Rendering stops when idle to save load, so any key restarts the thread.
-                gz.threadStart();
+                view3D.threadStart();
             }
 		}
 
@@ -311,7 +311,7 @@ namespace Owl.Walker
             if (treeOperationFlag)
             {
                 // Runs on every key release, not just the keys listed below.
-                gz.TreeOperationKeyUpEvent();
+                view3D.TreeOperationKeyUpEvent();
             }
 
 
@@ -333,18 +333,18 @@ namespace Owl.Walker
 				case Keys.W:
 				case Keys.X:
 				case Keys.Z:
-					gz.KeyPressed = View3D.eKeyOpe.NONE;
+					view3D.KeyPressed = View3D.eKeyOpe.NONE;
 					break;
                 default:
                     break;
             }
 
             //キーレリース時にレンダリングを実行
-            if (!gz.Running)
+            if (!view3D.Running)
             {
                 // With the render thread stopped, draws once so the final state after release is
                 // shown.
-                gz.Render();
+                view3D.Render();
             }
         }
 
@@ -393,9 +393,9 @@ namespace Owl.Walker
         {
             try
             {
-                int preSelectedId = hw.SelectedIndex;
+                int preSelectedId = ryubokuIDComboBox.SelectedIndex;
                 // An out-of-range previous selection falls back to the first tree.
-                if (preSelectedId < 0 || preSelectedId >= gz.TreeInfos.Count)
+                if (preSelectedId < 0 || preSelectedId >= view3D.TreeInfos.Count)
                 {
                     preSelectedId = 0;
                 }
@@ -414,20 +414,20 @@ namespace Owl.Walker
                 shortTreeComboDataTable.Columns.Add(StringTable.DecodeString358(), typeof(TreeInfo));
                 shortTreeComboDataTable.Columns.Add(StringTable.DecodeString368(), typeof(string));
 
-                for (int i = 0; i < gz.TreeInfos.Count; i++)
+                for (int i = 0; i < view3D.TreeInfos.Count; i++)
                 {
                     DataRow allComboDataRow = allComboBoxDataTable.NewRow();
-                    allComboDataRow[StringTable.DecodeString357()] = gz.TreeInfos[i].Id; // ComboBoxに表示されている文字を保存
-                    allComboDataRow[StringTable.DecodeString358()] = gz.TreeInfos[i]; // Tagにはユーザに見えない立木情報を保存
+                    allComboDataRow[StringTable.DecodeString357()] = view3D.TreeInfos[i].Id; // ComboBoxに表示されている文字を保存
+                    allComboDataRow[StringTable.DecodeString358()] = view3D.TreeInfos[i]; // Tagにはユーザに見えない立木情報を保存
                     allComboBoxDataTable.Rows.Add(allComboDataRow);
 
                     // Trees whose Number equals this marker are left out of the short-tree combo.
-                    if (gz.TreeInfos[i].Number != StringTable.DecodeString007())
+                    if (view3D.TreeInfos[i].Number != StringTable.DecodeString007())
                     {
-                        var shortTreeInfoID = I0KNx(gz.TreeInfos[i].Number);
+                        var shortTreeInfoID = I0KNx(view3D.TreeInfos[i].Number);
                         DataRow shortTreeComboDataRow = shortTreeComboDataTable.NewRow();
-                        shortTreeComboDataRow[StringTable.DecodeString367()] = gz.TreeInfos[i].Number;
-                        shortTreeComboDataRow[StringTable.DecodeString358()] = gz.TreeInfos[i];
+                        shortTreeComboDataRow[StringTable.DecodeString367()] = view3D.TreeInfos[i].Number;
+                        shortTreeComboDataRow[StringTable.DecodeString358()] = view3D.TreeInfos[i];
                         shortTreeComboDataRow[StringTable.DecodeString368()] = shortTreeInfoID;
                         shortTreeComboDataTable.Rows.Add(shortTreeComboDataRow);
                     }
@@ -435,17 +435,17 @@ namespace Owl.Walker
                 allComboBoxDataTable.AcceptChanges();
 
                 //ここでコンボボックスへ登録
-                hw.ComboBox.DataSource = allComboBoxDataTable;
-                hw.ComboBox.DisplayMember = StringTable.DecodeString357();
-                hw.ComboBox.ValueMember = StringTable.DecodeString358();
+                ryubokuIDComboBox.ComboBox.DataSource = allComboBoxDataTable;
+                ryubokuIDComboBox.ComboBox.DisplayMember = StringTable.DecodeString357();
+                ryubokuIDComboBox.ComboBox.ValueMember = StringTable.DecodeString358();
 
-                var enableComboBoxFlag = hw.Items.Count > 0;
-                hw.Enabled = enableComboBoxFlag;
+                var enableComboBoxFlag = ryubokuIDComboBox.Items.Count > 0;
+                ryubokuIDComboBox.Enabled = enableComboBoxFlag;
                 // Binding a data source already selects the first row, so restoring is needed only
                 // with more than one item.
-                if (hw.Items.Count > 1) {
+                if (ryubokuIDComboBox.Items.Count > 1) {
                     //コンボボックスの選択インデックスを選択前の値で選択させる
-                    FormFunction.SetComboBoxSelectedIndex(hw.ComboBox, preSelectedId);
+                    FormFunction.SetComboBoxSelectedIndex(ryubokuIDComboBox.ComboBox, preSelectedId);
                 }
 
                 //10m以下部分区域線切り替え用コンボボックスにセットするためのデータテーブルを作る
@@ -456,23 +456,23 @@ namespace Owl.Walker
                 shortTreeComboDataTable.AcceptChanges();
 
                 //ここで10m以下部分切り替え用コンボボックスへ登録
-                C9vIpC9vIp.ComboBox.DataSource = shortTreeComboDataTable;
-                C9vIpC9vIp.ComboBox.ValueMember = StringTable.DecodeString358();
-                C9vIpC9vIp.ComboBox.DisplayMember = StringTable.DecodeString367();
+                shortTreeComboBox.ComboBox.DataSource = shortTreeComboDataTable;
+                shortTreeComboBox.ComboBox.ValueMember = StringTable.DecodeString358();
+                shortTreeComboBox.ComboBox.DisplayMember = StringTable.DecodeString367();
 
-                int comboCount = C9vIpC9vIp.ComboBox.Items.Count;
+                int comboCount = shortTreeComboBox.ComboBox.Items.Count;
                 bool comboEnabledFlag = comboCount > 0 ? true : false;
-                C9vIpC9vIp.Enabled = comboEnabledFlag;
+                shortTreeComboBox.Enabled = comboEnabledFlag;
                 if (comboCount == 0)
                 {
-                    FormFunction.SetComboBoxSelectedIndex(C9vIpC9vIp.ComboBox, -1);
+                    FormFunction.SetComboBoxSelectedIndex(shortTreeComboBox.ComboBox, -1);
                 }
                 else
                 {
                     var preSelectedId2 = kf();
 
                     //選択中の立木に対応する値で選択状態にする
-                    FormFunction.SetComboBoxSelectedIndex(C9vIpC9vIp.ComboBox, preSelectedId2);
+                    FormFunction.SetComboBoxSelectedIndex(shortTreeComboBox.ComboBox, preSelectedId2);
                 }
 
                 ComboSelectEventFlag = true;
@@ -491,16 +491,16 @@ namespace Owl.Walker
             if (hosoris != null)
             {
                 //補正断面線の表示が有効だが、補正断面線を読み込んでいない場合は元断面線に戻す
-                bool restoreOriginalFlag = gz.HosoriType == View3D.eHosoriType.Hosei;
+                bool restoreOriginalFlag = view3D.HosoriType == View3D.eHosoriType.Hosei;
                 bool existHoseiHosoriFlag = HosoriFunction.CheckExistHoseiHosori(hosoris);
-                // Falling back writes Original into gz.HosoriType itself, so the choice does not
+                // Falling back writes Original into view3D.HosoriType itself, so the choice does not
                 // survive into the next project.
                 if (restoreOriginalFlag && !existHoseiHosoriFlag)
                 {
-                    gz.HosoriType = View3D.eHosoriType.Original;
+                    view3D.HosoriType = View3D.eHosoriType.Original;
                 }
 
-                switch (gz.HosoriType)
+                switch (view3D.HosoriType)
                 {
                     case View3D.eHosoriType.Original:
                         hosori = GroundWidthMin(hosoris);
@@ -519,16 +519,16 @@ namespace Owl.Walker
             bool existHosoriFlag = !(hosori == null);
             // With no cross-section loaded, the show button is disabled and the view is given
             // null.
-            gy.FormViewSetting.SetEnabled_ShowHosoriLineAndCircleCheckBox(existHosoriFlag);
+            sideMenuContainer.FormViewSetting.SetEnabled_ShowHosoriLineAndCircleCheckBox(existHosoriFlag);
 
             //断面線のセット
-            gz.Hosori = hosori;
+            view3D.Hosori = hosori;
             // Clearing the cached alternate and the shown flag keeps jy from displaying a
             // cross-section of the previous file.
-            gz.SwitchingHosori = null;
-            gz.IsShownSwitchingHosori = false;
-            gz.HosoriFileFolderPath = fileFullPath;
-            gz.UpdateHosoriVertex(hosori);
+            view3D.SwitchingHosori = null;
+            view3D.IsShownSwitchingHosori = false;
+            view3D.HosoriFileFolderPath = fileFullPath;
+            view3D.UpdateHosoriVertex(hosori);
         }
 
         /// <summary>
@@ -538,17 +538,17 @@ namespace Owl.Walker
         {
             // The other variant is read from file only once per load. u4eES0 resets
             // SwitchingHosori to null, so the cache cannot outlive the file it came from.
-            if (gz.SwitchingHosori == null)
+            if (view3D.SwitchingHosori == null)
             {
                 //読み込み中はカーソルを待機状態にする
                 Cursor.Current = Cursors.WaitCursor;
 
                 //表示切替用変数がnullの場合は切替を行うため、切替用変数に元のデータをセットしておく。
-                string inTimeHosoriFileFolderPath = gz.HosoriFileFolderPath;
+                string inTimeHosoriFileFolderPath = view3D.HosoriFileFolderPath;
                 Hosoris inTimeHosoris = (Hosoris)ThetaImageReadEvent(inTimeHosoriFileFolderPath);
                 Hosori inTimeHosori = null;
 
-                View3D.eHosoriType switchingTargetHosoriTypeEnum = gz.HosoriType;
+                View3D.eHosoriType switchingTargetHosoriTypeEnum = view3D.HosoriType;
 
                 switch (switchingTargetHosoriTypeEnum)
                 {
@@ -576,36 +576,36 @@ namespace Owl.Walker
                     return;
                 }
 
-                gz.SwitchingHosori = inTimeHosori;
+                view3D.SwitchingHosori = inTimeHosori;
             }
 
-            switch (gz.HosoriType)
+            switch (view3D.HosoriType)
             {
                 case View3D.eHosoriType.Original:
-                    gz.HosoriType = View3D.eHosoriType.Hosei;
+                    view3D.HosoriType = View3D.eHosoriType.Hosei;
                     break;
                 case View3D.eHosoriType.Hosei:
-                    gz.HosoriType = View3D.eHosoriType.Original;
+                    view3D.HosoriType = View3D.eHosoriType.Original;
                     break;
             }
-            if (gz.IsShownSwitchingHosori)
+            if (view3D.IsShownSwitchingHosori)
             {
-                gz.UpdateHosoriVertex(gz.Hosori);
+                view3D.UpdateHosoriVertex(view3D.Hosori);
             }
             else
             {
                 // Example after opening as Original: the first call loads Hosei into
                 // SwitchingHosori, sets the type to Hosei and shows it. The next call sets
-                // Original and shows gz.Hosori again. gz.Hosori itself never changes here.
-                gz.UpdateHosoriVertex(gz.SwitchingHosori);
+                // Original and shows view3D.Hosori again. view3D.Hosori itself never changes here.
+                view3D.UpdateHosoriVertex(view3D.SwitchingHosori);
             }
             //フラグ切替(もう片方の断面線を表示させる)
-            gz.IsShownSwitchingHosori = !gz.IsShownSwitchingHosori;
+            view3D.IsShownSwitchingHosori = !view3D.IsShownSwitchingHosori;
 
             //レンダリングを実行
-            if (!gz.Running)
+            if (!view3D.Running)
             {
-                gz.Render();
+                view3D.Render();
             }
 
             //カーソルを元に戻す
@@ -626,49 +626,49 @@ namespace Owl.Walker
 	        string currentFolderPath = ka(chousaDataFullPath);
             // Clearing everything first keeps data from the previous project from showing if a
             // reader below fails.
-            gz.TreeInfos = null;
-            gz.AreaLinePoints = null;
-            gz.ScanPositions = null;
-            gz.MergeRouteList = null;
-            gz.KuiInfos = null;
+            view3D.TreeInfos = null;
+            view3D.AreaLinePoints = null;
+            view3D.ScanPositions = null;
+            view3D.MergeRouteList = null;
+            view3D.KuiInfos = null;
 
             // 立木ID選択コンボボックス
             if (jv(currentFolderPath))
             {
-	            hw.Enabled = true;
-	            C9vIpC9vIp.Enabled = true;
-                WaCAV0WaCAV0.Enabled = true;
+	            ryubokuIDComboBox.Enabled = true;
+	            shortTreeComboBox.Enabled = true;
+                ryubokuSelectComboBox.Enabled = true;
                 jx();
-                if (thetaImageViewingFlag && ha != null)
+                if (thetaImageViewingFlag && thetaViewer != null)
                 {
 	                ImageReadParameter imageReadParameter;
-	                ha.BeginReadParam(chousaDataFullPath, out imageReadParameter);
+	                thetaViewer.BeginReadParam(chousaDataFullPath, out imageReadParameter);
 	                ThetaImageReadParameter = imageReadParameter;
                 }
             }
             else
             {
                 jv("");
-                hw.ComboBox.DataSource = null;
-                C9vIpC9vIp.ComboBox.DataSource = null;
-                WaCAV0WaCAV0.ComboBox.Items.Clear();
-                hw.Enabled = false;
-                C9vIpC9vIp.Enabled = false;
-                WaCAV0WaCAV0.Enabled = false;
+                ryubokuIDComboBox.ComboBox.DataSource = null;
+                shortTreeComboBox.ComboBox.DataSource = null;
+                ryubokuSelectComboBox.ComboBox.Items.Clear();
+                ryubokuIDComboBox.Enabled = false;
+                shortTreeComboBox.Enabled = false;
+                ryubokuSelectComboBox.Enabled = false;
 
                 ShowFileReadErrorMessage(eReadFileType.RYUBOKU_INFO);
 
                 ThetaImageReadParameter = null;
             }
 
-            gz.InitializeTreeOperationVariables();
+            view3D.InitializeTreeOperationVariables();
 
             // Read after jx so it reflects the restored combo selection.
-            gz.SelectedTreeID = hw.SelectedIndex;
+            view3D.SelectedTreeID = ryubokuIDComboBox.SelectedIndex;
             if (treeOperationFlag) {
-                FormTreeOperation formTreeOperation = (FormTreeOperation)gy.FormTreeOperation;
+                FormTreeOperation formTreeOperation = (FormTreeOperation)sideMenuContainer.FormTreeOperation;
                 formTreeOperation.ClearControls();
-                if (gz.SelectedTreeID >= 0) {
+                if (view3D.SelectedTreeID >= 0) {
                     //立木操作フォーム内のコントロールのコンボボックスの選択肢の選択値を変更する
                     formTreeOperation.ChangeSelectedTree();
                 }
@@ -686,37 +686,37 @@ namespace Owl.Walker
                 List<ScanPosition> scanPoses = d9wz90(mesPosFile[0]);
                 if (scanPoses != null)
                 {
-                    gz.ScanPositions = scanPoses;
+                    view3D.ScanPositions = scanPoses;
                 }
             }
             // MergeRouteList was nulled above. If the scan-position reader did not fill it, every
             // position becomes one route in file order. Example: 4 positions give route 0 = [0, 1,
             // 2, 3]. No positions give an empty route list, not null.
-            if (gz.MergeRouteList == null)
+            if (view3D.MergeRouteList == null)
             {
                 //全スキャン位置を1つのルートとする
                 List<MergeRoute> mergeRoutes = new List<MergeRoute>();
-                if (gz.ScanPositions != null && gz.ScanPositions.Count > 0)
+                if (view3D.ScanPositions != null && view3D.ScanPositions.Count > 0)
                 {
                     mergeRoutes.Add(new MergeRoute());
-                    for (int i = 0, count_i = gz.ScanPositions.Count; i < count_i; i++)
+                    for (int i = 0, count_i = view3D.ScanPositions.Count; i < count_i; i++)
                     {
                         mergeRoutes[0].ScanPointIndexList.Add(i);
                     }
                 }
-                gz.MergeRouteList = mergeRoutes;
+                view3D.MergeRouteList = mergeRoutes;
             }
-            for (int routeIndex = 0, routeCount = gz.MergeRouteList.Count; routeIndex < routeCount; routeIndex++)
+            for (int routeIndex = 0, routeCount = view3D.MergeRouteList.Count; routeIndex < routeCount; routeIndex++)
             {
-                var scanPointIndexList = gz.MergeRouteList[routeIndex].ScanPointIndexList;
+                var scanPointIndexList = view3D.MergeRouteList[routeIndex].ScanPointIndexList;
                 for (int pointIndex = 0, pointCount = scanPointIndexList.Count; pointIndex < pointCount; pointIndex++)
                 {
-                    if (gz.ScanPositions == null)
+                    if (view3D.ScanPositions == null)
                         continue;
                     int scanPostitionI = scanPointIndexList[pointIndex];
-                    if (scanPostitionI < 0 || scanPostitionI >= gz.ScanPositions.Count)
+                    if (scanPostitionI < 0 || scanPostitionI >= view3D.ScanPositions.Count)
                         continue;
-                    ScanPosition scanPosition = gz.ScanPositions[scanPostitionI];
+                    ScanPosition scanPosition = view3D.ScanPositions[scanPostitionI];
                     // Only unassigned positions take an index, so when routes share a position the
                     // first route that lists it keeps it. Indices outside ScanPositions are
                     // skipped.
@@ -728,7 +728,7 @@ namespace Owl.Walker
                 }
             }
             
-            if (gz.ScanPositions != null)
+            if (view3D.ScanPositions != null)
             {
                 //スキャン位置用コンボボックスにセットするためのデータテーブルを作る
                 var scanPosComboBoxTable = new DataTable();
@@ -737,11 +737,11 @@ namespace Owl.Walker
                 scanPosComboBoxTable.Columns.Add(StringTable.DecodeString365(), typeof(string));
                 scanPosComboBoxTable.Columns.Add(StringTable.DecodeString366(), typeof(string));
 
-                for (int i = 0; i < gz.ScanPositions.Count; i++)
+                for (int i = 0; i < view3D.ScanPositions.Count; i++)
                 {
                     DataRow scanPosDataRow = scanPosComboBoxTable.NewRow();
-                    scanPosDataRow[StringTable.DecodeString357()] = gz.ScanPositions[i].Id; // ComboBoxに表示されている文字を保存
-                    scanPosDataRow[StringTable.DecodeString358()] = gz.ScanPositions[i]; // Tagにはユーザに見えない情報を保存
+                    scanPosDataRow[StringTable.DecodeString357()] = view3D.ScanPositions[i].Id; // ComboBoxに表示されている文字を保存
+                    scanPosDataRow[StringTable.DecodeString358()] = view3D.ScanPositions[i]; // Tagにはユーザに見えない情報を保存
                     string scanPositionNo = kb(i); // スキャン位置番号
                     scanPosDataRow[StringTable.DecodeString365()] = scanPositionNo;
                     scanPosDataRow[StringTable.DecodeString366()] = I0KNx(scanPositionNo); // ソート用の値
@@ -758,29 +758,29 @@ namespace Owl.Walker
 
                 //----------ここでコンボボックスへ登録----------
                 ComboSelectEventFlag = false;
-                hu.ComboBox.DataSource = scanPosComboBoxTable;
-                hu.ComboBox.DisplayMember = StringTable.DecodeString365();
-                hu.ComboBox.ValueMember = StringTable.DecodeString358();
+                scanPosComboBox.ComboBox.DataSource = scanPosComboBoxTable;
+                scanPosComboBox.ComboBox.DisplayMember = StringTable.DecodeString365();
+                scanPosComboBox.ComboBox.ValueMember = StringTable.DecodeString358();
 
                 var selectedScanPosId = 0;
-                if (0 <= gz.SelectedScanPositionIndex && gz.SelectedScanPositionIndex < gz.ScanPositions.Count) {
-                    selectedScanPosId = gz.SelectedScanPositionIndex;
+                if (0 <= view3D.SelectedScanPositionIndex && view3D.SelectedScanPositionIndex < view3D.ScanPositions.Count) {
+                    selectedScanPosId = view3D.SelectedScanPositionIndex;
                 }
                 // The table was re-sorted, so a scan-position index is not a combo row. js maps
                 // it. An out-of-range selection falls back to scan position 0.
                 var selectedComboIndex = js(selectedScanPosId);
-                FormFunction.SetComboBoxSelectedIndex(hu.ComboBox, selectedComboIndex);
+                FormFunction.SetComboBoxSelectedIndex(scanPosComboBox.ComboBox, selectedComboIndex);
                 ComboSelectEventFlag = true;
                 scanPosesExist = true;
             }
-            if (gz.ScanPositions == null)
+            if (view3D.ScanPositions == null)
             {
-                switch (gz.CurrentPositionType)
+                switch (view3D.CurrentPositionType)
                 {
                     case View3D.eCurrentPositionType.ScanPostion:
                     case View3D.eCurrentPositionType.ScanPostionConnectLine:
                     // The current position cannot stay on a scan position when none are loaded.
-                    gz.InitializeCurrentPosType();
+                    view3D.InitializeCurrentPosType();
                         break;
                     case View3D.eCurrentPositionType.Unknown:
                     case View3D.eCurrentPositionType.Tree:
@@ -789,29 +789,29 @@ namespace Owl.Walker
                 }
             }
 
-            gy.FormViewSetting.SetPlayImage_WalkThroughPlayAndStopButton();
-            hu.Enabled = true;
+            sideMenuContainer.FormViewSetting.SetPlayImage_WalkThroughPlayAndStopButton();
+            scanPosComboBox.Enabled = true;
 
             // Without scan positions the combo is unbound and disabled, and scan-position controls
             // are disabled below.
             if (!scanPosesExist) {
-                hu.ComboBox.DataSource = null;
-                hu.Enabled = false;
+                scanPosComboBox.ComboBox.DataSource = null;
+                scanPosComboBox.Enabled = false;
             }
 
             //スキャン位置カメラに関するボタンを押せるかどうか
             bool enableScanPosFunctionFlag = scanPosesExist;
-            gy.FormViewSetting.SetEnabled_ScanPosControls(enableScanPosFunctionFlag);
+            sideMenuContainer.FormViewSetting.SetEnabled_ScanPosControls(enableScanPosFunctionFlag);
 
             //地面VTKの読み込み
-            string targetFolderGroundVtkPath = Path.Combine(chousaDataFullPath, StringTable.DecodeString103(), gx);
+            string targetFolderGroundVtkPath = Path.Combine(chousaDataFullPath, StringTable.DecodeString103(), groundVtkFileName);
             bool readSuccess = false;
             // The same ground file as last time is not read again, and the loaded data is reused.
             // Success then depends only on that data still being present.
-            if (targetFolderGroundVtkPath == hd)
+            if (targetFolderGroundVtkPath == loadedGroundVtkPath)
             {
-                readSuccess = gz.GroundVtkData != null;
-                gz.UpdateChosaArea();
+                readSuccess = view3D.GroundVtkData != null;
+                view3D.UpdateChosaArea();
             }
             else if (File.Exists(targetFolderGroundVtkPath))
             {
@@ -819,18 +819,18 @@ namespace Owl.Walker
                 if (tmpGroundVtkData.CheckReadGroundVtkData())
                 {
                     // The current ground data is replaced only when the new file reads correctly.
-                    gz.GroundVtkData = tmpGroundVtkData;
-                    hd = targetFolderGroundVtkPath;
+                    view3D.GroundVtkData = tmpGroundVtkData;
+                    loadedGroundVtkPath = targetFolderGroundVtkPath;
                     readSuccess = true;
                 }
             }
 
             if (!readSuccess)
             {
-                gz.GroundVtkData = null;
+                view3D.GroundVtkData = null;
                 // Forgetting the path makes the next open read the file again instead of reusing a
                 // failed result.
-                hd = "";
+                loadedGroundVtkPath = "";
                 ShowFileReadErrorMessage(eReadFileType.GROUND_VTK);
             }
         }
@@ -866,7 +866,7 @@ namespace Owl.Walker
         /// <returns></returns>
         private string kb(int index)
         {
-            string tmp = gz.ScanPositions[index].PosName;
+            string tmp = view3D.ScanPositions[index].PosName;
             // Drops the first and last character. Example: "A12B" gives "12". A 2-character name
             // gives "", and a shorter one is shown as it is.
             return tmp.Length < 2 ? tmp : tmp.Substring(1, tmp.Length - 2);
@@ -961,19 +961,19 @@ namespace Owl.Walker
                     return;
                 }
 
-                gz.SelectedTreeID = hw.SelectedIndex;
-                if (gz.SelectedTreeID == -1)
+                view3D.SelectedTreeID = ryubokuIDComboBox.SelectedIndex;
+                if (view3D.SelectedTreeID == -1)
                 {
                     return;
                 }
                 // A new selection makes the camera move to that tree.
-                gz.KeyPressed = View3D.eKeyOpe.MOVE_TREE;
+                view3D.KeyPressed = View3D.eKeyOpe.MOVE_TREE;
 
                 // The short combo is synced with events off so ke does not feed the change back
-                // into hw.
+                // into ryubokuIDComboBox.
                 ComboSelectEventFlag = false;
                 var selectedComboId = kf();
-                FormFunction.SetComboBoxSelectedIndex(C9vIpC9vIp.ComboBox, selectedComboId);
+                FormFunction.SetComboBoxSelectedIndex(shortTreeComboBox.ComboBox, selectedComboId);
                 //存在しない場合、-1となる
 
                 ComboSelectEventFlag = true;
@@ -982,16 +982,16 @@ namespace Owl.Walker
                 var treeOperationFlag = roleManager.RoleCheck(RoleManager.ROLE_ENABLE_TREE_OPERATION);
 
                 if (treeOperationFlag) {
-                    FormTreeOperation formTreeOperation = (FormTreeOperation)gy.FormTreeOperation;
+                    FormTreeOperation formTreeOperation = (FormTreeOperation)sideMenuContainer.FormTreeOperation;
                     formTreeOperation.ChangeSelectedTree();
                 }
             } catch (Exception exception) {
                 Invoke(new InvokeLogMessageDelegate(SetLogMessage), new object[] { exception.Message });
             }
 
-            if (!gz.Running)
+            if (!view3D.Running)
             {
-                gz.threadStart();
+                view3D.threadStart();
             }
         }
 
@@ -1007,18 +1007,18 @@ namespace Owl.Walker
                     return;
                 }
                 
-                // The flag stays on here, so changing hw runs kd. That moves the camera and syncs
+                // The flag stays on here, so changing ryubokuIDComboBox runs kd. That moves the camera and syncs
                 // this combo back with events off.
                 var preSelectedIndex = SkptZ();
-                FormFunction.SetComboBoxSelectedIndex(hw.ComboBox, preSelectedIndex);
+                FormFunction.SetComboBoxSelectedIndex(ryubokuIDComboBox.ComboBox, preSelectedIndex);
             }
             catch (Exception exception) {
                 Invoke(new InvokeLogMessageDelegate(SetLogMessage), new object[] { exception.Message });
             }
 
-            if (!gz.Running)
+            if (!view3D.Running)
             {
-                gz.threadStart();
+                view3D.threadStart();
             }
         }
 
