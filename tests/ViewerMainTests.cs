@@ -164,7 +164,7 @@ namespace Tests
             WithMainForm((form, view) =>
             {
                 Assert.True(form.OpenChosaData(survey));
-                // jx cannot fill the combo (its column names are hidden strings), so the ids are listed here
+                // CreateRyubokuIDComboBox cannot fill the combo (its column names are hidden strings), so the ids are listed here
                 var ryubokuIDComboBox = OwlTests.ChartMenuTests.Field<ToolStripComboBox>(form, "ryubokuIDComboBox");
                 ryubokuIDComboBox.Items.AddRange(view.TreeInfos.Select(t => (object)t.Id).ToArray());
                 ryubokuIDComboBox.SelectedIndex = 3;

@@ -84,16 +84,16 @@ namespace Owl.Walker
             var formTreeOperation = sideMenuContainer.FormTreeOperation as FormTreeOperation;
             view3D.SetFormMainFunction(ReflectSelectedScanPosIndexToComboBox, AddTempTreeToComboBox, DeleteTempTreeFromComboBox,
                 formTreeOperation == null ? null : new Action<int, FormTreeOperation.eTreeChangeableParameter>(formTreeOperation.UpdateTreeWindowParameter));
-            view3D.KeyDown += jt;
-            view3D.KeyUp += b5eJI0;
+            view3D.KeyDown += View3D_KeyDown;
+            view3D.KeyUp += View3D_KeyUp;
 
             ryubokuIDComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
             shortTreeComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
             ryubokuSelectComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
             ryubokuSelectComboBox.Items.AddRange(new RyubokuSelectComboBoxItems().TextArray);
             scanPosComboBox = new ToolStripComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
-            ryubokuIDComboBox.SelectedIndexChanged += kd;
-            shortTreeComboBox.SelectedIndexChanged += ke;
+            ryubokuIDComboBox.SelectedIndexChanged += RyubokuIDComboBox_SelectedIndexChanged;
+            shortTreeComboBox.SelectedIndexChanged += ShortTreeComboBox_SelectedIndexChanged;
             scanPosComboBox.SelectedIndexChanged += ScanPosComboBox_SelectedIndexChanged;
             toolStrip = new ToolStrip();
             toolStrip.Items.AddRange(new ToolStripItem[] {
@@ -180,18 +180,18 @@ namespace Owl.Walker
         }
 
         /// <summary>
-        /// 計測データを開く: the version check (ju), then the open (jz). False when the data was
-        /// refused or an exception stopped the open.
+        /// 計測データを開く: the version check (CheckChosaDataVersion), then the open (LoadChosaData).
+        /// False when the data was refused or an exception stopped the open.
         /// </summary>
         public bool OpenChosaData(string chousaDataFullPath)
         {
             try
             {
-                if (!ju(chousaDataFullPath))
+                if (!CheckChosaDataVersion(chousaDataFullPath))
                 {
                     return false;
                 }
-                jz(chousaDataFullPath);
+                LoadChosaData(chousaDataFullPath);
                 view3D.threadStart();
                 return true;
             }
@@ -220,11 +220,11 @@ namespace Owl.Walker
 
         public void SetRyubokuStatus(int id, int flag)
         {
-            Invoke(new Action<int, int>(kh), id, flag);
+            Invoke(new Action<int, int>(UpdateRyubokuStatus), id, flag);
         }
 
         /// <summary>立木のステータスフラグ (Ryuboku.Flag bits) を設定し、その立木を描き直す</summary>
-        private void kh(int id, int flag)
+        private void UpdateRyubokuStatus(int id, int flag)
         {
             List<TreeInfo> treeInfos = view3D.TreeInfos;
             if (treeInfos == null)
@@ -250,7 +250,7 @@ namespace Owl.Walker
         /// <summary>
         /// 立木情報を読み込んでビューにセットする; "" clears the trees.
         /// </summary>
-        private bool jv(string ryubokuInfoPath)
+        private bool LoadTreeInfos(string ryubokuInfoPath)
         {
             if (string.IsNullOrEmpty(ryubokuInfoPath) || !File.Exists(ryubokuInfoPath))
             {
@@ -259,7 +259,7 @@ namespace Owl.Walker
             }
             try
             {
-                view3D.TreeInfos = kc(ryubokuInfoPath);
+                view3D.TreeInfos = ReadTreeInfos(ryubokuInfoPath);
                 return true;
             }
             catch (Exception exception)
@@ -274,7 +274,7 @@ namespace Owl.Walker
         /// スキャン位置ファイル: lines "id,name,x,y,z" in millimetres; lines whose first field is not
         /// an integer (a header) are skipped. Null when the file cannot be read.
         /// </summary>
-        private List<ScanPosition> d9wz90(string filePath)
+        private List<ScanPosition> ReadScanPositions(string filePath)
         {
             try
             {
@@ -303,7 +303,7 @@ namespace Owl.Walker
         /// 断面線の読み込み: the survey folder's hosori.xml (written by the manager) as the original
         /// cross-sections; null when there is none or it cannot be read.
         /// </summary>
-        private object ThetaImageReadEvent(string chousaDataFullPath)
+        private object ReadHosoris(string chousaDataFullPath)
         {
             try
             {
@@ -324,7 +324,7 @@ namespace Owl.Walker
         }
 
         /// <summary>元断面線 (the first one read; null when there is none)</summary>
-        private Hosori GroundWidthMin(Hosoris hosoris)
+        private Hosori GetOriginalHosori(Hosoris hosoris)
         {
             return hosoris != null && hosoris.OriginalHosoris.Count > 0 ? hosoris.OriginalHosoris[0] : null;
         }
@@ -361,7 +361,7 @@ namespace Owl.Walker
         }
 
         /// <summary>選択中の立木の10m以下コンボのインデックス (-1 when not listed)</summary>
-        private int kf()
+        private int GetShortTreeComboIndex()
         {
             List<TreeInfo> treeInfos = view3D.TreeInfos;
             int selectedTreeId = view3D.SelectedTreeID;
@@ -380,14 +380,14 @@ namespace Owl.Walker
         }
 
         /// <summary>10m以下コンボで選ばれた立木の立木IDコンボのインデックス</summary>
-        private int SkptZ()
+        private int GetRyubokuIDComboIndex()
         {
             TreeInfo treeInfo = RowValue<TreeInfo>(shortTreeComboBox.SelectedItem);
             return treeInfo == null || view3D.TreeInfos == null ? -1 : view3D.TreeInfos.IndexOf(treeInfo);
         }
 
         /// <summary>スキャン位置のインデックスに当たるスキャン位置コンボのインデックス</summary>
-        private int js(int scanPosIndex)
+        private int GetScanPosComboIndex(int scanPosIndex)
         {
             ScanPosition scanPosition = view3D.ScanPositions[scanPosIndex];
             for (int i = 0; i < scanPosComboBox.Items.Count; i++)
@@ -401,13 +401,13 @@ namespace Owl.Walker
         }
 
         /// <summary>ソート用の値: numbers padded so that "2" sorts before "10"</summary>
-        private string I0KNx(string number)
+        private string ToSortKey(string number)
         {
             long value;
             return long.TryParse(number, out value) ? value.ToString("D12", CultureInfo.InvariantCulture) : number;
         }
 
-        private PointF jw(float width, float height, float scale)
+        private PointF ScaleSize(float width, float height, float scale)
         {
             return new PointF(width * scale, height * scale);
         }
@@ -440,7 +440,7 @@ namespace Owl.Walker
                 return;
             }
             ComboSelectEventFlag = comboSelectEventFlag;
-            FormFunction.SetComboBoxSelectedIndex(scanPosComboBox.ComboBox, js(view3D.SelectedScanPositionIndex));
+            FormFunction.SetComboBoxSelectedIndex(scanPosComboBox.ComboBox, GetScanPosComboIndex(view3D.SelectedScanPositionIndex));
             ComboSelectEventFlag = true;
         }
 
@@ -454,16 +454,16 @@ namespace Owl.Walker
         /// <summary>追加用仮立木: the view already holds it, so the combos are built again</summary>
         private void AddTempTreeToComboBox(TreeInfo addTempTreeInfo)
         {
-            jx();
+            CreateRyubokuIDComboBox();
         }
 
         private void DeleteTempTreeFromComboBox(int deleteTreeIndex)
         {
-            jx();
+            CreateRyubokuIDComboBox();
         }
 
         /// <summary>立木IDを step だけ進める (F1/F2)</summary>
-        private void kg(int step)
+        private void StepRyubokuIDComboBox(int step)
         {
             int index = ryubokuIDComboBox.SelectedIndex + step;
             if (0 <= index && index < ryubokuIDComboBox.Items.Count)
@@ -473,7 +473,7 @@ namespace Owl.Walker
         }
 
         /// <summary>10m以下コンボで立木を一つ進める (Shift+P; wraps to the first)</summary>
-        private void kp(int selectModeFlag)
+        private void StepShortTreeComboBox(int selectModeFlag)
         {
             int count = shortTreeComboBox.Items.Count;
             if (count > 0)
@@ -483,7 +483,7 @@ namespace Owl.Walker
         }
 
         /// <summary>保存した視点へ戻る (Ctrl+Z)</summary>
-        private void ky()
+        private void LoadSavedPosition()
         {
             view3D.KeyPressed = View3D.eKeyOpe.POSITION_LOAD;
         }

@@ -34,7 +34,7 @@ namespace Owl.Walker
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void jt(object sender, KeyEventArgs e)
+        private void View3D_KeyDown(object sender, KeyEventArgs e)
         {
             //アクティブコントロールがキーボード操作不可能なコントロールの場合
             if (FormFunction.IsFocusedAnyTextBox(this))
@@ -55,7 +55,7 @@ namespace Owl.Walker
 
             if (e.KeyCode == Keys.Z && e.Control)
             {
-                ky();
+                LoadSavedPosition();
             }
 
             switch (e.KeyCode)
@@ -130,7 +130,7 @@ namespace Owl.Walker
                     {
                         //立木を一つ進める
                         selectModeFlag = 1;
-                        kp(selectModeFlag);
+                        StepShortTreeComboBox(selectModeFlag);
                         break;
                     }
                     else
@@ -220,7 +220,7 @@ namespace Owl.Walker
                     if (e.Control && e.Shift && view3D.Hosori != null)
                     {
                         //補正断面線と元断面線を切り替える
-                        jy();
+                        SwitchHosori();
                         break;
                     }
                     if (e.Shift && !view3D.CameraVerticalAngleLockFlag)
@@ -244,12 +244,12 @@ namespace Owl.Walker
                 //立木IDを1つ少なくする
                 case Keys.F1:
                     comboBoxSelectedId = -1;
-                    kg(comboBoxSelectedId);
+                    StepRyubokuIDComboBox(comboBoxSelectedId);
                     break;
                 //立木IDを1つ多くする
                 case Keys.F2:
                     comboBoxSelectedId = 1;
-                    kg(comboBoxSelectedId);
+                    StepRyubokuIDComboBox(comboBoxSelectedId);
                     break;
                 //枯損を変更する
                 case Keys.F3:
@@ -297,7 +297,7 @@ namespace Owl.Walker
             }
 		}
 
-        private void b5eJI0(object sender, KeyEventArgs e)
+        private void View3D_KeyUp(object sender, KeyEventArgs e)
         {
             //アクティブコントロールがキーボード操作不可能なコントロールの場合
             if (FormFunction.IsFocusedAnyTextBox(this))
@@ -353,7 +353,7 @@ namespace Owl.Walker
         /// </summary>
         /// <param name="fileFullPath">計測データのフルパス</param>
         /// <returns></returns>
-        private bool ju(string fileFullPath)
+        private bool CheckChosaDataVersion(string fileFullPath)
         {
             // When version-2 data is allowed, no check is made at all. Otherwise it returns false
             // only for EXCLUDE_VERSION, and every other decrypt status, errors included, counts as
@@ -377,19 +377,19 @@ namespace Owl.Walker
             return true;
         }
 
-        private PointF jw(string width,string height,float scale)
+        private PointF ScaleSize(string width,string height,float scale)
         {
             // Parsed with the current culture. A null string gives 0, and non-numeric text throws
             // FormatException.
             var widthF = Convert.ToSingle(width);
             var heightF = Convert.ToSingle(height);
-            return jw(widthF,heightF, scale);
+            return ScaleSize(widthF,heightF, scale);
         }
 
         /// <summary>
         /// 立木ID選択コンボボックス作成処理
         /// </summary>
-        private void jx()
+        private void CreateRyubokuIDComboBox()
         {
             try
             {
@@ -399,8 +399,9 @@ namespace Owl.Walker
                 {
                     preSelectedId = 0;
                 }
-                // Suppresses kd and ke while the data sources are rebound. Otherwise each rebind
-                // would move the camera and sync the other combo.
+                // Suppresses RyubokuIDComboBox_SelectedIndexChanged and
+                // ShortTreeComboBox_SelectedIndexChanged while the data sources are rebound.
+                // Otherwise each rebind would move the camera and sync the other combo.
                 ComboSelectEventFlag = false;
 
                 //立木ID用コンボボックスにセットするためのデータテーブルを作る
@@ -424,7 +425,7 @@ namespace Owl.Walker
                     // Trees whose Number equals this marker are left out of the short-tree combo.
                     if (view3D.TreeInfos[i].Number != StringTable.DecodeString007())
                     {
-                        var shortTreeInfoID = I0KNx(view3D.TreeInfos[i].Number);
+                        var shortTreeInfoID = ToSortKey(view3D.TreeInfos[i].Number);
                         DataRow shortTreeComboDataRow = shortTreeComboDataTable.NewRow();
                         shortTreeComboDataRow[StringTable.DecodeString367()] = view3D.TreeInfos[i].Number;
                         shortTreeComboDataRow[StringTable.DecodeString358()] = view3D.TreeInfos[i];
@@ -450,7 +451,7 @@ namespace Owl.Walker
 
                 //10m以下部分区域線切り替え用コンボボックスにセットするためのデータテーブルを作る
                 DataView commonView = new DataView(shortTreeComboDataTable);
-                // Sorted by the I0KNx key, not by the displayed Number.
+                // Sorted by the ToSortKey key, not by the displayed Number.
                 commonView.Sort = StringTable.DecodeString368();
                 shortTreeComboDataTable = commonView.ToTable();
                 shortTreeComboDataTable.AcceptChanges();
@@ -469,7 +470,7 @@ namespace Owl.Walker
                 }
                 else
                 {
-                    var preSelectedId2 = kf();
+                    var preSelectedId2 = GetShortTreeComboIndex();
 
                     //選択中の立木に対応する値で選択状態にする
                     FormFunction.SetComboBoxSelectedIndex(shortTreeComboBox.ComboBox, preSelectedId2);
@@ -483,9 +484,9 @@ namespace Owl.Walker
         /// <summary>
         /// 断面線の作成
         /// </summary>
-        private void u4eES0(string fileFullPath)
+        private void CreateHosori(string fileFullPath)
         {
-            Hosoris hosoris = (Hosoris)ThetaImageReadEvent(fileFullPath);
+            Hosoris hosoris = (Hosoris)ReadHosoris(fileFullPath);
             Hosori hosori = null;
 
             if (hosoris != null)
@@ -503,7 +504,7 @@ namespace Owl.Walker
                 switch (view3D.HosoriType)
                 {
                     case View3D.eHosoriType.Original:
-                        hosori = GroundWidthMin(hosoris);
+                        hosori = GetOriginalHosori(hosoris);
                         break;
                     case View3D.eHosoriType.Hosei:
                         //常に1つ目を選択する仕様
@@ -523,7 +524,7 @@ namespace Owl.Walker
 
             //断面線のセット
             view3D.Hosori = hosori;
-            // Clearing the cached alternate and the shown flag keeps jy from displaying a
+            // Clearing the cached alternate and the shown flag keeps SwitchHosori from displaying a
             // cross-section of the previous file.
             view3D.SwitchingHosori = null;
             view3D.IsShownSwitchingHosori = false;
@@ -534,9 +535,9 @@ namespace Owl.Walker
         /// <summary>
         /// 補正断面線と元断面線を切り替える
         /// </summary>
-        private void jy()
+        private void SwitchHosori()
         {
-            // The other variant is read from file only once per load. u4eES0 resets
+            // The other variant is read from file only once per load. CreateHosori resets
             // SwitchingHosori to null, so the cache cannot outlive the file it came from.
             if (view3D.SwitchingHosori == null)
             {
@@ -545,7 +546,7 @@ namespace Owl.Walker
 
                 //表示切替用変数がnullの場合は切替を行うため、切替用変数に元のデータをセットしておく。
                 string inTimeHosoriFileFolderPath = view3D.HosoriFileFolderPath;
-                Hosoris inTimeHosoris = (Hosoris)ThetaImageReadEvent(inTimeHosoriFileFolderPath);
+                Hosoris inTimeHosoris = (Hosoris)ReadHosoris(inTimeHosoriFileFolderPath);
                 Hosori inTimeHosori = null;
 
                 View3D.eHosoriType switchingTargetHosoriTypeEnum = view3D.HosoriType;
@@ -562,7 +563,7 @@ namespace Owl.Walker
                         }
                         break;
                     case View3D.eHosoriType.Hosei:
-                        inTimeHosori = GroundWidthMin(inTimeHosoris);
+                        inTimeHosori = GetOriginalHosori(inTimeHosoris);
                         break;
                     default:
                         break;
@@ -616,14 +617,14 @@ namespace Owl.Walker
         /// プロジェクトを開いた場合のイベント
         /// </summary>
         /// <param name="chousaDataFullPath"></param>
-        private void jz(string chousaDataFullPath)
+        private void LoadChosaData(string chousaDataFullPath)
         {
 	        // 計測データ内のデータをロード
 	        var roleManager = RoleManager.GetInstance();
 	        var treeOperationFlag = roleManager.RoleCheck(RoleManager.ROLE_ENABLE_TREE_OPERATION);
 	        var thetaImageViewingFlag = roleManager.RoleCheck(RoleManager.ROLE_ENABLE_THETA_IMAGE_RENDOU_DISPLAY);
 
-	        string currentFolderPath = ka(chousaDataFullPath);
+	        string currentFolderPath = GetRyubokuInfoPath(chousaDataFullPath);
             // Clearing everything first keeps data from the previous project from showing if a
             // reader below fails.
             view3D.TreeInfos = null;
@@ -633,12 +634,12 @@ namespace Owl.Walker
             view3D.KuiInfos = null;
 
             // 立木ID選択コンボボックス
-            if (jv(currentFolderPath))
+            if (LoadTreeInfos(currentFolderPath))
             {
 	            ryubokuIDComboBox.Enabled = true;
 	            shortTreeComboBox.Enabled = true;
                 ryubokuSelectComboBox.Enabled = true;
-                jx();
+                CreateRyubokuIDComboBox();
                 if (thetaImageViewingFlag && thetaViewer != null)
                 {
 	                ImageReadParameter imageReadParameter;
@@ -648,7 +649,7 @@ namespace Owl.Walker
             }
             else
             {
-                jv("");
+                LoadTreeInfos("");
                 ryubokuIDComboBox.ComboBox.DataSource = null;
                 shortTreeComboBox.ComboBox.DataSource = null;
                 ryubokuSelectComboBox.ComboBox.Items.Clear();
@@ -663,7 +664,7 @@ namespace Owl.Walker
 
             view3D.InitializeTreeOperationVariables();
 
-            // Read after jx so it reflects the restored combo selection.
+            // Read after CreateRyubokuIDComboBox so it reflects the restored combo selection.
             view3D.SelectedTreeID = ryubokuIDComboBox.SelectedIndex;
             if (treeOperationFlag) {
                 FormTreeOperation formTreeOperation = (FormTreeOperation)sideMenuContainer.FormTreeOperation;
@@ -675,7 +676,7 @@ namespace Owl.Walker
             }
 
             //断面線作成
-            u4eES0(chousaDataFullPath);
+            CreateHosori(chousaDataFullPath);
 
             //スキャン位置の読み込み
             bool scanPosesExist = false;
@@ -683,7 +684,7 @@ namespace Owl.Walker
             string[] mesPosFile = Directory.GetFiles(chousaDataFullPath, MES_POS_FILENAME);
             if (mesPosFile.Length > 0)
             {
-                List<ScanPosition> scanPoses = d9wz90(mesPosFile[0]);
+                List<ScanPosition> scanPoses = ReadScanPositions(mesPosFile[0]);
                 if (scanPoses != null)
                 {
                     view3D.ScanPositions = scanPoses;
@@ -742,9 +743,9 @@ namespace Owl.Walker
                     DataRow scanPosDataRow = scanPosComboBoxTable.NewRow();
                     scanPosDataRow[StringTable.DecodeString357()] = view3D.ScanPositions[i].Id; // ComboBoxに表示されている文字を保存
                     scanPosDataRow[StringTable.DecodeString358()] = view3D.ScanPositions[i]; // Tagにはユーザに見えない情報を保存
-                    string scanPositionNo = kb(i); // スキャン位置番号
+                    string scanPositionNo = GetScanPositionNo(i); // スキャン位置番号
                     scanPosDataRow[StringTable.DecodeString365()] = scanPositionNo;
-                    scanPosDataRow[StringTable.DecodeString366()] = I0KNx(scanPositionNo); // ソート用の値
+                    scanPosDataRow[StringTable.DecodeString366()] = ToSortKey(scanPositionNo); // ソート用の値
                     scanPosComboBoxTable.Rows.Add(scanPosDataRow);
                 }
 
@@ -766,9 +767,9 @@ namespace Owl.Walker
                 if (0 <= view3D.SelectedScanPositionIndex && view3D.SelectedScanPositionIndex < view3D.ScanPositions.Count) {
                     selectedScanPosId = view3D.SelectedScanPositionIndex;
                 }
-                // The table was re-sorted, so a scan-position index is not a combo row. js maps
+                // The table was re-sorted, so a scan-position index is not a combo row. GetScanPosComboIndex maps
                 // it. An out-of-range selection falls back to scan position 0.
-                var selectedComboIndex = js(selectedScanPosId);
+                var selectedComboIndex = GetScanPosComboIndex(selectedScanPosId);
                 FormFunction.SetComboBoxSelectedIndex(scanPosComboBox.ComboBox, selectedComboIndex);
                 ComboSelectEventFlag = true;
                 scanPosesExist = true;
@@ -840,7 +841,7 @@ namespace Owl.Walker
         /// </summary>
         /// <param name="chousaDataFullPath"></param>
         /// <returns></returns>
-        private string ka(string chousaDataFullPath)
+        private string GetRyubokuInfoPath(string chousaDataFullPath)
         {
             //立木情報一時ファイルが存在するか
             string tempFilePath = Path.Combine(chousaDataFullPath, StringTable.DecodeString103(), RYUBOKU_INFO_TEMP_FILENAME);
@@ -864,7 +865,7 @@ namespace Owl.Walker
         /// </summary>
         /// <param name="index"></param>
         /// <returns></returns>
-        private string kb(int index)
+        private string GetScanPositionNo(int index)
         {
             string tmp = view3D.ScanPositions[index].PosName;
             // Drops the first and last character. Example: "A12B" gives "12". A 2-character name
@@ -877,7 +878,7 @@ namespace Owl.Walker
         /// </summary>
         /// <param name="filePath">立木情報ファイルのパス</param>
         /// <returns></returns>
-        private List<TreeInfo> kc(string filePath)
+        private List<TreeInfo> ReadTreeInfos(string filePath)
         {
             var treeInfos = new List<TreeInfo>();
             var lines = File.ReadAllLines(filePath);
@@ -952,7 +953,7 @@ namespace Owl.Walker
         /// <summary>
         /// 立木IDコンボボックスの値が変更された時
         /// </summary>
-        private void kd(object sender, EventArgs e)
+        private void RyubokuIDComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -969,10 +970,10 @@ namespace Owl.Walker
                 // A new selection makes the camera move to that tree.
                 view3D.KeyPressed = View3D.eKeyOpe.MOVE_TREE;
 
-                // The short combo is synced with events off so ke does not feed the change back
-                // into ryubokuIDComboBox.
+                // The short combo is synced with events off so ShortTreeComboBox_SelectedIndexChanged
+                // does not feed the change back into ryubokuIDComboBox.
                 ComboSelectEventFlag = false;
-                var selectedComboId = kf();
+                var selectedComboId = GetShortTreeComboIndex();
                 FormFunction.SetComboBoxSelectedIndex(shortTreeComboBox.ComboBox, selectedComboId);
                 //存在しない場合、-1となる
 
@@ -998,7 +999,7 @@ namespace Owl.Walker
         /// <summary>
         /// 10m以下のID選択コンボボックスの値が変更された
         /// </summary>
-        private void ke(object sender, EventArgs e)
+        private void ShortTreeComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
@@ -1007,9 +1008,10 @@ namespace Owl.Walker
                     return;
                 }
                 
-                // The flag stays on here, so changing ryubokuIDComboBox runs kd. That moves the camera and syncs
-                // this combo back with events off.
-                var preSelectedIndex = SkptZ();
+                // The flag stays on here, so changing ryubokuIDComboBox runs
+                // RyubokuIDComboBox_SelectedIndexChanged. That moves the camera and syncs this combo
+                // back with events off.
+                var preSelectedIndex = GetRyubokuIDComboIndex();
                 FormFunction.SetComboBoxSelectedIndex(ryubokuIDComboBox.ComboBox, preSelectedIndex);
             }
             catch (Exception exception) {
