@@ -82,7 +82,7 @@ namespace Owl.Walker
             view3D = new View3D { Dock = DockStyle.Fill };
             sideMenuContainer = new SideMenuContainer(view3D) { Dock = DockStyle.Right, Width = 300 };
             var formTreeOperation = sideMenuContainer.FormTreeOperation as FormTreeOperation;
-            view3D.SetFormMainFunction(ReflectSelectedScanPosIndexToComboBox, AddTempTreeToComboBox, DeleteTempTreeFromComboBox,
+            view3D.SetFormMainFunction(ReflectSelectedScanPosIndexToComboBox, AddTempTreeToRyubokuIDComboBox, DeleteTempTreeToRyubokuIDComboBox,
                 formTreeOperation == null ? null : new Action<int, FormTreeOperation.eTreeChangeableParameter>(formTreeOperation.UpdateTreeWindowParameter));
             view3D.KeyDown += View3D_KeyDown;
             view3D.KeyUp += View3D_KeyUp;
@@ -329,24 +329,6 @@ namespace Owl.Walker
             return hosoris != null && hosoris.OriginalHosoris.Count > 0 ? hosoris.OriginalHosoris[0] : null;
         }
 
-        /// <summary>読み込みエラーを表示する</summary>
-        private static void WaitToCompleteSo(eReadFileType readFileType)
-        {
-            string message, title;
-            switch (readFileType)
-            {
-                case eReadFileType.RYUBOKU_INFO:
-                    message = ResourceForMessageBox.ReadErrorMessage_RyubokuInfo;
-                    title = ResourceForMessageBox.ReadErrorTitle_RyubokuInfo;
-                    break;
-                default:
-                    message = ResourceForMessageBox.ReadErrorMessage_GroundVTK;
-                    title = ResourceForMessageBox.ReadErrorTitle_GroundVTK;
-                    break;
-            }
-            MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
-        }
-
         private void SetLogMessage(string message)
         {
             statusLabel.Text = message;
@@ -442,24 +424,6 @@ namespace Owl.Walker
             ComboSelectEventFlag = comboSelectEventFlag;
             FormFunction.SetComboBoxSelectedIndex(scanPosComboBox.ComboBox, GetScanPosComboIndex(view3D.SelectedScanPositionIndex));
             ComboSelectEventFlag = true;
-        }
-
-        private void ChangeRyubokuIDComboBoxSelectedIndex(int newTreeIDSelectedIndex, bool comboBoxSelectEventFlag)
-        {
-            ComboSelectEventFlag = comboBoxSelectEventFlag;
-            FormFunction.SetComboBoxSelectedIndex(ryubokuIDComboBox.ComboBox, newTreeIDSelectedIndex);
-            ComboSelectEventFlag = true;
-        }
-
-        /// <summary>追加用仮立木: the view already holds it, so the combos are built again</summary>
-        private void AddTempTreeToComboBox(TreeInfo addTempTreeInfo)
-        {
-            CreateRyubokuIDComboBox();
-        }
-
-        private void DeleteTempTreeFromComboBox(int deleteTreeIndex)
-        {
-            CreateRyubokuIDComboBox();
         }
 
         /// <summary>立木IDを step だけ進める (F1/F2)</summary>

@@ -929,7 +929,19 @@ namespace Owl.Walker
         /// <param name="readFileType">読み込みエラーの対象ファイルの種類</param>
         public static void ShowFileReadErrorMessage(eReadFileType readFileType)
         {
-            WaitToCompleteSo(readFileType);
+            string message, title;
+            switch (readFileType)
+            {
+                case eReadFileType.RYUBOKU_INFO:
+                    message = ResourceForMessageBox.ReadErrorMessage_RyubokuInfo;
+                    title = ResourceForMessageBox.ReadErrorTitle_RyubokuInfo;
+                    break;
+                default:
+                    message = ResourceForMessageBox.ReadErrorMessage_GroundVTK;
+                    title = ResourceForMessageBox.ReadErrorTitle_GroundVTK;
+                    break;
+            }
+            MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
@@ -938,7 +950,8 @@ namespace Owl.Walker
         /// <param name="addTempTreeInfo">追加用仮立木情報</param>
         public void AddTempTreeToRyubokuIDComboBox(TreeInfo addTempTreeInfo)
         {
-            AddTempTreeToComboBox(addTempTreeInfo);
+            // The view already holds it, so the combos are built again.
+            CreateRyubokuIDComboBox();
         }
 
         /// <summary>
@@ -947,7 +960,7 @@ namespace Owl.Walker
         /// <param name="deleteTreeIndex">仮立木のIndex</param>
         public void DeleteTempTreeToRyubokuIDComboBox(int deleteTreeIndex)
         {
-            DeleteTempTreeFromComboBox(deleteTreeIndex);
+            CreateRyubokuIDComboBox();
         }
 
         /// <summary>
@@ -1031,7 +1044,9 @@ namespace Owl.Walker
         /// <param name="comboBoxSelectEventFlag">イベントのフラグ</param>
 		public void ChangeComboBoxIndex_RyubokuID(int newTreeIDSelectedIndex, bool comboBoxSelectEventFlag)
         {
-            ChangeRyubokuIDComboBoxSelectedIndex(newTreeIDSelectedIndex, comboBoxSelectEventFlag);
+            ComboSelectEventFlag = comboBoxSelectEventFlag;
+            FormFunction.SetComboBoxSelectedIndex(ryubokuIDComboBox.ComboBox, newTreeIDSelectedIndex);
+            ComboSelectEventFlag = true;
         }
     }
 }
