@@ -367,9 +367,9 @@ namespace Owl.Walker
 	            OWLSerializer.DecryptCurrentFolder(targetFolder, out decrypt_status);
 	            if (decrypt_status == OWLSerializer.DECRYPT_STATUS.EXCLUDE_VERSION)
 	            {
-		            var msyKgTitle = ResourceForMessageBox.NotReadableChosaDataTiltle;
-		            var msgbpxMsg = ResourceForMessageBox.NotReadableChosaDataMeassage_Ver2;
-		            MessageBox.Show(msgbpxMsg, msyKgTitle,MessageBoxButtons.OK, MessageBoxIcon.Error);
+		            var msgboxTitle = ResourceForMessageBox.NotReadableChosaDataTiltle;
+		            var msgboxMsg = ResourceForMessageBox.NotReadableChosaDataMeassage_Ver2;
+		            MessageBox.Show(msgboxMsg, msgboxTitle,MessageBoxButtons.OK, MessageBoxIcon.Error);
 		            return false;
 	            }
             }

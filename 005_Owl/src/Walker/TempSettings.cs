@@ -23,18 +23,18 @@ namespace Owl.Walker
         /// </summary>
         public static void CheckAllSettingsIsDefault()
         {
-            bool okCancelNew = false;
+            bool anySettingChanged = false;
 
             if (LanguageSpecifyFlag)
             {
-                okCancelNew = true;
+                anySettingChanged = true;
             }
             if (TreeClossLineToThickFlag)
             {
-                okCancelNew = true;
+                anySettingChanged = true;
             }
 
-            if (okCancelNew)
+            if (anySettingChanged)
             {
                 //ダイアログのMsgBoxを表示する
                 DialogResult result = MessageBox.Show(

@@ -8,13 +8,13 @@ namespace Owl.Walker.Maps
         private void InitialzeValue()
         {
             Point counts = this.MeshInfo.Counts;
-            this.SpirituMap = new ValueType[counts.X][];
+            this.valueMap = new ValueType[counts.X][];
             for (int x = 0; x < counts.X; x++)
             {
-                this.SpirituMap[x] = new ValueType[counts.Y];
+                this.valueMap[x] = new ValueType[counts.Y];
                 for (int y = 0; y < counts.Y; y++)
                 {
-                    this.SpirituMap[x][y] = this.meshInitialValue;
+                    this.valueMap[x][y] = this.meshInitialValue;
                 }
             }
         }
@@ -27,7 +27,7 @@ namespace Owl.Walker.Maps
                 meshValue = this.meshInitialValue;
                 return false;
             }
-            meshValue = this.SpirituMap[meshIndex.X][meshIndex.Y];
+            meshValue = this.valueMap[meshIndex.X][meshIndex.Y];
             return true;
         }
     }

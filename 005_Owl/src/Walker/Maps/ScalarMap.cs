@@ -60,7 +60,7 @@ namespace Owl.Walker.Maps
             }
 
             // Indexed [x][y]: the outer array holds columns.
-            this.SpirituMap[xIndex][yIndex] = newValue;
+            this.valueMap[xIndex][yIndex] = newValue;
         }
         /// <summary>
         /// メッシュの値を取得する
@@ -77,7 +77,7 @@ namespace Owl.Walker.Maps
             bool retFlag = this.GetValue(meshIndex, out meshValue);
             return retFlag;
         }
-        private ValueType[][] SpirituMap;
+        private ValueType[][] valueMap;
         private ValueType meshInitialValue;
     }
 }

@@ -503,16 +503,16 @@ namespace Owl.Walker.Maps
                     continue;
                 }
                 //Indexの領域の判定
-                bool cheHaRetBool = true;
+                bool sameIndices = true;
                 for (int indiceWork = 0; indiceWork < indiceLen; indiceWork++)
                 {
                     if (testIndices[indiceWork] != indices[indiceWork])
                     {
-                        cheHaRetBool = false;
+                        sameIndices = false;
                         break;
                     }
                 }
-                if (cheHaRetBool)
+                if (sameIndices)
                 {
                     //見つかったらリターン
                     indiceRetBefore = indiceIndex;
