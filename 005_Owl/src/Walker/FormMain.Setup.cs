@@ -303,7 +303,7 @@ namespace Owl.Walker
         /// 断面線の読み込み: the survey folder's hosori.xml (written by the manager) as the original
         /// cross-sections; null when there is none or it cannot be read.
         /// </summary>
-        private object ReadHosoris(string chousaDataFullPath)
+        private Hosoris ReadHosoris(string chousaDataFullPath)
         {
             try
             {

@@ -43,9 +43,6 @@ namespace Owl.Walker
                 return;
             }
 
-            //選択スキャン位置Indexを取得
-            int selectedScanPosIndex = this.view3D.SelectedScanPositionIndex;
-
             int comboBoxSelectedId;
             FormViewSetting formViewSetting = sideMenuContainer.FormViewSetting;
             var selectModeFlag = 1;
@@ -361,10 +358,8 @@ namespace Owl.Walker
             var isReadableVer2 = Settings.Default.IsReadableVer2ChosaData;
             if (isReadableVer2 == false)
             {
-	            var targetFolder = fileFullPath;
-
 	            var decrypt_status = OWLSerializer.DECRYPT_STATUS.EVERY_ERROR;
-	            OWLSerializer.DecryptCurrentFolder(targetFolder, out decrypt_status);
+	            OWLSerializer.DecryptCurrentFolder(fileFullPath, out decrypt_status);
 	            if (decrypt_status == OWLSerializer.DECRYPT_STATUS.EXCLUDE_VERSION)
 	            {
 		            var msgboxTitle = ResourceForMessageBox.NotReadableChosaDataTiltle;
@@ -486,7 +481,7 @@ namespace Owl.Walker
         /// </summary>
         private void CreateHosori(string fileFullPath)
         {
-            Hosoris hosoris = (Hosoris)ReadHosoris(fileFullPath);
+            Hosoris hosoris = ReadHosoris(fileFullPath);
             Hosori hosori = null;
 
             if (hosoris != null)
@@ -546,7 +541,7 @@ namespace Owl.Walker
 
                 //表示切替用変数がnullの場合は切替を行うため、切替用変数に元のデータをセットしておく。
                 string inTimeHosoriFileFolderPath = view3D.HosoriFileFolderPath;
-                Hosoris inTimeHosoris = (Hosoris)ReadHosoris(inTimeHosoriFileFolderPath);
+                Hosoris inTimeHosoris = ReadHosoris(inTimeHosoriFileFolderPath);
                 Hosori inTimeHosori = null;
 
                 View3D.eHosoriType switchingTargetHosoriTypeEnum = view3D.HosoriType;
