@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 namespace OWLManager.Acquisition
 {
     /// <summary>
-    /// Members the survey chart uses (OWLRyubokuChart.cs row style, UT/OWLRyubokuChart.2.cs shape
+    /// Members the survey chart uses (OWLRyubokuChart.cs row style, OWLRyubokuChart.Recalculation.cs shape
     /// ratio) under the tree's existing flags and digits.
     /// </summary>
     public partial class Ryuboku

@@ -1,4 +1,3 @@
-using System.Collections;
 using OWLManager.Acquisition;
 
 namespace OWLManager.OWLControl
