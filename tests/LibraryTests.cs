@@ -39,6 +39,36 @@ namespace OwlTests
         }
 
         [Fact]
+        public void VtkFileIsReadAndWrittenWithDotDecimalsUnderACommaCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var vtk = new GroundVtk(WriteVtk((i, j) => 1234.5f * i + 0.5f, 1, 1000.5f));
+                Assert.Equal(1.0005f, vtk.Points[3].X, 5);
+                Assert.Equal(1.235f, vtk.Points[3].Y, 5);
+                string written = WriteFile("");
+                OwlTests.ChartMenuTests.Call(vtk, "WriteVtkFile", written);
+                Assert.Contains("1000.5", File.ReadAllText(written));
+                Assert.Equal(vtk.Points, new GroundVtk(written).Points);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void VtkFileThatCannotBeWrittenFailsToTheCaller()
+        {
+            var vtk = new GroundVtk(WriteVtk((i, j) => 0, 1, 1000));
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "ground.vtk");
+            var e = Assert.Throws<System.Reflection.TargetInvocationException>(() => OwlTests.ChartMenuTests.Call(vtk, "WriteVtkFile", path));
+            Assert.IsType<DirectoryNotFoundException>(e.InnerException);
+        }
+
+        [Fact]
         public void GroundHeightOnAPlane()
         {
             // z = 0.1 x + 0.2 y + 5 in scene units over a 100 x 100 square

@@ -253,6 +253,29 @@ namespace Tests
         }
 
         [Fact]
+        public void PlayAfterAWalkThroughTypeChangeLeavesOneLoopRunning()
+        {
+            View3D view = LoadedView();
+            RunSta(() =>
+            {
+                using (var menu = new FormViewSetting())
+                {
+                    menu.SetView3D(view);
+                    view.KeyPressed = View3D.eKeyOpe.RUN;
+                    view.threadStart();
+                    Assert.True(ViewerMainTests.PumpUntil(() => view.KeyPressed == View3D.eKeyOpe.NONE));
+                    var first = OwlTests.ChartMenuTests.Field<Thread>(view, "m_RenderThread");
+                    // the play button stops the walk of the old type first, then plays again
+                    view.ChangeWalkThroughType = true;
+                    OwlTests.ChartMenuTests.Call(menu, "wallThroughPlayOrStop_Button_Click", menu, EventArgs.Empty);
+                    Assert.False(first.IsAlive);
+                    Assert.True(view.Running);
+                    view.Running = false;
+                }
+            });
+        }
+
+        [Fact]
         public void SideMenuSettingsAreSavedAndReadBack()
         {
             WithConfigFolder(() => RunSta(() =>

@@ -2,6 +2,7 @@ namespace BririNia
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Text;
     using OpenTK;
@@ -122,9 +123,9 @@ namespace BririNia
                                         // Only the first three numbers on each line are used, so
                                         // each point must sit on its own line.
                                         var numbers = data.Split(splitter, StringSplitOptions.RemoveEmptyEntries);
-                                        val1 = float.Parse(numbers[0]);
-                                        val2 = float.Parse(numbers[1]);
-                                        val3 = float.Parse(numbers[2]);
+                                        val1 = float.Parse(numbers[0], CultureInfo.InvariantCulture);
+                                        val2 = float.Parse(numbers[1], CultureInfo.InvariantCulture);
+                                        val3 = float.Parse(numbers[2], CultureInfo.InvariantCulture);
                                         // File (x, y, z) becomes (x, z, -y) and is then divided by
                                         // 1000. For example, file (1000, 2000, 300) m becomes (1,
                                         // 0.3, -2) km.
@@ -460,6 +461,7 @@ namespace BririNia
 
         internal void WriteVtkFile(string filePath)
         {
+            StreamWriter sw = null;
             try
             {
                 int coordWidth = this.GetCoordinateWidth();
@@ -476,9 +478,9 @@ namespace BririNia
                     numMeshData = 4;
                 }
 
-                // The file is written as plain ASCII. Any exception is swallowed, which can leave
-                // a partial file behind.
-                StreamWriter sw = new StreamWriter(filePath, false, Encoding.GetEncoding("us-ascii"));
+                // The file is written as plain ASCII. A failed write removes the partial file and
+                // is passed on to the caller.
+                sw = new StreamWriter(filePath, false, Encoding.GetEncoding("us-ascii"));
 
                 sw.WriteLine("# vtk DataFile Version 2.0");
                 sw.WriteLine("D3D Ground Vtk");
@@ -537,6 +539,13 @@ namespace BririNia
             }
             catch
             {
+                if (sw != null)
+                {
+                    sw.Dispose();
+                    File.Delete(filePath);
+                }
+
+                throw;
             }
         }
 
@@ -606,7 +615,7 @@ namespace BririNia
         {
             // Numbers are right-aligned to the shared width so the columns line up.
             string format = "{0," + width + "}";
-            string text = value.ToString(SPLITTER);
+            string text = value.ToString(SPLITTER, CultureInfo.InvariantCulture);
             return string.Format(format, text);
         }
 

@@ -617,6 +617,8 @@ namespace Owl.Walker
         public void threadStart()
         {
             if (m_RenderThread != null && m_RenderThread.IsAlive && Running) return;
+            // A loop told to stop may still be in its last frame; it ends first, so two never run.
+            m_RenderThread?.Join();
             Running = true;
             m_RenderThread = new Thread(RenderLoop) { IsBackground = true };
             m_RenderThread.Start();
